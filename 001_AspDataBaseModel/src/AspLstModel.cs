@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace AspDataBase.Model
+{
+    /// <summary>
+    /// ASPモデルリストクラス
+    /// </summary>
+	public class AspLstModel : List<AspModelAbst>
+    {
+    }
+}

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+
+
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using Microsoft.Win32;
+
+using StbDataBase.Tanan;
+using StbDataBase.Xml;
+using TalnoVo;
+
+using AspDataBase.Model;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
+
+namespace AspSeq.Seq
+{
+    /// <summary>
+    /// STB形式のブレース修正役務
+    /// </summary>
+    public class AspSeqCreateModelStbMemberFloorBrace : AspSeqCreateModelStbAbst
+    {
+        protected override bool onDo()
+        {
+            bool bSuccess = true;
+
+            // Models that are not floor braces fall through and return success without doing
+            // anything.
+            Db106_AspModelMemberBraceFloor AspBrace = AspModel as Db106_AspModelMemberBraceFloor;
+
+            if (AspBrace != null)
+            {
+
+                //ブレースの追加
+                StbBrace StbBrace = new StbBrace();
+
+                StbBrace.Id = createMemberId(AspBrace);
+
+                Db010_AspModelNameSection StrName = ModelMng.GetDb10SectionNameModel(AspBrace.SectionNo);
+                if (StrName != null)
+                {
+                    StbBrace.Name = StrName.Name;
+                }
+
+
+                StbBrace.SectionId = getSectionId(AspBrace, false, false);
+
+                //ブレースの力学モデル
+                StbBrace.StructureKind = StbBrace.EnumKindStructureBrace.Beam;
+
+                StbBrace.StartCondition = StbBrace.EnumConditionBrace.Pin;
+                StbBrace.EndCondition = StbBrace.EnumConditionBrace.Pin;
+
+                StbBrace.BraceFuture = StbBrace.EnumFutureBrace.Default;
+
+                //ブレースの節点
+                List<StbNode> lstNode = new List<StbNode>();
+
+                StbNode UpNode = null;
+                int layerNo = AspBrace.LayerNo;
+
+                // Corners are gathered in the order (0,2), (0,3), (1,3), (1,2), which walks around
+                // the rectangle formed by the two pairs of axes. Corners with no node are skipped.
+                UpNode = getNodeModel(layerNo, AspBrace.AxisNoArray[0], AspBrace.AxisNoArray[2]);
+                if (UpNode != null)
+                {
+                    lstNode.Add(UpNode);
+                }
+
+                UpNode = getNodeModel(layerNo, AspBrace.AxisNoArray[0], AspBrace.AxisNoArray[3]);
+                if (UpNode != null)
+                {
+                    lstNode.Add(UpNode);
+                }
+
+                UpNode = getNodeModel(layerNo, AspBrace.AxisNoArray[1], AspBrace.AxisNoArray[3]);
+                if (UpNode != null)
+                {
+                    lstNode.Add(UpNode);
+                }
+
+                UpNode = getNodeModel(layerNo, AspBrace.AxisNoArray[1], AspBrace.AxisNoArray[2]);
+                if (UpNode != null)
+                {
+                    lstNode.Add(UpNode);
+                }
+
+
+                //節点数が通芯数と一致しない場合は失敗
+                if (lstNode.Count != AspBrace.AxisCount)
+                {
+                    bSuccess = false;
+
+                    logError(string.Format("ブレース配置失敗：LayerNo.{0} AxisNo.{1} AxisNo.{2} AxisNo.{3} AxisNo.{4}", AspBrace.LayerNo, AspBrace.AxisNoArray[0], AspBrace.AxisNoArray[1], AspBrace.AxisNoArray[2], AspBrace.AxisNoArray[3]));
+
+
+                    return bSuccess;
+                }
+                  
+            }
+
+        	return bSuccess;
+        }
+    }
+}

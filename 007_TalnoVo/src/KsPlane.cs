@@ -1,0 +1,248 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace TalnoVo
+{
+	/// <summary>
+	/// Owns one 48-byte native plane. Dispose it to free that memory.
+	/// </summary>
+	public class KsPlane : IDisposable
+	{
+		public unsafe KsPlane(KsnPoint3d* ptBase, KsnPoint3d* vtNormal)
+		{
+			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			bool flag = false;
+			KsnPlane* pPlane;
+			try
+			{
+				if (ptr != null)
+				{
+					pPlane = Module1.gl(ptr, ptBase, vtNormal);
+					flag = true;
+				}
+				else
+				{
+					// When allocation returns null, the object keeps a null plane, and GetPlane
+					// returns that null.
+					pPlane = (KsnPlane*)((void*)0);
+					flag = true;
+				}
+			}
+			finally
+			{
+				// If gl throws, flag is still false, so the raw 48-byte block is freed here. Once
+				// gl succeeds, the block belongs to m_pplane.
+				if (!flag)
+				{
+					Module1.delete((void*)ptr);
+				}
+			}
+			this.m_pplane = pPlane;
+		}
+
+		public unsafe KsPlane(double rXBase, double rYBase, double rZBase, double rXNormal, double rYNormal, double rZNormal)
+		{
+			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			bool flag = false;
+			KsnPlane* pPlane;
+			try
+			{
+				if (ptr != null)
+				{
+					pPlane = Module1.gl(ptr, rXBase, rYBase, rZBase, rXNormal, rYNormal, rZNormal);
+					flag = true;
+				}
+				else
+				{
+					pPlane = (KsnPlane*)((void*)0);
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete((void*)ptr);
+				}
+			}
+			this.m_pplane = pPlane;
+		}
+
+		public unsafe KsPlane(KsPoint3d rptBase, KsPoint3d rvtNormal)
+		{
+			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			bool flag = false;
+			KsnPlane* pPlane;
+			try
+			{
+				if (ptr != null)
+				{
+					pPlane = Module1.gl(ptr, rptBase.GetPoint(), rvtNormal.GetPoint());
+					flag = true;
+				}
+				else
+				{
+					pPlane = (KsnPlane*)((void*)0);
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete((void*)ptr);
+				}
+			}
+			this.m_pplane = pPlane;
+		}
+
+		public unsafe KsPlane()
+		{
+			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			bool flag = false;
+			KsnPlane* pPlane;
+			try
+			{
+				if (ptr != null)
+				{
+					pPlane = Module1.gl(ptr);
+					flag = true;
+				}
+				else
+				{
+					pPlane = (KsnPlane*)((void*)0);
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete((void*)ptr);
+				}
+			}
+			this.m_pplane = pPlane;
+		}
+
+		private unsafe void ReleasePlane()
+		{
+			KsnPlane* pPlane = this.m_pplane;
+			if (pPlane != null)
+			{
+				Module1.gg(pPlane);
+				Module1.delete((void*)pPlane);
+			}
+		}
+
+		private unsafe void FinalizePlane()
+		{
+			KsnPlane* pPlane = this.m_pplane;
+			if (pPlane != null)
+			{
+				Module1.gg(pPlane);
+				Module1.delete((void*)pPlane);
+			}
+		}
+
+		public unsafe KsPoint3d BasePoint
+		{
+			get
+			{
+				return new KsPoint3d((KsnPoint3d*)this.m_pplane);
+			}
+		}
+
+		public unsafe KsPoint3d NormalVector
+		{
+			get
+			{
+				// The normal starts 24 bytes into the native plane, and the base point starts at
+				// offset 0.
+				return new KsPoint3d((KsnPoint3d*)((byte*)this.m_pplane + 24));
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool operator ==(KsPlane rplaneThis, KsPlane rplane)
+		{
+			bool result;
+			if ((object)rplaneThis == null)
+			{
+				// Two null operands compare equal. A null left operand never equals a non-null
+				// right one.
+				result = ((object)rplane == null);
+			}
+			else
+			{
+				result = rplaneThis.Equals(rplane);
+			}
+			return result;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool operator !=(KsPlane rplaneThis, KsPlane rplane)
+		{
+			bool result;
+			if ((object)rplaneThis == null)
+			{
+				result = ((object)rplane == null);
+			}
+			else
+			{
+				result = rplaneThis.Equals(rplane);
+			}
+			return !result;
+		}
+
+		public unsafe double GetDistance(KsPoint3d rpt)
+		{
+			return Module1.gk(this.m_pplane, rpt.GetPoint());
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool IsOnline(KsPoint3d rpt)
+		{
+			return Module1.gj(this.m_pplane, rpt.GetPoint());
+		}
+
+		/// <summary>
+		/// The pointer stays owned by this object and is null after Dispose.
+		/// </summary>
+		public unsafe KsnPlane* GetPlane()
+		{
+			return this.m_pplane;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		{
+			if (t)
+			{
+				KsnPlane* pPlane = this.m_pplane;
+				if (pPlane != null)
+				{
+					Module1.gg(pPlane);
+					Module1.delete((void*)pPlane);
+					// Clearing the pointer makes a second Dispose do nothing.
+					this.m_pplane = null;
+				}
+			}
+			else
+			{
+				this.FinalizePlane();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			// Tells the GC not to finalize this object, because the plane has already been
+			// released.
+			GC.SuppressFinalize(this);
+		}
+
+		private unsafe KsnPlane* m_pplane;
+	}
+}

@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace StbModel.Model
+{
+    /// <summary>
+    /// Adds no members; it only gives the column section its own type.
+    /// </summary>
+    public class StbSecSteelClmCFT : StbSecSteelClm
+    {
+    }
+}
