@@ -527,5 +527,13 @@ namespace AspDataBase.Model
         /// (Mem) -tsearth0     29000007: <STB_SOILANCHOR, id
         /// </summary>
         db_129,
+        /// <summary>
+        /// 最初のラベルより前の行（タイトル）
+        /// </summary>
+        Title = -1,
+        /// <summary>
+        /// 終端（読込では作られない）
+        /// </summary>
+        End = -2,
     }
 }

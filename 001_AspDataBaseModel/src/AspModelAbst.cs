@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 using Microsoft.Practices.Prism.Logging;
 
 namespace AspDataBase.Model

@@ -8,6 +8,11 @@ namespace AspDataBase.Model
     /// </summary>
     public class Db003_AspModelMaterialSteel : AspModelAbst
     {
+        /// <summary>
+        /// StrengthArrayの添字
+        /// </summary>
+        public enum Strength { z, t, td }
+
         #region field
         /// <summary>
         /// Despite the m_n prefix this holds doubles: three strength values.

@@ -8,6 +8,23 @@ namespace AspDataBase.Model
     /// </summary>
     public class Db015_AspModelPlan : AspModelAbst
     {
+        /// <summary>
+        /// 形状指定種別の値（Typeのintと比べるので定数）
+        /// </summary>
+        public static class EnumType
+        {
+            public const int I = 1;
+            public const int II = 2;
+        }
+        /// <summary>
+        /// ControlArrayの添字
+        /// </summary>
+        public enum TypeControl { story, layer, kind }
+        /// <summary>
+        /// DataArrayの添字
+        /// </summary>
+        public enum TypeData { x, y }
+
         private int m_nType;     // 形状指定種別；
         private int[] m_aryControl;
         private double[] m_aryData;

@@ -10,6 +10,11 @@ namespace AspDataBase.Model
    [XmlRoot("Girder")]
    public class Db026_AspModelMemberGirder: AspModelAbst
    {
+      /// <summary>
+      /// AxisNoArray・JointNoArrayの添字
+      /// </summary>
+      public enum TypeAxisArray { x, y }
+
       #region private：
       /// <summary>
       /// The axis and joint arrays each have two slots, which is all that onRead and onWrite use.

@@ -9,6 +9,15 @@ namespace AspDataBase.Model
 	/// </summary>
 	public class Db032_AspModelMemberFndFooting : AspModelAbst
     {
+		/// <summary>
+		/// AxisNoArrayの添字
+		/// </summary>
+		public enum TypeAxisArray { x, y }
+		/// <summary>
+		/// OffsetArrayの添字
+		/// </summary>
+		public enum NameType { x, y }
+
         #region プロパティ
 		/// <summary>
 		/// 入力階番号モデルプロパティ

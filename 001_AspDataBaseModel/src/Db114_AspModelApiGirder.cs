@@ -5,6 +5,19 @@ namespace AspDataBase.Model
     /// </summary>
     public class Db114_AspModelApiGirder : AspModelApi
     {
+        /// <summary>
+        /// AxisNoArrayの添字
+        /// </summary>
+        public enum TypeAxisArray { x, y }
+        /// <summary>
+        /// IntDataArrayの添字
+        /// </summary>
+        public enum TypeAInt { Id, SectionNo, MemberKind, ThisSectionNo, Zero }
+        /// <summary>
+        /// DoubleDataArrayの添字
+        /// </summary>
+        public enum TypeADbl { x, y, z, xe, ye, ze }
+
         public int LayerNo { get; set; }
         public int AxisNo { get; set; }
 

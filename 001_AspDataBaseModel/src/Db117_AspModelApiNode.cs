@@ -5,6 +5,19 @@ namespace AspDataBase.Model
     /// </summary>
     public class Db117_AspModelApiNode : AspModelApi
     {
+        /// <summary>
+        /// AxisNoArrayの添字
+        /// </summary>
+        public enum TypeAxisArray { x, y }
+        /// <summary>
+        /// IntDataArrayの添字
+        /// </summary>
+        public enum TypeAInt { Id, SectionNo, MemberKind, Zero, Zero1, ThisSectionNo }
+        /// <summary>
+        /// DoubleDataArrayの添字
+        /// </summary>
+        public enum TypeADbl { x, y, z, Zero, Zero1 }
+
         public int LayerNo { get; set; }
 
         private int[] m_nAryNoAxis;

@@ -1,16 +1,9 @@
  using System;
 using System.Collections.Generic;
-using StbDataBase.Tanan;
 
-using System.Windows;
-using StbData;
-using StbDataBase.Tanan.NSSeqCommon;
 using StbDataBase.NSXml;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
-using AspDataBase.Tanan.NSSeqCommon;
-using AspDataBase.Xml.NSAST_BRIDGE;
 using AspDataBase.Model;
-using AspDataBase.NSXML.NSAST_MODEL;
 
 namespace AspSeq.Model
 {

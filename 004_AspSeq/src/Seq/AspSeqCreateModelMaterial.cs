@@ -3,12 +3,7 @@ using System.Linq;
 
 using System.Text.RegularExpressions;
 
-using System.Windows;
-using System.Windows.Controls;
-using Microsoft.Win32;
 
-using StbDataBase.Tanan;
-using StbDataBase.Xml;
 using TalnoVo;
 
 using AspDataBase.Model;

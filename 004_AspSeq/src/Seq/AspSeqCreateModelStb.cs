@@ -235,7 +235,7 @@ namespace AspSeq.Seq
             StBridgeMngModel.Root_StbModel = new StbDataBase.NSXml.NSST_BRIDGE.StbModel();
             StBridgeMngModel.Root_StbFromIfc = new StbDataBase.NSXml.NSST_BRIDGE.StbFromIfc();
             StBridgeMngModel.Root_StbModel.MemberMngModel = new StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbMembers();
-            StBridgeMngModel.Root_StbModel.SectionMngModel = new StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSections();
+            StBridgeMngModel.Root_StbModel.SectionMngModel = new StbDataBase.NSXml.NSST_BRIDGE.StbSections();
 
 
             // This is the ST-BRIDGE format version written into the output.

@@ -6,7 +6,7 @@ using AspSeq.Model;
 using StbDataBase.NSXml;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 using TalnoVo;
 
 namespace AspSeq.Seq

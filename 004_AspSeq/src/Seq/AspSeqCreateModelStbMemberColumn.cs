@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalnoVo;
-using TalnoVo.KsGeo;
+using static TalnoVo.KsGeo;
 using StbDataBase.NSXml.NSST_BRIDGE;
 
 using AspDataBase.Model;

@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 
 
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using Microsoft.Win32;
 
-using StbDataBase.Tanan;
-using StbDataBase.Xml;
 using TalnoVo;
 
 using AspDataBase.Model;

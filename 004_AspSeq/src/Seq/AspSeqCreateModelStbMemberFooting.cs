@@ -1,5 +1,5 @@
 using TalnoVo;
-using TalnoVo.KsGeo;
+using static TalnoVo.KsGeo;
 using StbDataBase.NSXml.NSST_BRIDGE;
 
 using AspDataBase.Model;

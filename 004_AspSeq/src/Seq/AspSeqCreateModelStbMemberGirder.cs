@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalnoVo;
-using TalnoVo.KsGeo;
+using static TalnoVo.KsGeo;
 using StbDataBase.NSXml.NSST_BRIDGE;
 
 using AspDataBase.Model;
@@ -112,8 +112,8 @@ namespace AspSeq.Seq
                 stbGirder.StartNodeId = modelNodeList[0].Id;
                 stbGirder.EndNodeId = modelNodeList[1].Id;
 
-                Db027_AspModelMemberColumnGirderSteel modelGorderCenter = ModelMng.GetDb27GirderMemberModel(modelGirderAsp.LayerNo, modelGirderAsp.AxisNo, modelGirderAsp.AxisNoArray);
-                Db029_AspModelMemberPostTension modelGirderShape = ModelMng.GetDb29GirderMemberModel(modelGirderAsp.LayerNo, modelGirderAsp.AxisNo, modelGirderAsp.AxisNoArray);
+                Db027_AspModelMemberGirderOffset modelGorderCenter = ModelMng.GetDb27GirderMemberModel(modelGirderAsp.LayerNo, modelGirderAsp.AxisNo, modelGirderAsp.AxisNoArray);
+                Db029_AspModelMemberGirder modelGirderShape = ModelMng.GetDb29GirderMemberModel(modelGirderAsp.LayerNo, modelGirderAsp.AxisNo, modelGirderAsp.AxisNoArray);
 
                 Db059_AspModelSectionColumnSteel modelSectionColumn = null;
                 Db062_AspModelSectionGirder modelSectionGirder = null;
@@ -130,7 +130,7 @@ namespace AspSeq.Seq
                 }
 
                 //梁でも柱でもなかった場合
-                if (modelSectionGirder == null && modelSectionTanzai == null)
+                if (modelSectionGirder == null && modelSectionColumn == null)
                 {
                     bRes = false;
                     this.logError(string.Format("DB_62もしくはDB_105の/参照部材番号{0}が存在しません。", modelGirderAsp.SectionNo));

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 
-using StbDataBase.Tanan;
-using StbDataBase.Xml;
 using TalnoVo;
 
 using AspDataBase.Model;

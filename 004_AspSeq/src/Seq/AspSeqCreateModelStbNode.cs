@@ -3,6 +3,7 @@ using StbDataBase.NSXml;
 using AspDataBase;
 using StbDataBase;
 using StbDataBase.NSXml.NSST_BRIDGE;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 namespace AspSeq.Seq
 {
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using AspDataBase.Model;
-using Log=DordeVex.Framework.ObviVo.SystemLog;
+using static DordeVex.Framework.ObviVo;
 using Microsoft.Practices.Prism.Logging;
 
 namespace AspSeq.Seq
@@ -75,7 +75,7 @@ namespace AspSeq.Seq
 				{
 					// An exception stops the remaining record types, leaving a partly written file
 					// behind, and the whole result becomes false.
-					Log.Log("||AspSeqWrite.Do: 書込エラー\t" + se.Message + "||", Category.Exception, Priority.Low);
+					SystemLog.Log("||AspSeqWrite.Do: 書込エラー\t" + se.Message + "||", Category.Exception, Priority.Low);
 					bResult = false;
 				}
 				finally

@@ -14,6 +14,16 @@ namespace KsCore.Framework
 		private T value = default(T);
 		#endregion
 
+		#region コンストラクタ
+		/// <summary>
+		/// Save writes Shift_JIS, which .NET serves only once the code-pages provider is registered.
+		/// </summary>
+		static KsXmlSerialize()
+		{
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+		}
+		#endregion
+
 		#region メソッド
 		/// <summary>
 		/// Throws when the file is missing or the XML is malformed.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 
 using Microsoft.Practices.Prism.Logging;
 

@@ -1,9 +1,7 @@
-using res = global::StbSeq.Resources.StbSeqResources;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using StbSeq.Model;
 using StbSeq.Seq;
-using TalnoVo.KsGeo;
-using StbException;
+using static TalnoVo.KsGeo;
 
 namespace StbSeq.Seq
 {

@@ -1,9 +1,8 @@
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
-using res = global::StbSeq.Resources.StbSeqResources;//"検索文字列" res.dat
 using StbSeq.Seq;
 using StbSeq.Model;
-using TalnoVo.KsGeo;
+using static TalnoVo.KsGeo;
 
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using AspDataBase.Model;
-using System.Windows;
 
 namespace StbSeq.Seq
 {

@@ -1,5 +1,5 @@
 using AspDataBase.Model;
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 using Microsoft.Practices.Prism.Logging;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using StbSeq.Model;
@@ -28,7 +28,7 @@ namespace StbSeq.Seq
                 // Stbﾓﾃﾞﾙまで遡る
                 StbDataBase.NSXml.NSST_BRIDGE.StbModel stbModel = this.ModelMng.StBridgeMngModel.Root_StbModel;
                 StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbMembers memberMngModel = stbModel.MemberMngModel;
-                StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSections sectionMngModel = stbModel.SectionMngModel;
+                StbDataBase.NSXml.NSST_BRIDGE.StbSections sectionMngModel = stbModel.SectionMngModel;
                 // 材料作成
                 StbSeqCreateModelMaterial createMaterial = new StbSeqCreateModelMaterial();
                 // 入力対象データを設定する

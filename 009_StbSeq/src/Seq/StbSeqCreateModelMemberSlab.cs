@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using TalnoVo.KsGeo;
+using static TalnoVo.KsGeo;
 using AspDataBase.Model;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
-using StbGeometry;
 
 namespace StbSeq.Seq
 {

@@ -1,9 +1,7 @@
 using StbDataBase;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
-using res = global::StbSeq.Resources.StbSeqResources;//"検索文字列" res.dat
 using StbSeq.Model;
-using StbException;
 
 namespace StbSeq.Seq
 {

@@ -1,6 +1,5 @@
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
-using res = global::StbSeq.Resources.StbSeqResources;//"検索文字列" res.dat
 using StbSeq.Model;
 
 namespace StbSeq.Seq

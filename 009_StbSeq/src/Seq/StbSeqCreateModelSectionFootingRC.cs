@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using StbDataBase.NSUnitSystem;
-using StbDataBase.NSCore;
-using StbCore.NSHakoManage;
 using AspDataBase.Model;
 using StbDataBase.NSXml.NSST_BRIDGE;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;

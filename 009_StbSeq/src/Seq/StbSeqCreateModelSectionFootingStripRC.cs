@@ -5,11 +5,8 @@ using StbDataBase.NSXml.NSST_BRIDGE.NSStbCommon;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
 using AspDataBase.Model;
-using AspDataBase.Util;
 
 using StbSeq.Model;
-using StbDataBase.NSXml.NSST_BRIDGE.NSStbCommonB;
-using StbCore.NSDocumentMng;
 
 namespace StbSeq.Seq
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using StbSeq.Model;
-using StbSeq.CtrlView;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using AspDataBase.Model;
 

@@ -2,7 +2,6 @@ using AspDataBase.Model;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System;
 using System.Linq;
-using System.Windows;
 
 namespace StbSeq.Seq
 {

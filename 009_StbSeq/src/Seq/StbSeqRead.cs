@@ -1,6 +1,6 @@
 using System;
 using KsCore.Framework;
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 using Microsoft.Practices.Prism.Logging;
 using StbDataBase.NSXml;
 

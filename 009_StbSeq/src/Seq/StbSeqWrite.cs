@@ -3,7 +3,7 @@ using StbDataBase.NSXml;
 using StbDataBase.NSXml.NSST_BRIDGE;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using KsCore.Framework;
-using DordeVex.Framework.ObviVo;
+using static DordeVex.Framework.ObviVo;
 using Microsoft.Practices.Prism.Logging;
 
 namespace StbSeq.Seq
