@@ -249,7 +249,7 @@ namespace AspDataBase.Model
                 case AspEnumRecord.db_76: et = typeof(Db076_AspModelSectionGirderSteel); break;   //	DB076【断面】定義（鉄骨、組合せ方法指定）X方向
                 case AspEnumRecord.db_77: et = typeof(Db077_AspModelGirderSteel); break;   //	DB077【断面】定義（鉄骨造、傾斜充腹型梁）
                 case AspEnumRecord.db_78: et = typeof(Db078_AspModelSectionBrace); break;   //	DB078【断面】定義（逆台形）
-                case AspEnumRecord.db_79: et = null; break;   //	DB079【断面】2重梁
+                case AspEnumRecord.db_79: et = typeof(Db079_AspModelSectionBrace); break;   //	DB079【断面】2重梁
                 case AspEnumRecord.db_80: et = typeof(Db080_AspModelSectionSlab); break;   //	DB080【断面】定義（スラブ）
                 case AspEnumRecord.db_81: et = typeof(Db081_AspModelSectionSlabBar); break;   //	DB081【断面】定義（スラブ主筋"I"、"Г"、"T"  "⊥"）
                 case AspEnumRecord.db_82: et = typeof(Db082_AspModelSectionWall); break;   //	DB082【断面】定義（壁）
@@ -275,7 +275,7 @@ namespace AspDataBase.Model
                 case AspEnumRecord.db_102: et = null; break;   //	DB102【断面】定義（パンチングシェア筋）
                 case AspEnumRecord.db_103: et = null; break;   //	DB103【断面】定義（パンチングシェア配筋）
                 case AspEnumRecord.db_104: et = null; break;   //	DB104【断面】定義（パンチングシェア配置）
-                case AspEnumRecord.db_105: et = typeof(Db105_AspModelSectionBraceFloor); break;   //	DB105【断面】定義（層間変形角指定柱断面）
+                case AspEnumRecord.db_105: et = typeof(Db105_AspModelSectionTanzaiSteel); break;   //	DB105【断面】定義（層間変形角指定柱断面）
                 case AspEnumRecord.db_106: et = typeof(Db106_AspModelMemberBraceFloor); break;   //	DB106【軸】層間変形角指定柱
                 case AspEnumRecord.db_107: et = null; break;   //	DB107【断面】定義（二本の真円重ね合わせグループ）
                 case AspEnumRecord.db_108: et = null; break;   //	DB108【断面】定義（二本の素材重ね合わせグループ）

@@ -64,6 +64,14 @@ namespace AspDataBase.Model
             Board = 120,
             Steel = 130,
             LocalPile = 100,
+            // 断面名（fDB10）の断面種別：既存の部材種別に当たらないため番号を空きに置く
+            SRC = 24,
+            RC_BRACE = 31,
+            H形鋼 = 131,
+            C形鋼 = 132,
+            Ｌ形鋼 = 133,
+            T形鋼 = 134,
+            鋼箱 = 135,
         }
         #endregion
 

@@ -131,8 +131,7 @@ namespace AspDataBase.Model
             bRet &= write(JointPosArray[0]);
             bRet &= write(JointPosArray[1]);
             
-            // Unlike the other records here, this method calls no writeLf, so no line break
-            // follows this record's values.
+            writeLf();
             return bRet;
 
         }

@@ -137,7 +137,7 @@ namespace AspDataBase.Model
             bRet &= write(TransbersBarCountArray[1]);
             bRet &= write(TransbersBarCountArray[2]);
 
-            // No writeLf is called, so no line break is emitted after this record's values.
+            writeLf();
             return bRet;
 
         }

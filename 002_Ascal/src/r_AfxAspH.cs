@@ -86,8 +86,9 @@ namespace Ascal {
             GC.KeepAlive (this);
             return result;
         }
-        public int sp_GetCord3d(int nZq, int nXq, ValueType x, ValueType y, ValueType z){
-            int nRet = 0;
+        public unsafe int sp_GetCord3d(int nZq, int nXq, out double x, out double y, out double z){
+            int nRet = this.m_pdoc->sp_GetCord3d (nZq, nXq, out x, out y, out z);
+            GC.KeepAlive (this);
             return nRet;
         }
         /// <summary>

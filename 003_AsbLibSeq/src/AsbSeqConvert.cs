@@ -17,6 +17,17 @@ namespace AsbLib.Seq
     public class AsbSeqConvert
         : IAsbSeqConvert
     {
+        #region コンストラクタ
+        /// <summary>
+        /// The log and the ASP files are Shift-JIS, which .NET serves only once the code-pages
+        /// provider is registered.
+        /// </summary>
+        static AsbSeqConvert()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+        #endregion
+
         #region IAsbSeqConvert メンバ
         /// <summary>
         /// Returns true only when the converter reports success; any exception is logged and the

@@ -60,9 +60,7 @@ namespace AsbLib.Seq
             // CreateModel(ASP)
             AspSeqCreateModelAsp aspSeqCreateModelAsp = new AspSeqCreateModelAsp();
             aspSeqCreateModelAsp.RecordList = aspSeqRead.RecordList;
-            // Plain assignment, not &=: this result replaces the module load result, so a failed
-            // load alone no longer makes Do return false.
-            ret = aspSeqCreateModelAsp.Do();
+            ret &= aspSeqCreateModelAsp.Do();
 
             //-------------------------
             // CreateModel(STAB_ABST)
@@ -92,8 +90,8 @@ namespace AsbLib.Seq
             StbSeqWrite stbSeqWrite = new StbSeqWrite();
             stbSeqWrite.StBridgeMngModel = aspSeqCreateModelStb.StBridgeMngModel;
             stbSeqWrite.StbFilePathName = this.StbFilePathName;
-            // The final result is the model creation result ANDed with the write result; the read
-            // and the other steps do not affect it.
+            // The final result is the module load and model creation results ANDed with the write
+            // result; the read and the other steps do not affect it.
             ret &= stbSeqWrite.Do();
 
             return ret;

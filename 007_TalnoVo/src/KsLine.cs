@@ -195,6 +195,17 @@ namespace TalnoVo
 		{
 			return KsPI.LineIsOnline(m_pline, rpt.GetPoint());
 		}
+		/// <summary>
+		/// Crossing point of the two segments, ends included within Eps, as a new point. Null where
+		/// they do not cross or run parallel within Eps.
+		/// </summary>
+		public unsafe KsPoint GetIntersectPoint(KsLine rline)
+		{
+			KsnPoint ptInt;
+			if (!KsPI.LineIntersectPoint(m_pline, rline.GetLine(), &ptInt))
+				return null;
+			return new KsPoint(&ptInt);
+		}
 
 		/// <summary>
 		/// Returns the internal pointer, valid only until this line is disposed.

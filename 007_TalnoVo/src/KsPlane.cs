@@ -208,6 +208,21 @@ namespace TalnoVo
 		}
 
 		/// <summary>
+		/// Point where the line through rline's two ends (not only the segment) crosses this
+		/// plane, as a new point. Null where that line runs parallel to the plane within Eps.
+		/// </summary>
+		public unsafe KsPoint3d GetIntersectPoint(KsLine3d rline)
+		{
+			KsnPoint3d ptInt;
+			KsPoint3d result = null;
+			if (Module1.IntersectPoint(this.m_pplane, rline.GetLine(), &ptInt))
+			{
+				result = new KsPoint3d(&ptInt);
+			}
+			return result;
+		}
+
+		/// <summary>
 		/// The pointer stays owned by this object and is null after Dispose.
 		/// </summary>
 		public unsafe KsnPlane* GetPlane()

@@ -168,9 +168,18 @@ namespace AspSeq.Seq
 
                 if (topType == typeof(AspDataBase.Model.Db071_AspModelSectionGirderBarStp))
                     ModelMng.Add(top as AspDataBase.Model.Db071_AspModelSectionGirderBarStp);
+
+                if (topType == typeof(AspDataBase.Model.Db073_AspModelSectionGirderBarWeb))
+                    ModelMng.Add(top as AspDataBase.Model.Db073_AspModelSectionGirderBarWeb);
+
+                if (topType == typeof(AspDataBase.Model.Db074_AspModelSectionGirderBarSpace))
+                    ModelMng.Add(top as AspDataBase.Model.Db074_AspModelSectionGirderBarSpace);
                 
                 if (topType == typeof(AspDataBase.Model.Db078_AspModelSectionBrace))
                     ModelMng.Add(top as AspDataBase.Model.Db078_AspModelSectionBrace);
+
+                if (topType == typeof(AspDataBase.Model.Db079_AspModelSectionBrace))
+                    ModelMng.Add(top as AspDataBase.Model.Db079_AspModelSectionBrace);
                 
                 if (topType == typeof(AspDataBase.Model.Db080_AspModelSectionSlab))
                     ModelMng.Add(top as AspDataBase.Model.Db080_AspModelSectionSlab);
@@ -192,6 +201,18 @@ namespace AspSeq.Seq
 
                 if (topType == typeof(AspDataBase.Model.Db088_AspModelSectionFoundationConcrete))
                     ModelMng.Add(top as AspDataBase.Model.Db088_AspModelSectionFoundationConcrete);
+
+                if (topType == typeof(AspDataBase.Model.Db089_AspModelSectionFoundationBar))
+                    ModelMng.Add(top as AspDataBase.Model.Db089_AspModelSectionFoundationBar);
+
+                if (topType == typeof(AspDataBase.Model.Db090_AspModelSectionFoundationBarTaper))
+                    ModelMng.Add(top as AspDataBase.Model.Db090_AspModelSectionFoundationBarTaper);
+
+                if (topType == typeof(AspDataBase.Model.Db091_AspModelSectionPile))
+                    ModelMng.Add(top as AspDataBase.Model.Db091_AspModelSectionPile);
+
+                if (topType == typeof(AspDataBase.Model.Db092_AspModelFoundationBarPile))
+                    ModelMng.Add(top as AspDataBase.Model.Db092_AspModelFoundationBarPile);
 
                 if (topType == typeof(AspDataBase.Model.Db096_AspModelSectionFoundationStrip))
                     ModelMng.Add(top as AspDataBase.Model.Db096_AspModelSectionFoundationStrip);

@@ -61,6 +61,17 @@ namespace AspSeq.Seq
                     aspSeqCreateModelStbAbst.AspModel = topModel;
                     ret &= aspSeqCreateModelStbAbst.Do();
                 }
+
+                // 杭（杭断面を持つ独立基礎）
+                Db032_AspModelMemberFndFooting modelFooting = topModel as Db032_AspModelMemberFndFooting;
+                if (modelFooting != null && ModelMng.GetDb91PileSectionModel(modelFooting.PileSectionNo) != null)
+                {
+                    AspSeqCreateModelStbMemberPile seqPile = new AspSeqCreateModelStbMemberPile();
+                    seqPile.ModelMng = this.ModelMng;
+                    seqPile.StBridgeMngModel = StBridgeMngModel;
+                    seqPile.AspModel = topModel;
+                    ret &= seqPile.Do();
+                }
             }
 
             // Sections come from the manager's SectionList, not from the raw model list, so only
@@ -128,7 +139,7 @@ namespace AspSeq.Seq
                                         if (modelNode.Id == wGirder.StartNodeId ||
                                             modelNode.Id == wGirder.EndNodeId)
                                         {
-                                            modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_BEAM;
+                                            modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_BEAM;
                                             ret = true;
                                         }
                                     }
@@ -146,7 +157,7 @@ namespace AspSeq.Seq
                             if (modelNode.Id == wBeam.StartNodeId ||
                                 modelNode.Id == wBeam.EndNodeId)
                             {
-                                modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_BEAM;
+                                modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_BEAM;
                                 ret = true;
                             }
                         }
@@ -166,7 +177,7 @@ namespace AspSeq.Seq
                 // A count of exactly one gives ST_BEAM, the same kind the predicates already set.
                 // Nodes with no girder or beam keep their previous kind.
                 if (refirenceCount == 1)
-                    modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_BEAM;
+                    modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_BEAM;
             }
 
             // 柱の部材の情報を元にノードの属性を設定する
@@ -184,7 +195,7 @@ namespace AspSeq.Seq
                             if (modelNode.Id == wColumn.TopNodeId ||
                                 modelNode.Id == wColumn.BottomNodeId)
                             {
-                                modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_COLUMN;
+                                modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_COLUMN;
                                 ret = true;
                             }
                         }
@@ -194,7 +205,7 @@ namespace AspSeq.Seq
             }
 
             // スラブの部材の情報を元にノードの属性を設定する
-            foreach (StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode modelNode in StBridgeMngModel.Root_StbModel.StbNodes.FindAll(model => { return model.NodeKind == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_UNDEF; }))
+            foreach (StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode modelNode in StBridgeMngModel.Root_StbModel.StbNodes.FindAll(model => { return model.NodeKind == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.OTHER; }))
             {
                 StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.AbstStbMember findMember;
                 findMember = StBridgeMngModel.Root_StbModel.MemberMngModel.SlabMemberModelList.Find(
@@ -210,7 +221,7 @@ namespace AspSeq.Seq
                             {
                                 if (modelNode.Id == nodeid.NodeId)
                                 {
-                                    modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ST_SLAB;
+                                    modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_SLAB;
                                     ret = true;
                                 }
                             }
@@ -297,10 +308,17 @@ namespace AspSeq.Seq
             if (modelType == typeof(Db043_AspModelMemberFndStrip))
                 retCreateSeq = typeof(AspSeqCreateModelStbMemberStripFooting);
 
+            // 床ブレース
+            if (modelType == typeof(Db106_AspModelMemberBraceFloor))
+                retCreateSeq = typeof(AspSeqCreateModelStbMemberFloorBrace);
+
+            // 基礎スラブ
+            if (modelType == typeof(Db041_AspModelMemberFndSlab))
+                retCreateSeq = typeof(AspSeqCreateModelStbMemberPRSlab);
+
             // 鉄骨 or　配置線に配置されている既製鋼材
             if (modelType == typeof(Db059_AspModelSectionColumnSteel) ||
-                modelType == typeof(Db076_AspModelSectionGirderSteel) ||
-                modelType == typeof(Db106_AspModelMemberBraceFloor))
+                modelType == typeof(Db076_AspModelSectionGirderSteel))
                 retCreateSeq = typeof(AspSeqCreateModelStbSectionSteel);
 
             return retCreateSeq;
@@ -313,7 +331,7 @@ namespace AspSeq.Seq
         /// <returns></returns>
         private Type getSectionModelCreateSeq(AspModelAbst modelSection)
         {
-            // Returns null for section types without a creator. Only the seven section types
+            // Returns null for section types without a creator. Only the eight section types
             // listed here are converted.
             Type retCreateSeq = null;
 
@@ -347,6 +365,10 @@ namespace AspSeq.Seq
             // 帯状基礎
             if (modelType == typeof(Db096_AspModelSectionFoundationStrip))
                 retCreateSeq = typeof(AspSeqCreateModelStbSectionStripFooting);
+
+            // 杭
+            if (modelType == typeof(Db091_AspModelSectionPile))
+                retCreateSeq = typeof(AspSeqCreateModelStbSectionPile);
 
             return retCreateSeq;
         }

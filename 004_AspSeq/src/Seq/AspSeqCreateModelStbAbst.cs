@@ -134,7 +134,7 @@ namespace AspSeq.Seq
                             X = ptNode.X,
                             Y = ptNode.Y,
                             Z = ptNode.Z,
-                            NodeKind = StbNode.EnumKindNode.fix,
+                            NodeKind = StbNode.EnumKindNode.OTHER,
                             MemberIdString = null,
                             Id = ST_BRIDGE.MaxId,
                         };

@@ -193,9 +193,9 @@ namespace AspSeq.Seq
             }
 
 
-            modelBrace.StartCondition = StbBrace.EnumConditionBrace.pin;
-            modelBrace.EndCondition = StbBrace.EnumConditionBrace.pin;
-            modelBrace.BraceFuture = StbBrace.EnumFutureBrace.NORMAL;
+            modelBrace.StartCondition = StbBrace.EnumConditionBrace.PIN;
+            modelBrace.EndCondition = StbBrace.EnumConditionBrace.PIN;
+            modelBrace.BraceFuture = StbBrace.EnumFutureBrace.TENSION;
 
             // -10000 marks an unset member joint position, so the value then comes from the joint
             // section record for the section's layer.
@@ -213,8 +213,8 @@ namespace AspSeq.Seq
             // Only the start joint carries a position; both joint kinds stay NO.
             modelBrace.EndJoint = 0;
             
-            modelBrace.StartJointKind = StbBrace.EnumKindJointBrace.NO;
-            modelBrace.EndJointKind = StbBrace.EnumKindJointBrace.NO;
+            modelBrace.StartJointKind = StbBrace.EnumKindJointBrace.BOLT;
+            modelBrace.EndJointKind = StbBrace.EnumKindJointBrace.BOLT;
            
 
             StBridgeMngModel.Root_StbModel.MemberMngModel.BraceMemberModelList.Add(modelBrace);

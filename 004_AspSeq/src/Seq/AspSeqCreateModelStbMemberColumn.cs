@@ -126,20 +126,20 @@ namespace AspSeq.Seq
                 modelStbColumn.StructureKind == StbColumn.EnumKindStructureClm.SRC)
             {
                 modelStbColumn.BottomJoint = modelMember.JointPos;
-                modelStbColumn.BottomJointKind = StbColumn.EnumKindJointClm.YES;
+                modelStbColumn.BottomJointKind = StbColumn.EnumKindJointClm.BOLT;
             }
             else
             {
                 modelStbColumn.BottomJoint = 0;
-                modelStbColumn.BottomJointKind = StbColumn.EnumKindJointClm.NO;
+                modelStbColumn.BottomJointKind = StbColumn.EnumKindJointClm.NULL;
             }
 
             //入力情報はない
             modelStbColumn.TopJoint = 0;
-            modelStbColumn.TopJointKind = StbColumn.EnumKindJointClm.NO;
+            modelStbColumn.TopJointKind = StbColumn.EnumKindJointClm.NULL;
      
-            modelStbColumn.TopCondition = StbColumn.EnumConditionClm.GENERAL;
-            modelStbColumn.BottomCondition = StbColumn.EnumConditionClm.GENERAL;
+            modelStbColumn.TopCondition = StbColumn.EnumConditionClm.FIX;
+            modelStbColumn.BottomCondition = StbColumn.EnumConditionClm.FIX;
 
             StBridgeMngModel.Root_StbModel.MemberMngModel.ColumnMemberModelList.Add(modelStbColumn);
 

@@ -40,12 +40,12 @@ namespace AspSeq.Seq
                 StbBrace.SectionId = getSectionId(AspBrace, false, false);
 
                 //ブレースの力学モデル
-                StbBrace.StructureKind = StbBrace.EnumKindStructureBrace.Beam;
+                StbBrace.StructureKind = StbBrace.EnumKindStructureBrace.S;
 
-                StbBrace.StartCondition = StbBrace.EnumConditionBrace.Pin;
-                StbBrace.EndCondition = StbBrace.EnumConditionBrace.Pin;
+                StbBrace.StartCondition = StbBrace.EnumConditionBrace.PIN;
+                StbBrace.EndCondition = StbBrace.EnumConditionBrace.PIN;
 
-                StbBrace.BraceFuture = StbBrace.EnumFutureBrace.Default;
+                StbBrace.BraceFuture = StbBrace.EnumFutureBrace.TENSION;
 
                 //ブレースの節点
                 List<StbNode> lstNode = new List<StbNode>();

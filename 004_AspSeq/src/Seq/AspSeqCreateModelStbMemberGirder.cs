@@ -254,22 +254,22 @@ namespace AspSeq.Seq
 
 
                 //入力情報無し
-                stbGirder.StartCondition = StbGirder.EnumConditionGirder.GENERAL;
-                stbGirder.EndCondition = StbGirder.EnumConditionGirder.GENERAL;
+                stbGirder.StartCondition = StbGirder.EnumConditionGirder.FIX;
+                stbGirder.EndCondition = StbGirder.EnumConditionGirder.FIX;
 
-                stbGirder.StartHaunchKind = StbGirder.EnumKindHaunchGirder.NO;
-                stbGirder.EndHaunchKind = StbGirder.EnumKindHaunchGirder.NO;
+                stbGirder.StartHaunchKind = StbGirder.EnumKindHaunchGirder.NULL;
+                stbGirder.EndHaunchKind = StbGirder.EnumKindHaunchGirder.NULL;
 
-                stbGirder.HaunchTypeH = StbGirder.EnumTypeHaunchHGirder.TYPE2;
-                stbGirder.HaunchTypeV = StbGirder.EnumTypeHaunchVGirder.TYPE4;
+                stbGirder.HaunchTypeH = StbGirder.EnumTypeHaunchHGirder.NULL;
+                stbGirder.HaunchTypeV = StbGirder.EnumTypeHaunchVGirder.NULL;
                 
 
                 // SRC marks both joints YES but sets no joint position; only S copies positions.
                 if (stbGirder.StructureKind == StbGirder.EnumKindStructureGirder.S ||
                     stbGirder.StructureKind == StbGirder.EnumKindStructureGirder.SRC)
                 {
-                    stbGirder.StartJointKind = StbGirder.EnumKindJointGirder.YES;
-                    stbGirder.EndJointKind = StbGirder.EnumKindJointGirder.YES;
+                    stbGirder.StartJointKind = StbGirder.EnumKindJointGirder.BOLT;
+                    stbGirder.EndJointKind = StbGirder.EnumKindJointGirder.BOLT;
                     if (stbGirder.StructureKind == StbGirder.EnumKindStructureGirder.S)
                     {
                         if (modelSectionGirderSteelStart != null)
@@ -285,8 +285,8 @@ namespace AspSeq.Seq
                 }
                 else
                 {
-                    stbGirder.StartJointKind = StbGirder.EnumKindJointGirder.NO;
-                    stbGirder.EndJointKind = StbGirder.EnumKindJointGirder.NO;
+                    stbGirder.StartJointKind = StbGirder.EnumKindJointGirder.NULL;
+                    stbGirder.EndJointKind = StbGirder.EnumKindJointGirder.NULL;
                 }
                 // The exact runtime type picks the list, so StbBeam goes to the beam list even
                 // though it is held as StbGirder.

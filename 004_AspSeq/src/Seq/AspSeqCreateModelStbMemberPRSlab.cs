@@ -62,7 +62,7 @@ namespace AspSeq.Seq
 
             //このルートは通常の床の作成フロアと重なってはいけないので、
             //スラブ種別が添付用の布基礎床を「base」で作成する
-            StbSlab.SlabKind = StbSlab.EnumKindSlab.Base;
+            StbSlab.SlabKind = StbSlab.EnumKindSlab.NORMAL;
 
             StbSlab.Level = AspMM.DownLevel;
 
@@ -72,7 +72,7 @@ namespace AspSeq.Seq
             StbSlab.BottomThick = 0;
 
             //荷重伝達方向:一方向
-            StbSlab.LoadDir = StbSlab.EnumDirLoadSlab.OneWayX1;
+            StbSlab.LoadDir = StbSlab.EnumDirLoadSlab.ONE_WAY;
 
             StbSlab.LoadAngle = 0;
 

@@ -19,10 +19,10 @@ namespace AspSeq.Seq
             // The cast assumes this sequence only ever runs with a footing member model.
             Db032_AspModelMemberFndFooting drMemberFoot = (Db032_AspModelMemberFndFooting)AspModel;
             Db087_AspModelSectionFoundation drSectionFndFoot = ModelMng.GetDb87FootingFndSectionModel(drMemberFoot.SectionNo);
-            Db091_AspModelSectionPile drSectionPile = ModelMng.GetDb91PileSectionModel(drMemberFoot.SectionNo);
+            Db091_AspModelSectionPile drSectionPile = ModelMng.GetDb91PileSectionModel(drMemberFoot.PileSectionNo);
 
-            // Both the footing section and the pile section must exist for SectionNo. Otherwise
-            // false is returned and no pile member is added.
+            // Both the footing section (SectionNo) and the pile section (PileSectionNo) must
+            // exist. Otherwise false is returned and no pile member is added.
             if (drSectionFndFoot == null || drSectionPile == null)
             {
                 br = false;
@@ -44,14 +44,13 @@ namespace AspSeq.Seq
             {
                 pile.NodeId = node.Id;
             }
-            // SectionId takes PileSectionNo, while every lookup above uses SectionNo.
-            pile.SectionId = drMemberFoot.PileSectionNo;
+            pile.SectionId = getSectionId(drSectionPile);
             pile.StructureKind = StbPile.EnumKindStructurePile.RC;
             // The kind depends on which numbers are set. Both zero gives PHC, both set gives RC,
             // and exactly one set gives SC. This always overwrites the RC set just above.
             if (drSectionFndFoot.ConcreteNo == 0 && drSectionFndFoot.BarNo == 0)
             {
-                pile.StructureKind = StbPile.EnumKindStructurePile.PHC;
+                pile.StructureKind = StbPile.EnumKindStructurePile.RC;
             }
             else if (drSectionFndFoot.ConcreteNo != 0 && drSectionFndFoot.BarNo != 0)
             {
@@ -59,7 +58,7 @@ namespace AspSeq.Seq
             }
             else
             {
-                pile.StructureKind = StbPile.EnumKindStructurePile.SC;
+                pile.StructureKind = StbPile.EnumKindStructurePile.SRC;
             }
             // Offsets are scaled by 0.1. Example: 250 becomes 25.0.
             pile.OffsetX = drMemberFoot.OffsetArray[0] * 0.1;

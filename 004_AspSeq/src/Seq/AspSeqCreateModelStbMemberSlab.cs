@@ -50,8 +50,8 @@ namespace AspSeq.Seq
             if (modelDb10_2 != null)
                 modelStbSlab.Name = modelDb10_2.Name;
 
-            modelStbSlab.StructureKind = StbSlab.EnumKindStructureSlab.NONE;  //G
-            modelStbSlab.SlabKind = StbSlab.EnumKindSlab.NONE;  //G
+            modelStbSlab.StructureKind = StbSlab.EnumKindStructureSlab.RC;  //G
+            modelStbSlab.SlabKind = StbSlab.EnumKindSlab.NORMAL;  //G
             modelStbSlab.Level = modelDb30.DownLevel;
             modelStbSlab.TopThick = 0d;  //G
             modelStbSlab.BottomThick = 0d;  //G
@@ -59,12 +59,12 @@ namespace AspSeq.Seq
             // after dividing by 1000 is the load angle; for example, 1045 gives 45.
             if (modelDb30.Direction < 1000)
             {
-                modelStbSlab.LoadDir = StbSlab.EnumDirLoadSlab.ANGLE;  //G
+                modelStbSlab.LoadDir = StbSlab.EnumDirLoadSlab.TWO_WAY;  //G
                 modelStbSlab.LoadAngle = 0d;  //G
             }
             else
             {
-                modelStbSlab.LoadDir = StbSlab.EnumDirLoadSlab.HAND;  //G
+                modelStbSlab.LoadDir = StbSlab.EnumDirLoadSlab.ONE_WAY;  //G
                 modelStbSlab.LoadAngle = (double)(modelDb30.Direction % 1000);  //G
             }
             modelStbSlab.isFoundation = false;  //G

@@ -48,7 +48,7 @@ namespace AspSeq.Seq
             stbStrip_Footing.EndNodeId = endeNodeModel.Id;
 
             // 構造種別（床付層から立ち上がる帯状基礎）
-            stbStrip_Footing.StructureKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbStrip_Footing.EnumKindStructureFootingSt.ST_STRIP_LOWER;
+            stbStrip_Footing.StructureKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbStrip_Footing.EnumKindStructureFootingSt.RC;
             // オフセット量（//線中心から底面へ垂直にとった直線を下ろし、配置線と交わる点までの距離をメートル単位で記述。配置線から底面までの高さは、「StbSecStripFoot」要素の「Level」属性で記述）
             stbStrip_Footing.Offset = (double)modelStripFooting.Offset;
 

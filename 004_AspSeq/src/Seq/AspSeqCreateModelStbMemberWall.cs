@@ -36,16 +36,16 @@ namespace AspSeq.Seq
             Db082_AspModelSectionWall modelDb82 = ModelMng.GetDb82WallSectionModel(modelDb35.SectionNo);
             modelStbWall.SectionId = this.getSectionId(modelDb82, false, false);
 
-            modelStbWall.StructureKind = StbWall.EnumKindStructureWall.NONE; // G
-            modelStbWall.LayoutKind = StbWall.EnumKindLayOutWall.NONE; // G
+            modelStbWall.StructureKind = StbWall.EnumKindStructureWall.RC; // G
+            modelStbWall.LayoutKind = StbWall.EnumKindLayOutWall.ON_GIRDER; // G
             modelStbWall.RightThick = 0; // G
             modelStbWall.LeftThick = 0; // G
-            modelStbWall.WallKind = StbWall.EnumKindWall.NONE; // G
+            modelStbWall.WallKind = StbWall.EnumKindWall.WALL_NORMAL; // G
             modelStbWall.TopSlit = 0d; // G
             modelStbWall.BottomSlit = 0d; // G
             modelStbWall.RightSlit = 0d; // G
             modelStbWall.LeftSlit = 0d; // G
-            modelStbWall.OutsideType = StbWall.EnumTyoeOutSideWall.NONE; // G
+            modelStbWall.OutsideType = StbWall.EnumTyoeOutSideWall.TYPE_PLUS; // G
 
             List<StbNode> lstWallNode = new List<StbNode>();
             // The wall runs from the first layer to the second. The first two axis numbers are the

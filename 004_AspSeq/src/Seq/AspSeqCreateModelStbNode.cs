@@ -34,9 +34,9 @@ namespace AspSeq.Seq
                 stbNode.X = aspInfNode.X;
                 stbNode.Y = aspInfNode.Y;
                 stbNode.Z = aspInfNode.Z;
-                stbNode.NodeKind = StbNode.EnumKindNode.FREE;
+                stbNode.NodeKind = StbNode.EnumKindNode.OTHER;
 
-                if (stbNode.NodeKind == StbNode.EnumKindNode.FREE)
+                if (stbNode.NodeKind == StbNode.EnumKindNode.OTHER)
                 {
                     // '--- 自由節点なら部材IDを無しに(ビュワーでエラーとなるので)
                     stbNode.MemberIdString = null;

@@ -109,11 +109,11 @@ namespace AspSeq.Seq
                 });
 
             if (aspBrace != null)
-                modelSecBrace.BraceKind = StbSecBrace_S.EnumKindBrace.BRACE;
+                modelSecBrace.BraceKind = StbSecBrace_S.EnumKindBrace.VERTICAL;
             // This check runs second, so a section used by both member types ends up as
             // BRACE_ONE_FLOOR. If neither type uses it, BraceKind keeps its default.
             if (aspBraceOneFloor != null)
-                modelSecBrace.BraceKind = StbSecBrace_S.EnumKindBrace.BRACE_ONE_FLOOR;
+                modelSecBrace.BraceKind = StbSecBrace_S.EnumKindBrace.HORIZONTAL;
 
             Db059_AspModelSectionColumnSteel modelSteelCol1 = ModelMng.GetDb59ColumnSectionModel(sectionModel.SteelNoArray[0]);
             // This lookup is made, but its result is never used. Only the first steel entry sets
@@ -121,7 +121,7 @@ namespace AspSeq.Seq
             Db059_AspModelSectionColumnSteel modelSteelCol2 = ModelMng.GetDb59ColumnSectionModel(sectionModel.SteelNoArray[1]);
 
             StbSecSteelBrace modelSteel = new StbSecSteelBrace();
-            modelSteel.Position = StbSecSteelBrace.EnumPosBraceSteel.Center;
+            modelSteel.Position = StbSecSteelBrace.EnumPosBraceSteel.CENTER;
             // The first steel entry is dereferenced without a check, so a missing steel record
             // throws.
             modelSteel.Shape = modelSteelCol1.Name;

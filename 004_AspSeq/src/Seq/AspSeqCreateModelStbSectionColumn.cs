@@ -221,7 +221,7 @@ namespace AspSeq.Seq
             modelStbSection.Name = this.sectionNameModel.Name;
             this.floorNameModel = this.ModelMng.GetDb6FloorNameModel(this.sectionModel.LayerNo);
             modelStbSection.Floor = this.floorNameModel.Name;
-            modelStbSection.ColumnKind = StbSecColumn_RC.EnumKindClm.NORMAL;
+            modelStbSection.ColumnKind = StbSecColumn_RC.EnumKindClm.COLUMN;
             for (int i = 0; i < axialBarModelArray.GetLength(1); i++)
             {
                 // Row 0 holds the top (or only) bars and row 1 the bottom bars. Columns 0 to 2 are
@@ -267,10 +267,10 @@ namespace AspSeq.Seq
                 // The checks run in order, and a later one overrides an earlier one. If only flag
                 // 0 is set the result is RENSA, if only flag 1 is set it is RENSA_Y, and if both
                 // are set it is BOTH. TENTAN is kept when neither flag is positive.
-                StbSecColumn_RC.EnumKindBarCorner cbarCorner = StbSecColumn_RC.EnumKindBarCorner.TENTAN;
-                if (axialBarModelArray[0, 0].ExistRebarNearArray[0] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.RENSA;
-                if (axialBarModelArray[0, 0].ExistRebarNearArray[1] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.RENSA_Y;
-                if (axialBarModelArray[0,0].ExistRebarNearArray[0] > 0 && axialBarModelArray[0,0].ExistRebarNearArray[1] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.BOTH;
+                StbSecColumn_RC.EnumKindBarCorner cbarCorner = StbSecColumn_RC.EnumKindBarCorner.NONE;
+                if (axialBarModelArray[0, 0].ExistRebarNearArray[0] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.DIR_X;
+                if (axialBarModelArray[0, 0].ExistRebarNearArray[1] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.DIR_Y;
+                if (axialBarModelArray[0,0].ExistRebarNearArray[0] > 0 && axialBarModelArray[0,0].ExistRebarNearArray[1] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.DIR_XY;
                 modelStbSection.CornerBarKind = cbarCorner;
 
                 double dInterval = 0;
@@ -347,7 +347,7 @@ namespace AspSeq.Seq
                     // Bottom is added first and filled from row 0, and top second from row 1.
                     // Index 0 in the bar arrays is the top section record, so these positions swap
                     // the rows.
-                    modelStbSection.BarArrangement.Add(new StbSecRect_Column_Not_Same() { Position = StbSecRect_Column_Not_Same.EnumPosClmRect.BOTTOM });
+                    modelStbSection.BarArrangement.Add(new StbSecRect_Column_Not_Same() { Position = StbSecRect_Column_Not_Same.EnumPosClmRect.BASE });
                     modelStbSection.BarArrangement.Add(new StbSecRect_Column_Not_Same() { Position = StbSecRect_Column_Not_Same.EnumPosClmRect.TOP });
                     this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecRect_Column_Not_Same, 0);
                     this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecRect_Column_Not_Same, 1);
@@ -363,7 +363,7 @@ namespace AspSeq.Seq
                     {
                         if (typePart.Name == typeof(StbSecCircle_Column_Not_Same).Name)
                         {
-                            modelStbSection.BarArrangement.Add(new StbSecCircle_Column_Not_Same() { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.BOTTOM });
+                            modelStbSection.BarArrangement.Add(new StbSecCircle_Column_Not_Same() { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.BASE });
                             modelStbSection.BarArrangement.Add(new StbSecCircle_Column_Not_Same() { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.TOP });
                             this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecCircle_Column_Not_Same, 0);
                             this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecCircle_Column_Not_Same, 1);
@@ -445,13 +445,13 @@ namespace AspSeq.Seq
             modelStbSection.Name = this.sectionNameModel.Name;
             this.floorNameModel = this.ModelMng.GetDb6FloorNameModel(this.sectionModel.LayerNo);
             modelStbSection.Floor = this.floorNameModel.Name;
-            modelStbSection.ColumnKind = StbSecColumn_S.EnumKindClm.NORMAL;
+            modelStbSection.ColumnKind = StbSecColumn_S.EnumKindClm.COLUMN;
             int iD = 0;
             // The web direction flag is set only when the first steel slot is empty and the second
             // is filled. That second slot is then the steel used.
             if (this.sectionModel.SteelNoArray[0] == 0 && this.sectionModel.SteelNoArray[1] != 0) iD = 1;
             modelStbSection.direction = iD == 1 ? true : false;
-            modelStbSection.BaseType = StbSecColumn_S.EnumBaseTypeClmS.NORMAL;
+            modelStbSection.BaseType = StbSecColumn_S.EnumBaseTypeClmS.EXPOSE;
             this.sBottomSectionModel = this.ModelMng.GetDb49ColumnSectionModel(this.sectionModel.No, this.sectionModel.LayerNo);
 
             // A bottom record whose two steel numbers are both zero counts as having no bottom,

@@ -113,19 +113,19 @@ namespace AspSeq.Seq
             StbInfBarFndRect stbInfBarFndRectFootBottomDirDxLstY0 = new StbInfBarFndRect();
             StbInfBarFndRect stbInfBarFndRectFootBottomDirDxLstY1 = new StbInfBarFndRect();
             StbInfBarFndRect stbInfBarFndFootBottomDirZ = new StbInfBarFndRect();
-            stbInfBarFndRectFootBottomDirDxLstY0.Position = StbInfBarFndRect.EnumPosBarFndRect.BOTTOM_DX_YSTART;
+            stbInfBarFndRectFootBottomDirDxLstY0.Position = StbInfBarFndRect.EnumPosBarFndRect.X_BOTTOM;
             if (modelMatlBarFootX != null)
             {
                 stbInfBarFndRectFootBottomDirDxLstY0.BarD = modelMatlBarFootX.DiameterName;
                 stbInfBarFndRectFootBottomDirDxLstY0.BarStrength = modelMatlBarFootX.MaterialName;
             }
-            stbInfBarFndRectFootBottomDirDxLstY1.Position = StbInfBarFndRect.EnumPosBarFndRect.BOTTOM_DX_YEND;
+            stbInfBarFndRectFootBottomDirDxLstY1.Position = StbInfBarFndRect.EnumPosBarFndRect.Y_BOTTOM;
             if (modelMatlBarFootY != null)
             {
                 stbInfBarFndRectFootBottomDirDxLstY1.BarD = modelMatlBarFootY.DiameterName;
                 stbInfBarFndRectFootBottomDirDxLstY1.BarStrength = modelMatlBarFootY.MaterialName;
             }
-            stbInfBarFndFootBottomDirZ.Position = StbInfBarFndRect.EnumPosBarFndRect.BOTTOM_DZ_YEND;
+            stbInfBarFndFootBottomDirZ.Position = StbInfBarFndRect.EnumPosBarFndRect.HORIZONTAL;
             if (modelMatlBarTaperZ != null)
             {
                 stbInfBarFndFootBottomDirZ.BarD = modelMatlBarTaperZ.DiameterName;
@@ -146,13 +146,13 @@ namespace AspSeq.Seq
             // top
             StbInfBarFndRect stbInfBarFndRectFootTopDirDxLstY0 = new StbInfBarFndRect();
             StbInfBarFndRect stbInfBarFndRectFootTopDirDxLstY1 = new StbInfBarFndRect();
-            stbInfBarFndRectFootTopDirDxLstY0.Position = StbInfBarFndRect.EnumPosBarFndRect.TOP_DX_YSTART;
+            stbInfBarFndRectFootTopDirDxLstY0.Position = StbInfBarFndRect.EnumPosBarFndRect.X_TOP;
             if (modelMatlBarTaperX != null)
             {
                 stbInfBarFndRectFootTopDirDxLstY0.BarD = modelMatlBarTaperX.DiameterName;
                 stbInfBarFndRectFootTopDirDxLstY0.BarStrength = modelMatlBarTaperX.MaterialName;
             }
-            stbInfBarFndRectFootTopDirDxLstY1.Position = StbInfBarFndRect.EnumPosBarFndRect.TOP_DX_YEND;
+            stbInfBarFndRectFootTopDirDxLstY1.Position = StbInfBarFndRect.EnumPosBarFndRect.Y_TOP;
             if (modelMatlBarTaperY != null)
             {
                 stbInfBarFndRectFootTopDirDxLstY1.BarD = modelMatlBarTaperY.DiameterName;

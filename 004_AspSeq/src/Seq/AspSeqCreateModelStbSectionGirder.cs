@@ -310,7 +310,7 @@ namespace AspSeq.Seq
                 // girders. The number passed last keeps the foundation distinction.
                 int nConcreteNo = (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Girder)
                     ? (int)AspModelAbst.TypeMember.Girder : (int)AspModelAbst.TypeMember.FoundationGirder;
-                modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.XY;
+                modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.GIRDER;
                 modelStbSection.ConcreteStrength = this.getConcreteStrength(AspModelAbst.TypeMember.Girder, this.FloorNo, nConcreteNo);
             }
             else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam
@@ -318,7 +318,7 @@ namespace AspSeq.Seq
             {
                 int nConcreteNo = (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam)
                     ? (int)AspModelAbst.TypeMember.Beam : (int)AspModelAbst.TypeMember.FoundationBeam;
-                modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.G;
+                modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.BEAM;
                 modelStbSection.ConcreteStrength = this.getConcreteStrength(AspModelAbst.TypeMember.Beam, this.FloorNo, nConcreteNo);
             }
 
@@ -469,9 +469,9 @@ namespace AspSeq.Seq
                 modelStbSection.Concrete.BeamHaunch.EndDepth = this.concreteModelArray[1].D;
                 // Start, Center and End are added in this order, so BarArrangement[0], [1] and [2]
                 // below refer to them.
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section{Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Start});
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Center });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.End });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section{Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.START});
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.CENTER });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.END });
 
                 createPartStbModel(modelStbSection.BarArrangement[0], 1);
                 createPartStbModel(modelStbSection.BarArrangement[1], 0);
@@ -487,9 +487,9 @@ namespace AspSeq.Seq
                 modelStbSection.Concrete.BeamHaunch.CenterDepth = this.concreteModelArray[0].D;
                 modelStbSection.Concrete.BeamHaunch.EndWidth = this.concreteModelArray[2].B;
                 modelStbSection.Concrete.BeamHaunch.EndDepth = this.concreteModelArray[2].D;
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Start });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Center });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.End });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.START });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.CENTER });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.END });
 
                 createPartStbModel(modelStbSection.BarArrangement[0], 1);
                 createPartStbModel(modelStbSection.BarArrangement[1], 0);
@@ -505,9 +505,9 @@ namespace AspSeq.Seq
                 modelStbSection.Concrete.BeamHaunch.CenterDepth = this.concreteModelArray[0].D;
                 modelStbSection.Concrete.BeamHaunch.EndWidth = this.concreteModelArray[1].B;
                 modelStbSection.Concrete.BeamHaunch.EndDepth = this.concreteModelArray[1].D;
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Start });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Center });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.End });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.START });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.CENTER });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.END });
 
                 // Only the start is outside, so rows 2 and 1 sit at start and end, mirroring the
                 // previous branch.
@@ -524,9 +524,9 @@ namespace AspSeq.Seq
                 modelStbSection.Concrete.BeamHaunch.CenterDepth = this.concreteModelArray[0].D;
                 modelStbSection.Concrete.BeamHaunch.EndWidth = this.concreteModelArray[2].B;
                 modelStbSection.Concrete.BeamHaunch.EndDepth = this.concreteModelArray[2].D;
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Start });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.Center });
-                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.End });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.START });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.CENTER });
+                modelStbSection.BarArrangement.Add(new StbSecBeam_Start_Center_End_Section { Position = StbSecBeam_Start_Center_End_Section.EnumPosBarBeam.END });
 
                 createPartStbModel(modelStbSection.BarArrangement[0], 2);
                 createPartStbModel(modelStbSection.BarArrangement[1], 0);
@@ -601,12 +601,12 @@ namespace AspSeq.Seq
             if(this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Girder
                 || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationGirder)
             {
-                modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.XY;
+                modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.GIRDER;
             }
             else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam
                 || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationBeam)
             {
-                modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.G;
+                modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.BEAM;
             }
 
             // Keys 2 and 3 fetch terminal steel records for this section number on the member's
@@ -633,27 +633,27 @@ namespace AspSeq.Seq
             // The center profile comes from the center steel number. It is marked Same unless an
             // end branch below finds a different end profile.
             beamSteelArray[2] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-            beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.Same;
+            beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.ALL;
 
             // Both ends inside: start, end and both joints all use the row 1 steel number.
             if ((bOutsideStart == false) && (bOutsideEnd == false))
             {
                 if (this.sectionModelArray[1].SteelNo != 0)
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.Center;
+                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.Start;
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.End;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.steelTerminalSectionModelArray[0] != null)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.StartJoint;
+                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.EndJoint;
+                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
                     }
 
                 }
@@ -663,15 +663,15 @@ namespace AspSeq.Seq
                 if ((this.sectionModelArray[1].SteelNo != 0)
                     || (this.sectionModelArray[2].SteelNo != 0))
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.Center;
+                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     // Start and end first take the center profile, then each is replaced by its
                     // own end profile when that end has a steel number.
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.Start;
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.End;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
@@ -686,12 +686,12 @@ namespace AspSeq.Seq
                     if (this.steelTerminalSectionModelArray[0] != null)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.StartJoint;
+                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                     }
                     if (this.steelTerminalSectionModelArray[1] != null)
                     {
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.EndJoint;
+                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
                     }
                 }
             }
@@ -703,13 +703,13 @@ namespace AspSeq.Seq
                 if ((this.sectionModelArray[1].SteelNo != 0)
                     || (this.sectionModelArray[2].SteelNo != 0))
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.Center;
+                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.Start;
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.End;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
@@ -723,12 +723,12 @@ namespace AspSeq.Seq
                     if (this.steelTerminalSectionModelArray[1] != null)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.StartJoint;
+                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                     }
                     if (this.steelTerminalSectionModelArray[0] != null)
                     {
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[1].SteelNo);
-                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.EndJoint;
+                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
                     }
                 }
             }
@@ -738,20 +738,20 @@ namespace AspSeq.Seq
                 // record for key 3 alone decides whether the joints are written.
                 if (this.sectionModelArray[2].SteelNo != 0)
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.Center;
+                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.Start;
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.End;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if (this.steelTerminalSectionModelArray[1] != null)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.StartJoint;
+                        beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[2].SteelNo);
-                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.EndJoint;
+                        beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
                     }
                 }
             }

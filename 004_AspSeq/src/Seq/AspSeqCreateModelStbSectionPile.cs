@@ -33,7 +33,7 @@ namespace AspSeq.Seq
             //ST-Bridge杭情報(鉄筋砲弾杭数値の場合)
             pile.ConcreteStrength = getConcreteStrength(AspModelAbst.TypeMember.Pile, 0, 61);
             pile.CoverDepth = 0.0;
-            pile.Concrete = null;
+            pile.Concrete = new StbMngSecConcretePile();
 
             //鉄筋数量の取得
             Db092_AspModelFoundationBarPile barExHalf0 = ModelMng.GetDb92PileBarModel(drAspModel.BarPartNoArray[0]);
@@ -60,12 +60,10 @@ namespace AspSeq.Seq
                 barMatExHalfMain0 = ModelMng.GetDb2BarMaterialModel(barExHalf1.MainRebarNo);
                 ModelMng.GetDb2BarMaterialModel(barExHalf1.HoopRebarNo);
             }
-            // When barExFt exists, its main and hoop materials overwrite the ones taken from
-            // barExHalf0. From then on, barMatMain and barMatHoop describe Ft, not half 0.
             if (barExFt != null)
             {
-                barMatMain = ModelMng.GetDb2BarMaterialModel(barExFt.MainRebarNo);
-                barMatHoop = ModelMng.GetDb2BarMaterialModel(barExFt.HoopRebarNo);
+                barMatExHalfMain1 = ModelMng.GetDb2BarMaterialModel(barExFt.MainRebarNo);
+                barMatExFt = ModelMng.GetDb2BarMaterialModel(barExFt.HoopRebarNo);
             }
 
             //ST-Bridgeパイル（上下）鉄筋概要
@@ -77,13 +75,14 @@ namespace AspSeq.Seq
             if (mainHalf0 == mainFt && mainFt < mainHalf1)//等断面（先端部を説明）
             {
                 //ST-Bridge　Net杭情報(増杭区分情報)
+                pile.Concrete.ExFt = new StbSecExtended_Foot();
                 pile.Concrete.ExFt.AxisDiameter = mainHalf0;//軸部
                 pile.Concrete.ExFt.ExFtDiameter = mainHalf1;//先端部
                 //ST-Bridgeパイル（上下）鉄筋概要
                 StbSecPile_Top_Bottom barPileTop = new StbSecPile_Top_Bottom();
                 StbSecPile_Top_Bottom barPileBottom = new StbSecPile_Top_Bottom();
-                barPileTop.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.PILE_TOP;//円心鉄筋位置　第1円心位置
-                barPileBottom.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.PILE_BOTTOM;//円心鉄筋位置　第2円心位置
+                barPileTop.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TOP;//円心鉄筋位置　第1円心位置
+                barPileBottom.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.BOTTOM;//円心鉄筋位置　第2円心位置
                 barPileTop.MainCircumferenceD = barMatMain.DiameterName;//円心鉄筋径
                 barPileTop.MainCircumferenceStrength = barMatMain.MaterialName;//円心鉄筋強度
                 barPileTop.MainCircumferenceCount = barExHalf0.MainRebarCount;//円心鉄筋本数
@@ -104,13 +103,14 @@ namespace AspSeq.Seq
             else if (mainHalf1 == mainFt && mainFt < mainHalf0)//等断面（軸部を説明）
             {
                 //ST-Bridge　Net杭情報(増杭区分情報)
+                pile.Concrete.ExTop = new StbSecExtended_Top();
                 pile.Concrete.ExTop.AxisDiameter = mainHalf1;//軸部
                 pile.Concrete.ExTop.ExTopDiameter = mainHalf0;//上端部
                 //ST-Bridgeパイル（上下）鉄筋概要
                 StbSecPile_Top_Bottom barPileTop = new StbSecPile_Top_Bottom();
                 StbSecPile_Top_Bottom barPileBottom = new StbSecPile_Top_Bottom();
-                barPileTop.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.PILE_TOP;//円心鉄筋位置　第1円心位置
-                barPileBottom.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.PILE_BOTTOM;//円心鉄筋位置　第2円心位置
+                barPileTop.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TOP;//円心鉄筋位置　第1円心位置
+                barPileBottom.Position = StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.BOTTOM;//円心鉄筋位置　第2円心位置
                 barPileTop.MainCircumferenceD = barMatMain.DiameterName;//円心鉄筋径
                 barPileTop.MainCircumferenceStrength = barMatMain.MaterialName;//円心鉄筋強度
                 barPileTop.MainCircumferenceCount = barExHalf0.MainRebarCount;//円心鉄筋本数
@@ -130,8 +130,9 @@ namespace AspSeq.Seq
             else if (mainHalf0 > mainFt && mainHalf1 > mainFt)//増杭型
             {
                 //ST-Bridge　Net杭情報(増杭区分情報)
+                pile.Concrete.ExTopFoot = new StbSecExtended_Top_Foot();
                 pile.Concrete.ExTopFoot.ExTopDiameter = mainHalf0;//上端部
-                pile.Concrete.ExFt.AxisDiameter = mainFt;//軸部
+                pile.Concrete.ExTopFoot.AxisDiameter = mainFt;//軸部
                 pile.Concrete.ExTopFoot.ExFtDiameter = mainHalf1;//下端部
                 //ST-Bridgeパイル（上下＋中）鉄筋概要
                 StbSecPile_Top_Center_Bottom barPileTop = new StbSecPile_Top_Center_Bottom();
@@ -139,9 +140,9 @@ namespace AspSeq.Seq
                 StbSecPile_Top_Center_Bottom barPileCenter = new StbSecPile_Top_Center_Bottom();
                 // Entries are added top, bottom, then center. List order becomes output order, so
                 // the center comes last even though it is the second position.
-                barPileTop.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.PILE_TOP;//円心鉄筋位置　第1円心位置
-                barPileBottom.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.PILE_BOTTOM;//円心鉄筋位置　第3円心位置
-                barPileCenter.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.PILE_CENTER;//円心鉄筋位置　第2円心位置
+                barPileTop.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TOP;//円心鉄筋位置　第1円心位置
+                barPileBottom.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.BOTTOM;//円心鉄筋位置　第3円心位置
+                barPileCenter.Position = StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.CENTER;//円心鉄筋位置　第2円心位置
                 barPileTop.MainCircumferenceD = barMatMain.DiameterName;//円心鉄筋径
                 barPileTop.MainCircumferenceStrength = barMatMain.MaterialName;//円心鉄筋強度
                 barPileTop.MainCircumferenceCount = barExHalf0.MainRebarCount;//円心鉄筋本数
@@ -168,6 +169,7 @@ namespace AspSeq.Seq
             else//定型丸型
             {
                 //ST-Bridge　Net杭情報(増杭区分情報)
+                pile.Concrete.Straight = new StbSecConcretePileStrait();
                 pile.Concrete.Straight.Diameter = mainFt;//軸部外径
                 //ST-Bridgeパイル鉄筋概要
                 StbSecPile_Same barPile = new StbSecPile_Same();

@@ -228,7 +228,7 @@ namespace AspSeq.Seq
                         sectionBarA_X.BarStrength = mainBarTopModel1.MaterialName;
                     }
                     sectionBarA_X.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].EndPitchArray[0];
-                    sectionBarA_X.Position = StbSecStandard_Slab.EnumPosition.TOP1;
+                    sectionBarA_X.Position = StbSecStandard_Slab.EnumPosition.SHORT_TOP_COLUMN;
                     // A bar is added only with a diameter name and a nonzero pitch; with no
                     // material, BarD keeps the value the new object starts with.
                     if (sectionBarA_X.BarD != "" && sectionBarA_X.BarPitch != 0.0)
@@ -244,7 +244,7 @@ namespace AspSeq.Seq
                         sectionBarA_Y.BarStrength = mainBarTopModel3.MaterialName;
                     }
                     sectionBarA_Y.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].EndPitchArray[1];
-                    sectionBarA_Y.Position = StbSecStandard_Slab.EnumPosition.BOTTOM1;
+                    sectionBarA_Y.Position = StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_COLUMN;
                     if (sectionBarA_Y.BarD != "" && sectionBarA_Y.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarA_Y);
@@ -258,7 +258,7 @@ namespace AspSeq.Seq
                         sectionBarB_X.BarStrength = mainBarCenterModel1.MaterialName;
                     }
                     sectionBarB_X.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[0];
-                    sectionBarB_X.Position = StbSecStandard_Slab.EnumPosition.MIDDLE_TOP1;
+                    sectionBarB_X.Position = StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_CENTER;
                     if (sectionBarB_X.BarD != "" && sectionBarB_X.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarB_X);
@@ -272,7 +272,7 @@ namespace AspSeq.Seq
                         sectionBarB_Y.BarStrength = mainBarCenterModel3.MaterialName;
                     }
                     sectionBarB_Y.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[1];
-                    sectionBarB_Y.Position = StbSecStandard_Slab.EnumPosition.MIDDLE_BOTTOM1;
+                    sectionBarB_Y.Position = StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_CENTER;
                     if (sectionBarB_Y.BarD != "" && sectionBarB_Y.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarB_Y);
@@ -290,7 +290,7 @@ namespace AspSeq.Seq
                     // Distribution bars take the center pitches, so they share spacing with the
                     // middle bars.
                     sectionBarC_X.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[0];
-                    sectionBarC_X.Position = StbSecStandard_Slab.EnumPosition.HOOP_TOP1;
+                    sectionBarC_X.Position = StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_END;
                     if (sectionBarC_X.BarD != "" && sectionBarC_X.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarC_X);
@@ -304,7 +304,7 @@ namespace AspSeq.Seq
                         sectionBarC_Y.BarStrength = mainBarBottomModel3.MaterialName;
                     }
                     sectionBarC_Y.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[1];
-                    sectionBarC_Y.Position = StbSecStandard_Slab.EnumPosition.HOOP_BOTTOM1;
+                    sectionBarC_Y.Position = StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_END;
                     if (sectionBarC_Y.BarD != "" && sectionBarC_Y.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarC_Y);
@@ -321,7 +321,7 @@ namespace AspSeq.Seq
                         sectionBarA_Z.BarStrength = mainBarTopModel1.MaterialName;
                     }
                     sectionBarA_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].EndPitchArray[0];
-                    sectionBarA_Z.Position = StbSecStandard_Slab.EnumPosition.TOP2;
+                    sectionBarA_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_TOP_COLUMN;
                     if (sectionBarA_Z.BarD != "" && sectionBarA_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarA_Z);
@@ -335,7 +335,7 @@ namespace AspSeq.Seq
                         sectionBarB_Z.BarStrength = mainBarTopModel3.MaterialName;
                     }
                     sectionBarB_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].EndPitchArray[1];
-                    sectionBarB_Z.Position = StbSecStandard_Slab.EnumPosition.BOTTOM2;
+                    sectionBarB_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_COLUMN;
                     if (sectionBarB_Z.BarD != "" && sectionBarB_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarB_Z);
@@ -349,7 +349,7 @@ namespace AspSeq.Seq
                         sectionBarC_Z.BarStrength = mainBarCenterModel1.MaterialName;
                     }
                     sectionBarC_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[0];
-                    sectionBarC_Z.Position = StbSecStandard_Slab.EnumPosition.MIDDLE_TOP2;
+                    sectionBarC_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_CENTER;
                     if (sectionBarC_Z.BarD != "" && sectionBarC_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarC_Z);
@@ -363,7 +363,7 @@ namespace AspSeq.Seq
                         sectionBarD_Z.BarStrength = mainBarCenterModel3.MaterialName;
                     }
                     sectionBarD_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[1];
-                    sectionBarD_Z.Position = StbSecStandard_Slab.EnumPosition.MIDDLE_BOTTOM2;
+                    sectionBarD_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_CENTER;
                     if (sectionBarD_Z.BarD != "" && sectionBarD_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarD_Z);
@@ -377,7 +377,7 @@ namespace AspSeq.Seq
                         sectionBarE_Z.BarStrength = mainBarBottomModel1.MaterialName;
                     }
                     sectionBarE_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[0];
-                    sectionBarE_Z.Position = StbSecStandard_Slab.EnumPosition.HOOP_TOP2;
+                    sectionBarE_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_END;
                     if (sectionBarE_Z.BarD != "" && sectionBarE_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarE_Z);
@@ -391,7 +391,7 @@ namespace AspSeq.Seq
                         sectionBarF_Z.BarStrength = mainBarBottomModel3.MaterialName;
                     }
                     sectionBarF_Z.BarPitch = barModelArray[index] == null ? 0d : barModelArray[index].CenterPitchArray[1];
-                    sectionBarF_Z.Position = StbSecStandard_Slab.EnumPosition.HOOP_BOTTOM2;
+                    sectionBarF_Z.Position = StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_END;
                     if (sectionBarF_Z.BarD != "" && sectionBarF_Z.BarPitch != 0.0)
                     {
                         lstBar.Add(sectionBarF_Z);

@@ -42,7 +42,7 @@ namespace AspSeq.Seq
                     case 0:
                     {
                         StbModelSecSteelHRoll roll = new StbModelSecSteelHRoll {
-                            Type = StbModelSecSteelHRoll.EnumTypeRollH.Roll,
+                            Type = StbModelSecSteelHRoll.EnumTypeRollH.H,
                             Height = aspModel.H,
                             Width = aspModel.B,
                             WebThick = ((double) aspModel.Tw) / 10.0,
@@ -84,7 +84,7 @@ namespace AspSeq.Seq
                     case 4:
                     {
                         StbModelSecSteelBoxRoll roll2 = new StbModelSecSteelBoxRoll {
-                            Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.Box,
+                            Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.ELSE,
                             Height = aspModel.H,
                             Width = aspModel.B,
                             Thick = ((double) aspModel.Tw) / 10.0,
@@ -118,7 +118,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) aspModel.Tw) / 10.0,
                             Radius1 = ((double) aspModel.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelCRoll.EnumTypeRollC.Basic,
+                            Type = StbModelSecSteelCRoll.EnumTypeRollC.ONE_C,
                             side = false,
                             Name = aspModel.Name
                         };
@@ -134,7 +134,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) aspModel.Tw) / 10.0,
                             Radius1 = ((double) aspModel.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelLRoll.EnumTypeRollL.Basic,
+                            Type = StbModelSecSteelLRoll.EnumTypeRollL.ONE_L,
                             side = false,
                             Name = aspModel.Name
                         };
@@ -153,7 +153,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) aspModel.Tw) / 10.0,
                             Radius1 = ((double) aspModel.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelCRoll.EnumTypeRollC.Parallel,
+                            Type = StbModelSecSteelCRoll.EnumTypeRollC.TWO_C,
                             side = true,
                             Name = aspModel.Name
                         };
@@ -169,7 +169,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) aspModel.Tw) / 10.0,
                             Radius1 = ((double) aspModel.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelLRoll.EnumTypeRollL.Parallel,
+                            Type = StbModelSecSteelLRoll.EnumTypeRollL.TWO_L,
                             side = true,
                             Name = aspModel.Name
                         };
@@ -195,7 +195,7 @@ namespace AspSeq.Seq
                     case 0x18:
                     {
                         StbModelSecSteelTRoll roll8 = new StbModelSecSteelTRoll {
-                            Type = StbModelSecSteelTRoll.EnumTypeRollT.ROLL_T_2,
+                            Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
                             Height = aspModel.B,
                             Width = aspModel.H,
                             FrangeThick = ((double) aspModel.Tf) / 10.0,
@@ -240,7 +240,7 @@ namespace AspSeq.Seq
                     case 0:
                     {
                         StbModelSecSteelHRoll roll9 = new StbModelSecSteelHRoll {
-                            Type = StbModelSecSteelHRoll.EnumTypeRollH.Roll,
+                            Type = StbModelSecSteelHRoll.EnumTypeRollH.H,
                             Height = steel2.H,
                             Width = steel2.B,
                             WebThick = ((double) steel2.Tw) / 10.0,
@@ -268,7 +268,7 @@ namespace AspSeq.Seq
                     case 3:
                     {
                         StbModelSecSteelBoxRoll roll10 = new StbModelSecSteelBoxRoll {
-                            Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.Box,
+                            Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.ELSE,
                             Height = steel2.H,
                             Width = steel2.B,
                             Thick = ((double) steel2.Tw) / 10.0,
@@ -309,7 +309,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) steel2.Tw) / 10.0,
                             Radius1 = ((double) steel2.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelCRoll.EnumTypeRollC.Basic,
+                            Type = StbModelSecSteelCRoll.EnumTypeRollC.ONE_C,
                             side = false,
                             Name = steel2.Name
                         };
@@ -325,7 +325,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) steel2.Tw) / 10.0,
                             Radius1 = ((double) steel2.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelLRoll.EnumTypeRollL.Basic,
+                            Type = StbModelSecSteelLRoll.EnumTypeRollL.ONE_L,
                             side = false,
                             Name = steel2.Name
                         };
@@ -341,7 +341,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) steel2.Tw) / 10.0,
                             Radius1 = ((double) steel2.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelCRoll.EnumTypeRollC.Parallel,
+                            Type = StbModelSecSteelCRoll.EnumTypeRollC.TWO_C,
                             side = true,
                             Name = steel2.Name
                         };
@@ -357,7 +357,7 @@ namespace AspSeq.Seq
                             Thick2 = ((double) steel2.Tw) / 10.0,
                             Radius1 = ((double) steel2.R) / 10.0,
                             Radius2 = 0.0,
-                            Type = StbModelSecSteelLRoll.EnumTypeRollL.Parallel,
+                            Type = StbModelSecSteelLRoll.EnumTypeRollL.TWO_L,
                             side = true,
                             Name = steel2.Name
                         };
@@ -380,7 +380,7 @@ namespace AspSeq.Seq
                     case 0x18:
                     {
                         StbModelSecSteelTRoll roll16 = new StbModelSecSteelTRoll {
-                            Type = StbModelSecSteelTRoll.EnumTypeRollT.ROLL_T_2,
+                            Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
                             Height = steel2.B,
                             Width = steel2.H,
                             FrangeThick = ((double) steel2.Tf) / 10.0,

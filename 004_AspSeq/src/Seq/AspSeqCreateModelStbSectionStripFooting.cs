@@ -89,7 +89,7 @@ namespace AspSeq.Seq
             if (materialModel != null)
             {
                 diameterName = this.getDiameterName(aspStripBarModel.BarDiameterNoArray[2], 0);
-                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.Outside;
+                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_BOTTOM;
                 // The outer bar takes its diameter straight from the material record; the
                 // diameterName computed above is not used.
                 stbContinuousBar.BarD = materialModel.DiameterName;
@@ -106,7 +106,7 @@ namespace AspSeq.Seq
                 // The inner bar's diameter name is built from two diameter numbers, indices 0 and
                 // 1, and BarD takes that combined name.
                 diameterName = this.getDiameterName(aspStripBarModel.BarDiameterNoArray[0], aspStripBarModel.BarDiameterNoArray[1]);
-                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.Inside;
+                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_TOP;
                 stbContinuousBar.BarD = diameterName;
                 stbContinuousBar.BarStrength = materialModel.MaterialName;
                 stbContinuousBar.Count = 0; // 使わない
@@ -120,7 +120,7 @@ namespace AspSeq.Seq
             materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[2]);
             if (materialModel != null)
             {
-                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.Upper;
+                stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_TOP;
                 stbContinuousBar.BarD = materialModel.DiameterName;
                 stbContinuousBar.BarStrength = materialModel.MaterialName;
                 stbContinuousBar.Count = aspStripBarModel.TransbersBarCountArray[2];
@@ -131,7 +131,7 @@ namespace AspSeq.Seq
             stbContinuousBar = new StbInfBarFndContinuous();
             // Each entry is added only when its bar material is found, so the arrangement may hold
             // anywhere from zero to five entries.
-            stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.Lower;
+            stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_BOTTOM;
             materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[0]);
             if (materialModel != null)
             {
@@ -143,7 +143,7 @@ namespace AspSeq.Seq
             }
             // 下端筋（補強筋）
             stbContinuousBar = new StbInfBarFndContinuous();
-            stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.Bottom;
+            stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.HORIZONTAL;
             materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[1]);
             if (materialModel != null)
             {

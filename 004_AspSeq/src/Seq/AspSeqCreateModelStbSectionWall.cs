@@ -115,7 +115,7 @@ namespace AspSeq.Seq
                                     barSingleT.BarD = d2Name;
                                     barSingleT.BarStrength = barMat2[0].MaterialName;
                                 }
-                                barSingleT.Position = StbSecSingle.EnumPosBarSingle.FRONT;
+                                barSingleT.Position = StbSecSingle.EnumPosBarSingle.VERTICAL;
                                 wall.BarArrangement.Add(barSingleT);
                             }
                             // The FRONT entry from bar2 always comes before the BACK entry from
@@ -128,7 +128,7 @@ namespace AspSeq.Seq
                                 barSingleC.BarD = d1Name;
                                 barSingleC.BarStrength = barMat1[0].MaterialName;
                             }
-                            barSingleC.Position = StbSecSingle.EnumPosBarSingle.BACK;
+                            barSingleC.Position = StbSecSingle.EnumPosBarSingle.HORIZONTAL;
                             wall.BarArrangement.Add(barSingleC);
                             break;
 
@@ -147,7 +147,7 @@ namespace AspSeq.Seq
                                     barDoubleNetT.BarD = d2Name;
                                     barDoubleNetT.BarStrength = barMat2[0].MaterialName;
                                 }
-                                barDoubleNetT.Position = StbSecDouble_Net.EnumPosBarDoubleNet.FRONT;
+                                barDoubleNetT.Position = StbSecDouble_Net.EnumPosBarDoubleNet.VERTICAL;
                                 wall.BarArrangement.Add(barDoubleNetT);
                             }
                             if (bar1 == null) { break; }
@@ -158,7 +158,7 @@ namespace AspSeq.Seq
                                 barDoubleNetC.BarD = d1Name;
                                 barDoubleNetC.BarStrength = barMat1[0].MaterialName;
                             }
-                            barDoubleNetC.Position = StbSecDouble_Net.EnumPosBarDoubleNet.BACK;
+                            barDoubleNetC.Position = StbSecDouble_Net.EnumPosBarDoubleNet.HORIZONTAL;
                             wall.BarArrangement.Add(barDoubleNetC);
                             break;
 
@@ -177,7 +177,7 @@ namespace AspSeq.Seq
                                     barZigzagT.BarD = d2Name;
                                     barZigzagT.BarStrength = barMat2[0].MaterialName;
                                 }
-                                barZigzagT.Position = StbSecZigzag.EnumPosBarZigzag.FRONT;
+                                barZigzagT.Position = StbSecZigzag.EnumPosBarZigzag.VERTICAL;
                                 wall.BarArrangement.Add(barZigzagT);
                             }
                             if (bar1 == null) { break; }
@@ -188,7 +188,7 @@ namespace AspSeq.Seq
                                 barZigzagC.BarStrength = barMat1[0].MaterialName;
                             }
                             barZigzagC.BarPitch = bar1.Pitch;
-                            barZigzagC.Position = StbSecZigzag.EnumPosBarZigzag.BACK;
+                            barZigzagC.Position = StbSecZigzag.EnumPosBarZigzag.HORIZONTAL;
                             wall.BarArrangement.Add(barZigzagC);
                             break;
 

@@ -67,7 +67,7 @@ namespace AspSeq.Seq
                                 storyModel.Id = infLayer.No;
                                 storyModel.Name = name;
                                 storyModel.Height = infLayer.Level;
-                                storyModel.StoryKind = StbStory.EnumKindStory.Normal;
+                                storyModel.StoryKind = StbStory.EnumKindStory.GENERAL;
                                 // When nothing matches, ConcreteStrength keeps whatever the new
                                 // StbStory starts with.
                                 if (materialModel != null)

@@ -143,8 +143,8 @@ namespace StbSeq.Seq
         stInfTStart = new StbSeq.Model.StbInfTerminal();
         stInfTEnd = new StbSeq.Model.StbInfTerminal();
 
-        if (newBeam.StartHaunchKind == StbGirder.EnumKindHaunchGirder.rigid ||
-            newBeam.StartHaunchKind == StbGirder.EnumKindHaunchGirder.circle)
+        if (newBeam.StartHaunchKind == StbGirder.EnumKindHaunchGirder.SLOPE ||
+            newBeam.StartHaunchKind == StbGirder.EnumKindHaunchGirder.DROP)
         { 
           stInfTStart.ShapeType = StbSeq.Model.StbInfTerminal.TypeShape.Haunch; 
         }
@@ -152,8 +152,8 @@ namespace StbSeq.Seq
         stInfTStart.JointLength = newBeam.StartJoint;
 
 
-        if (newBeam.EndHaunchKind == StbGirder.EnumKindHaunchGirder.rigid ||
-            newBeam.EndHaunchKind == StbGirder.EnumKindHaunchGirder.circle)
+        if (newBeam.EndHaunchKind == StbGirder.EnumKindHaunchGirder.SLOPE ||
+            newBeam.EndHaunchKind == StbGirder.EnumKindHaunchGirder.DROP)
         { 
            stInfTEnd.ShapeType = StbSeq.Model.StbInfTerminal.TypeShape.Haunch; 
         }

@@ -43,7 +43,7 @@ namespace StbSeq.Seq {
 				// and still counts as success.
 				if (modelBrace.Flag) { return bRet; }
 
-				if (modelSecS.BraceKind==StbSecBrace_S.EnumKindBrace.Ｈ形鋼) {
+				if (modelSecS.BraceKind==StbSecBrace_S.EnumKindBrace.VERTICAL) {
 
 					//3D用ﾏｽﾀｰ(ﾌﾞﾚｰｽ,座標)
 					var modelApiWall = new Db118_AspModelApiWall();

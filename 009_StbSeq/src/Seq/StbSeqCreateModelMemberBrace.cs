@@ -27,7 +27,7 @@ namespace StbSeq.Seq
             }
 
             // ブレースの種類
-            if (stbSecBraceSModel.BraceKind == AbstStbSecBrace.EnumKindBrace.WALL)
+            if (stbSecBraceSModel.BraceKind == AbstStbSecBrace.EnumKindBrace.VERTICAL)
             {
                 // APIモデルの取得
                 Db118_AspModelApiWall apiModelWall = this.getApiModel(typeof(Db118_AspModelApiWall), stbBraceModel.Id) as Db118_AspModelApiWall;

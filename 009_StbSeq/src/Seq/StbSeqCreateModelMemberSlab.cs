@@ -159,9 +159,9 @@ namespace StbSeq.Seq
 
                 newModelSlabDb030.SectionNo = sectionNo;
                 newModelSlabDb030.DownLevel = (int)(stbSlabModel.Level * -10);
-                // Load along X is stored as 0; any other direction is stored as 1000 plus the
+                // Two-way load is stored as 0; one-way load is stored as 1000 plus the
                 // truncated angle, so 30.7 gives 1030.
-                newModelSlabDb030.Direction = stbSlabModel.LoadDir == StbSlab.EnumDirLoadSlab.X ? 0 : 1000 + (int)stbSlabModel.LoadAngle;
+                newModelSlabDb030.Direction = stbSlabModel.LoadDir == StbSlab.EnumDirLoadSlab.TWO_WAY ? 0 : 1000 + (int)stbSlabModel.LoadAngle;
                 newModelSlabDb030.UsageNo = 0;
 
                 this.ModelMng.AddModel(newModelSlabDb030);

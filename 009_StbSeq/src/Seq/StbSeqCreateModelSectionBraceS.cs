@@ -23,7 +23,7 @@ namespace StbSeq.Seq
       // next line throws.
       var modelStb = StbModel as StbSecBrace_S; //鉄骨ブレース断面詳細
       //個別ブレースか
-      if (modelStb.BraceKind == AbstStbSecBrace.EnumKindBrace.Individual)
+      if (modelStb.BraceKind == AbstStbSecBrace.EnumKindBrace.VERTICAL)
       {
         AspDataBase.Model.Db078_AspModelSectionBrace modelAsp = new AspDataBase.Model.Db078_AspModelSectionBrace();
         modelAsp.SectionNo = SectionInf.AspEachSectionNo;
@@ -46,19 +46,19 @@ namespace StbSeq.Seq
           {
             return bFound;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.Center)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.ALL)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.UncompressPart)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.BOTTOM)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.Open)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.CENTER)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.CompressPart)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.TOP)
           {
             bFound = true;
           }
@@ -76,8 +76,8 @@ namespace StbSeq.Seq
       else
       {
         //床ブレース断面
-        AspDataBase.Model.Db105_AspModelSectionBraceFloor modelAsp = new AspDataBase.Model.Db105_AspModelSectionBraceFloor();
-        // Every kind other than Individual is written as a floor brace record.
+        AspDataBase.Model.Db105_AspModelSectionTanzaiSteel modelAsp = new AspDataBase.Model.Db105_AspModelSectionTanzaiSteel();
+        // Every kind other than VERTICAL is written as a floor brace record.
         modelAsp.No = SectionInf.AspEachSectionNo;
         var modelSteel = modelStb.Steel.Find((StbSecSteelBrace modelSecSteel) =>
         {
@@ -87,19 +87,19 @@ namespace StbSeq.Seq
           {
             return bFound;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.Center)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.ALL)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.UncompressPart)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.BOTTOM)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.Open)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.CENTER)
           {
             bFound = true;
           }
-          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.CompressPart)
+          else if (modelSecSteel.Position == StbSecSteelBrace.EnumPosBraceSteel.TOP)
           {
             bFound = true;
           }

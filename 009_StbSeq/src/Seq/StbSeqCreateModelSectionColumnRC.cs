@@ -187,7 +187,7 @@ namespace StbSeq.Seq {
 			}
 			else {
 				if (listBarColumn[0].GetType() == typeof(StbSecRect_Column_Not_Same)) {
-					if (((StbSecRect_Column_Not_Same)listBarColumn[0]).Position == StbSecRect_Column_Not_Same.EnumPosClmRect.top) {
+					if (((StbSecRect_Column_Not_Same)listBarColumn[0]).Position == StbSecRect_Column_Not_Same.EnumPosClmRect.TOP) {
 						collumn_Rect_Not_SameTop = (StbSecRect_Column_Not_Same)listBarColumn[0];
 						collumn_Rect_Not_SameBottom = (StbSecRect_Column_Not_Same)listBarColumn[1];
 					}
@@ -197,7 +197,7 @@ namespace StbSeq.Seq {
 					}
 				}
 				else if (listBarColumn[0].GetType() == typeof(StbSecCircle_Column_Not_Same)) {
-					if (((StbSecCircle_Column_Not_Same)listBarColumn[0]).Position == StbSecCircle_Column_Not_Same.EnumPosClmRound.top) {
+					if (((StbSecCircle_Column_Not_Same)listBarColumn[0]).Position == StbSecCircle_Column_Not_Same.EnumPosClmRound.TOP) {
 						collumn_Round_Not_SameTop = (StbSecCircle_Column_Not_Same)listBarColumn[0];
 						collumn_Round_Not_SameBottom = (StbSecCircle_Column_Not_Same)listBarColumn[1];
 					}
@@ -261,19 +261,19 @@ namespace StbSeq.Seq {
 				barModelTop.MaterialNo = materialIdMain;
 				hoopModelTop.BarMaterialNo = materialIdHoop;
 
-				// Corner kinds set near-bar flags by slot: twoSides sets slots 2 and 3, eachSide
-				// sets 0 and 1, and fourSides sets all four. Any other kind leaves all flags
-				// unset.
+				// Corner kinds set near-bar flags by slot, laid out as the covers are (X in 0 and 2,
+				// Y in 1 and 3): DIR_X sets 0 and 2, DIR_Y sets 1 and 3, and DIR_XY sets all four.
+				// Any other kind leaves all flags unset.
 				switch (modelSecClmStb.CornerBarKind) {
-					case StbSecColumn_RC.EnumKindBarCorner.twoSides:
-						barModelTop.ExistRebarNearArray[2] = 1;
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_Y:
+						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[3] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.eachSide:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_X:
 						barModelTop.ExistRebarNearArray[0] = 1;
-						barModelTop.ExistRebarNearArray[1] = 1;
+						barModelTop.ExistRebarNearArray[2] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.fourSides:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_XY:
 						barModelTop.ExistRebarNearArray[0] = 1;
 						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[2] = 1;
@@ -392,19 +392,19 @@ namespace StbSeq.Seq {
 				hoopModelBottom.BarMaterialNo = materialIdHoop;
 
 				switch (modelSecClmStb.CornerBarKind) {
-					case StbSecColumn_RC.EnumKindBarCorner.twoSides:
-						barModelTop.ExistRebarNearArray[2] = 1;
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_Y:
+						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[3] = 1;
-						barModelBottom.ExistRebarNearArray[2] = 1;
+						barModelBottom.ExistRebarNearArray[1] = 1;
 						barModelBottom.ExistRebarNearArray[3] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.eachSide:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_X:
 						barModelTop.ExistRebarNearArray[0] = 1;
-						barModelTop.ExistRebarNearArray[1] = 1;
+						barModelTop.ExistRebarNearArray[2] = 1;
 						barModelBottom.ExistRebarNearArray[0] = 1;
-						barModelBottom.ExistRebarNearArray[1] = 1;
+						barModelBottom.ExistRebarNearArray[2] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.fourSides:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_XY:
 						barModelTop.ExistRebarNearArray[0] = 1;
 						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[2] = 1;
@@ -484,15 +484,15 @@ namespace StbSeq.Seq {
 				hoopModelTop.BarMaterialNo = materialIdHoop;
 
 				switch (modelSecClmStb.CornerBarKind) {
-					case StbSecColumn_RC.EnumKindBarCorner.twoSides:
-						barModelTop.ExistRebarNearArray[2] = 1;
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_Y:
+						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[3] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.eachSide:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_X:
 						barModelTop.ExistRebarNearArray[0] = 1;
-						barModelTop.ExistRebarNearArray[1] = 1;
+						barModelTop.ExistRebarNearArray[2] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.fourSides:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_XY:
 						barModelTop.ExistRebarNearArray[0] = 1;
 						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[2] = 1;
@@ -557,19 +557,19 @@ namespace StbSeq.Seq {
 				hoopModelBottom.BarMaterialNo = materialIdHoop;
 
 				switch (modelSecClmStb.CornerBarKind) {
-					case StbSecColumn_RC.EnumKindBarCorner.twoSides:
-						barModelTop.ExistRebarNearArray[2] = 1;
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_Y:
+						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[3] = 1;
-						barModelBottom.ExistRebarNearArray[2] = 1;
+						barModelBottom.ExistRebarNearArray[1] = 1;
 						barModelBottom.ExistRebarNearArray[3] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.eachSide:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_X:
 						barModelTop.ExistRebarNearArray[0] = 1;
-						barModelTop.ExistRebarNearArray[1] = 1;
+						barModelTop.ExistRebarNearArray[2] = 1;
 						barModelBottom.ExistRebarNearArray[0] = 1;
-						barModelBottom.ExistRebarNearArray[1] = 1;
+						barModelBottom.ExistRebarNearArray[2] = 1;
 						break;
-					case StbSecColumn_RC.EnumKindBarCorner.fourSides:
+					case StbSecColumn_RC.EnumKindBarCorner.DIR_XY:
 						barModelTop.ExistRebarNearArray[0] = 1;
 						barModelTop.ExistRebarNearArray[1] = 1;
 						barModelTop.ExistRebarNearArray[2] = 1;

@@ -22,9 +22,9 @@ namespace StbSeq.Seq
       //芯鉄骨
       foreach (var modelSecSteel in modelStb.Steel)
       {
-        // Each steel entry produces its own record: Center gives a Db049 record and every other
+        // Each steel entry produces its own record: BOTTOM gives a Db049 record and every other
         // position a Db047 record, all using the same section number.
-        if (modelSecSteel.Position == StbSecSteelClm.EnumPosClmSteel.Center)
+        if (modelSecSteel.Position == StbSecSteelClm.EnumPosClmSteel.BOTTOM)
         {
           AspDataBase.Model.Db049_AspModelSectionColumn modelAsp = new AspDataBase.Model.Db049_AspModelSectionColumn();
           modelAsp.LayerNo = 0;

@@ -154,9 +154,9 @@ namespace StbSeq.Seq
                     barFndTaper.CenterBarCountArray[0] = aryBar[1].Count;
                     barFndTaper.CenterBarNoArray[0] = ii[0];
                     if (ii[1]!=0) {
-                        barFnd.SecondCenterBarCountArray[1] = aryBar[1].Count;
+                        barFndTaper.SecondCenterBarCountArray[0] = aryBar[1].Count;
                     }
-                    barFndTaper.SecondCenterBarNoArray[1] = ii[1];
+                    barFndTaper.SecondCenterBarNoArray[0] = ii[1];
                 }
                 //上面短辺鉄筋
                 if (aryBar[3] != null)
@@ -168,7 +168,7 @@ namespace StbSeq.Seq
                     barFndTaper.CenterBarNoArray[1] = this.addBarMaterialModel(aryBar[3].BarD, aryBar[3].BarStrength, 1);
                     if (ii[1] != 0)
                     {
-                        barFnd.SecondCenterBarCountArray[1] = aryBar[3].Count;
+                        barFndTaper.SecondCenterBarCountArray[1] = aryBar[3].Count;
                     }
                     barFndTaper.SecondCenterBarNoArray[1] = ii[1];
                 }
@@ -244,23 +244,23 @@ namespace StbSeq.Seq
                 {
                     // When two bars share a position, the later one overwrites the earlier in its
                     // slot.
-                    if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.BottomLine)
+                    if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.X_BOTTOM)
                     {
                         aryBar[0] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.TopLine)
+                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.X_TOP)
                     {
                         aryBar[1] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.BottomBar)
+                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.Y_BOTTOM)
                     {
                         aryBar[2] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.TopBar)
+                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.Y_TOP)
                     {
                         aryBar[3] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.Slope)
+                    else if (bar.Position == StbInfBarFndRect.EnumPosBarFndRect.HORIZONTAL)
                     {
                         aryBar[4] = bar;
                     }
@@ -270,23 +270,23 @@ namespace StbSeq.Seq
             {
                 foreach (StbInfBarFndTriangle bar in lstBarFnd)
                 {
-                    if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.BottomLine)
+                    if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.MAIN_BOTTOM)
                     {
                         aryBar[0] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TopLine)
+                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.MAIN_TOP)
                     {
                         aryBar[1] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.BottomBar)
+                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TRANSVERS_BOTTOM)
                     {
                         aryBar[2] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TopBar)
+                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TRANSVERS_TOP)
                     {
                         aryBar[3] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.Slope)
+                    else if (bar.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.HORIZONTAL)
                     {
                         aryBar[4] = bar;
                     }
@@ -296,23 +296,23 @@ namespace StbSeq.Seq
             {//StbInfBarFndContinuous
                 foreach (StbInfBarFndContinuous bar in lstBarFnd)
                 {
-                    if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.BottomLine)
+                    if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_BOTTOM)
                     {
                         aryBar[0] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TopLine)
+                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_TOP)
                     {
                         aryBar[1] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.BottomBar)
+                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_BOTTOM)
                     {
                         aryBar[2] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TopBar)
+                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_TOP)
                     {
                         aryBar[3] = bar;
                     }
-                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.Slope)
+                    else if (bar.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.HORIZONTAL)
                     {
                         aryBar[4] = bar;
                     }

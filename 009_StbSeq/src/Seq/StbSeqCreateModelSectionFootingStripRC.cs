@@ -40,13 +40,13 @@ namespace StbSeq.Seq
                 //----------
 
                 // 梁のコンクリート
-                if (modelStbSection.BeamKind == StbSecBeam_RC.EnumKindBeam.Girder)
+                if (modelStbSection.BeamKind == StbSecBeam_RC.EnumKindBeam.GIRDER)
                 {
                     // A beam kind other than Girder or Beam registers no beam concrete material.
                     this.addConcreteMaterialModel(modelStbSection.Floor, modelStbSection.ConcreteStrength, 
                                                     AspDataBase.Model.AspModelAbst.TypeMember.GirderConcrete);
                 }
-                else if (modelStbSection.BeamKind == StbSecBeam_RC.EnumKindBeam.Beam)
+                else if (modelStbSection.BeamKind == StbSecBeam_RC.EnumKindBeam.BEAM)
                 {
                     this.addConcreteMaterialModel(modelStbSection.Floor, modelStbSection.ConcreteStrength, 
                                                     AspDataBase.Model.AspModelAbst.TypeMember.BeamConcrete);
@@ -304,8 +304,8 @@ namespace StbSeq.Seq
                     modelTerminalStart = infTerminalStartStb;
                 }
 
-                // A terminal of type None gets no record. Condition 2 marks the left end.
-                if (modelTerminalStart != null && modelTerminalStart.ShapeType != StbInfTerminal.EnumTerminalType.None)
+                // A terminal of shape Null gets no record. Condition 2 marks the left end.
+                if (modelTerminalStart != null && modelTerminalStart.ShapeType != StbInfTerminal.TypeShape.Null)
                 {
                     // ShapeBaseType is always 0 here. The haunch length is truncated to an int.
                     var aspAbstModelval = new AspDataBase.Model.Db066_AspModelSectionGirderConcrete();
@@ -333,8 +333,8 @@ namespace StbSeq.Seq
                     modelTerminalEnd = modelStbVarSection.TerminalArray[1];
                 }
 
-                // The end terminal follows the same rule: a terminal of type None gets no record.
-                if (modelTerminalEnd != null && modelTerminalEnd.ShapeType != StbInfTerminal.EnumTerminalType.None)
+                // The end terminal follows the same rule: a terminal of shape Null gets no record.
+                if (modelTerminalEnd != null && modelTerminalEnd.ShapeType != StbInfTerminal.TypeShape.Null)
                 {
                     // This end-terminal record is built the same way as the start one, except that
                     // Condition is 3.
@@ -388,7 +388,8 @@ namespace StbSeq.Seq
                     
                     // ストリップフーチング鉄筋配置情報リスト
                     StbInfBarFndContinuous[] aryBar = new StbInfBarFndContinuous[5];
-                    // The slots are filled as 0 bottom, 1 top, 2 right, 3 left and 4 left-middle.
+                    // The slots are filled as 0 main bottom, 1 main top, 2 transverse top, 3 transverse
+                    // bottom and 4 horizontal (X/Y for a rectangle).
                     // The reads below assume every slot is filled.
                     StbLstBarFnd lstBarFnd = ModelFndStripSection.BarArrangement;
 
@@ -420,8 +421,8 @@ namespace StbSeq.Seq
                     // 横主鉄筋径
                     aspAbstModelSecFoundStripBar.TransbersBarDiameterNoArray[0]
                         = this.addBarMaterialModel(aryBar[3].BarD, aryBar[3].BarStrength, 1);
-                    // The left-middle bar (slot 4) fills the second transverse slot, and the left
-                    // bar (slot 3) fills the first.
+                    // The horizontal bar (slot 4) fills the second transverse slot, and the
+                    // transverse bottom bar (slot 3) fills the first.
                     aspAbstModelSecFoundStripBar.TransbersBarDiameterNoArray[1]
                         = this.addBarMaterialModel(aryBar[4].BarD, aryBar[4].BarStrength, 1);
 
@@ -431,8 +432,8 @@ namespace StbSeq.Seq
 
                     // 横主鉄筋本数
                     aspAbstModelSecFoundStripBar.TransbersBarCountArray[0] = aryBar[3].Count;
-                    // The counts follow the same slot order as the diameters: left, left-middle,
-                    // then right as the reinforcing bar.
+                    // The counts follow the same slot order as the diameters: transverse bottom,
+                    // horizontal, then transverse top as the reinforcing bar.
                     aspAbstModelSecFoundStripBar.TransbersBarCountArray[1] = aryBar[4].Count;
 
                     // 補強筋本数
@@ -514,25 +515,25 @@ namespace StbSeq.Seq
                 // its slot.
                 foreach (StbInfBarFndRect inf in lstBarFnd)
                 {
-                    // Bottom goes to slot 0, which the caller reads as the distribution bar.
-                    if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Bottom)
+                    // The bottom bar goes to slot 0, which the caller reads as the distribution bar.
+                    if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.X_BOTTOM)
                     {
                         aryBar[0] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Top)
+                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.X_TOP)
                     {
-                        // Top goes to slot 1, which the caller reads as the main bar.
+                        // The top bar goes to slot 1, which the caller reads as the main bar.
                         aryBar[1] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Right)
+                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Y_TOP)
                     {
                         aryBar[2] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Left)
+                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.Y_BOTTOM)
                     {
                         aryBar[3] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.LeftMiddle)
+                    else if (inf.Position == StbInfBarFndRect.EnumPosBarFndRect.HORIZONTAL)
                     {
                         aryBar[4] = inf;
                     }
@@ -543,23 +544,23 @@ namespace StbSeq.Seq
                 // The triangle branch uses the same slot mapping as the rectangle branch.
                 foreach (StbInfBarFndTriangle inf in lstBarFnd)
                 {
-                    if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.Bottom)
+                    if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.MAIN_BOTTOM)
                     {
                         aryBar[0] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.Top)
+                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.MAIN_TOP)
                     {
                         aryBar[1] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.Right)
+                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TRANSVERS_TOP)
                     {
                         aryBar[2] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.Left)
+                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.TRANSVERS_BOTTOM)
                     {
                         aryBar[3] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.LeftMiddle)
+                    else if (inf.Position == StbInfBarFndTriangle.EnumPosBarFndTriangle.HORIZONTAL)
                     {
                         aryBar[4] = inf;
                     }
@@ -571,23 +572,23 @@ namespace StbSeq.Seq
                 // continuous bars.
                 foreach (StbInfBarFndContinuous inf in lstBarFnd)
                 {
-                    if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.Bottom)
+                    if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_BOTTOM)
                     {
                         aryBar[0] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.Top)
+                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.MAIN_TOP)
                     {
                         aryBar[1] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.Right)
+                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_TOP)
                     {
                         aryBar[2] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.Left)
+                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_BOTTOM)
                     {
                         aryBar[3] = inf;
                     }
-                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.LeftMiddle)
+                    else if (inf.Position == StbInfBarFndContinuous.EnumPosBarFndContinuous.HORIZONTAL)
                     {
                         aryBar[4] = inf;
                     }

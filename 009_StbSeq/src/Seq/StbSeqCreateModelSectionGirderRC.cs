@@ -18,15 +18,15 @@ namespace StbSeq.Seq
         {
             var bRes = true;
 
-            // Only the haunch and normal girder kinds register a concrete material; any other kind
+            // Only the BEAM and GIRDER kinds register a concrete material; any other kind
             // falls through with no material added.
             var modelSecBeamStb = StbModel as StbSecBeam_RC;
             //梁種別に応じたコンクリート材料設定
-            if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.RcHaunchGirder)
+            if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.BEAM)
             {//鉄筋コン立上り梁
                 addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.CotaG);
             }
-            else if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.RcNormalGirder)
+            else if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.GIRDER)
             {//鉄筋コン梁
                 addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.HonG);
             }
@@ -294,9 +294,9 @@ namespace StbSeq.Seq
             {
                 eleInfTerminalFirst = modelSecGirderStb.TerminalArray[0];
             }
-            // A terminal record is only written when the shape differs from Normal; its haunch
+            // A terminal record is only written when the shape differs from Null; its haunch
             // length is truncated to an int.
-            if (eleInfTerminalFirst != null && eleInfTerminalFirst.ShapeType != StbInfTerminal.EnumShapeType.Normal)
+            if (eleInfTerminalFirst != null && eleInfTerminalFirst.ShapeType != StbInfTerminal.TypeShape.Null)
             {//終端工が通常でないとき
                 var m66_1 = new Db066_AspModelSectionGirderConcrete();
                 m66_1.LayerNo = 0;
@@ -314,7 +314,7 @@ namespace StbSeq.Seq
             {
                 eleInfTerminalSecond = modelSecGirderStb.TerminalArray[1];
             }
-            if (eleInfTerminalSecond != null && eleInfTerminalSecond.ShapeType != StbInfTerminal.EnumShapeType.Normal)
+            if (eleInfTerminalSecond != null && eleInfTerminalSecond.ShapeType != StbInfTerminal.TypeShape.Null)
             {//終端工が通常でないとき
                 var m66_1 = new Db066_AspModelSectionGirderConcrete();
                 m66_1.LayerNo = 0;

@@ -11,11 +11,11 @@ namespace StbSeq.Seq
             //下端フランジの情報
             bool IsOK = true;
             StbLstSecSteelBeam stbLstSteel = (this.StbModel as StbSecBeam_S).Steel;
-            StbSecSteelBeam stbSteelLwrFl = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.WebLwrFl);
+            StbSecSteelBeam stbSteelLwrFl = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.ALL);
             if (stbSteelLwrFl == null)
             {
                 //下フランジはなかった
-                stbSteelLwrFl = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.WebUpFl);
+                stbSteelLwrFl = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.CENTER);
             }
 
             StbSecSteelBeam stbSteelMainUp = null;
@@ -23,9 +23,9 @@ namespace StbSeq.Seq
             if (stbLstSteel.Count > 1)
             {
                 //上フランジが存在
-                stbSteelMainUp = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.MainUpFl);
+                stbSteelMainUp = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.START);
                 //ウェブが存在
-                if (stbLstSteel.Count > 2) { stbSteelWeb = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.Web); }
+                if (stbLstSteel.Count > 2) { stbSteelWeb = this.GetStbSecSteelBeam(stbLstSteel, StbSecSteelBeam.EnumPosBeamSteel.END); }
             }
 
             Db062_AspModelSectionGirder AspSecGirder = new Db062_AspModelSectionGirder();
@@ -82,7 +82,7 @@ namespace StbSeq.Seq
             AspSecGirder2.SpaceBarNo = 0;
             if (stbSteelWeb != null)
             {
-                this.addSteelGirderSectionModel(stbSteelWeb.Shape, stbSteelWeb.MainStrength, stbSteelWeb.WebStrength);
+                AspSecGirder2.SteelNo = this.addSteelGirderSectionModel(stbSteelWeb.Shape, stbSteelWeb.MainStrength, stbSteelWeb.WebStrength);
             }
             AspSecGirder2.EarthNo = 0;
             this.ModelMng.AddModel(AspSecGirder2);
@@ -95,7 +95,7 @@ namespace StbSeq.Seq
             {
                 StbInfTerminalL = StbInfSectionGirder.TerminalArray[0];
             }
-            if (StbInfTerminalL != null && StbInfTerminalL.ShapeType != StbInfTerminal.EnumShapeType.None)
+            if (StbInfTerminalL != null && StbInfTerminalL.ShapeType != StbInfTerminal.TypeShape.Null)
             {
                 Db065_AspModelSectionGirderSteel AspSecGirderSteel = new Db065_AspModelSectionGirderSteel();
                 AspSecGirderSteel.No = this.SectionInf.AspEachSectionNo;
@@ -124,7 +124,7 @@ namespace StbSeq.Seq
                 StbInfTerminalR = StbInfSectionGirder.TerminalArray[1];
 
             }
-            if (StbInfTerminalR != null && StbInfTerminalR.ShapeType != StbInfTerminal.EnumShapeType.None)
+            if (StbInfTerminalR != null && StbInfTerminalR.ShapeType != StbInfTerminal.TypeShape.Null)
             {
                 Db065_AspModelSectionGirderSteel AspSecGirderSteel = new Db065_AspModelSectionGirderSteel();
                 AspSecGirderSteel.No = this.SectionInf.AspEachSectionNo;
