@@ -84,7 +84,7 @@ namespace AspDataBase.Model
                 case AspEnumRecord.db_57: size = 1; break;   //	DB057【断面】シーケンス番号対応表 RC柱
                 case AspEnumRecord.db_58: size = 1; break;   //	DB058【断面】定義
                 case AspEnumRecord.db_59: size = 1; break;   //	DB059【断面】鉄骨
-                // db_60 and db_100 are the largest here at 4 rows each.
+                // db_60 and db_100 span 4 rows each (db_118 spans 5).
                 case AspEnumRecord.db_60: size = 4; break;   //	DB060【断面】1/2断面
                 case AspEnumRecord.db_61: size = 2; break;   //	DB061【断面】形状（多角形）
                 case AspEnumRecord.db_62: size = 2; break;   //	DB062【断面】形状（円形）
@@ -137,13 +137,13 @@ namespace AspDataBase.Model
                 case AspEnumRecord.db_110: size = 1; break;   //	DB110【断面】素材重ね合わせ個別データ
                 case AspEnumRecord.db_111: size = 1; break;   //	DB111【断面】Ｓ梁端仕口
                 case AspEnumRecord.db_112: size = 1; break;   //	DB112【断面】Ｓ梁端仕口個別データ
-                case AspEnumRecord.db_113: size = 2; break;   //	DB113【API】柱
-                case AspEnumRecord.db_114: size = 2; break;   //	DB114【API】梁
-                case AspEnumRecord.db_115: size = 2; break;   //	DB115【API】スラブ
+                case AspEnumRecord.db_113: size = 4; break;   //	DB113【API】柱
+                case AspEnumRecord.db_114: size = 4; break;   //	DB114【API】梁
+                case AspEnumRecord.db_115: size = 4; break;   //	DB115【API】スラブ
                 case AspEnumRecord.db_116: size = 1; break;   //	DB116【API】小梁
-                case AspEnumRecord.db_117: size = 2; break;   //	DB117【API】節点ばね（座標による指定）
-                case AspEnumRecord.db_118: size = 3; break;   //	DB118【API】壁
-                case AspEnumRecord.db_119: size = 2; break;   //	DB119【API】規定空間指場所．余地（左辺）
+                case AspEnumRecord.db_117: size = 4; break;   //	DB117【API】節点ばね（座標による指定）
+                case AspEnumRecord.db_118: size = 5; break;   //	DB118【API】壁
+                case AspEnumRecord.db_119: size = 4; break;   //	DB119【API】規定空間指場所．余地（左辺）
                 case AspEnumRecord.db_120: size = 1; break;   //	DB120【API】規定空間指場所．余地（右辺）
                 case AspEnumRecord.db_121: size = 1; break;   //	DB121【API】アース
                 case AspEnumRecord.db_122: size = 1; break;   //	DB122【API】アース（軸ごとに指定する場合）

@@ -15,8 +15,7 @@ namespace AspDataBase.Model
 
         public Db119_AspModelApiSpace()
         {
-            // IntDataCount 5 gives 4 integers. The offset block has 12 slots while 18 doubles are
-            // written, so offset entries 12 to 17 are written as 0.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 5;
             this.DoubleDataCount = 18;
             this.OffsetDoubleDataCount = 12;
@@ -70,8 +69,7 @@ namespace AspDataBase.Model
     }
 
     /// <summary>
-    /// Reads only header integers, with no double block. Writes the offset doubles, bounded by
-    /// DoubleDataArray.Length, so the double arrays must be created first.
+    /// Reads only header integers, with no double block. Writes the header and the offset doubles.
     /// </summary>
     public class Db120_AspModelApiSpace : AspModelApi
     {
@@ -101,8 +99,6 @@ namespace AspDataBase.Model
             this.AxisNoArray[1] = this.readInt();
             this.AxisNoArray[2] = this.readInt();
             this.DataType = this.readInt();
-            // Read order ends with type then AxisNo, and write order is AxisIndex, type, AxisNo,
-            // so the header sequence must be kept in step by hand.
             this.AxisNo = this.readInt();
 
             return bResult;
@@ -112,15 +108,15 @@ namespace AspDataBase.Model
         {
             bool bResult = true;
             bResult &= this.write(this.LayerNo);
+            bResult &= this.write(this.AxisIndex);
             bResult &= this.write(this.AxisNoArray[0]);
             bResult &= this.write(this.AxisNoArray[1]);
             bResult &= this.write(this.AxisNoArray[2]);
-            bResult &= this.write(this.AxisIndex);
             bResult &= this.write(this.DataType);
             bResult &= this.write(this.AxisNo);
 
-            // Offset values are never read from the record, so whatever the Set calls stored is
-            // written, and zeros if none were.
+            // Offset values are never read from the record, so whatever was stored in
+            // OffsetDoubleDataArray is written, and zeros if nothing was.
             bResult &= this.writeOffsetDoubleData();
             this.writeLf();
 

@@ -111,7 +111,7 @@ namespace AspDataBase.Model {
 		}
 
         /// <summary>
-        /// Reads 28 values in file order. The loop counts (6, 5, 5, 5) match the array sizes
+        /// Reads 33 values in file order. The loop counts (6, 5, 5, 5) match the array sizes
         /// created by the getters.
         /// </summary>
         protected override bool onRead() {
@@ -152,6 +152,9 @@ namespace AspDataBase.Model {
 			FileType = readInt();
 			//計算書再印刷 CALC3 で記憶
 			FlagRead = readInt();
+			//ファイル形式
+			FileFormat[0] = readInt();
+			FileFormat[1] = readInt();
 
             return flg;
         }

@@ -45,8 +45,7 @@ namespace AspDataBase.Model
 		{
 			bool bResult = true;
 
-			// Unlike Db116 and Db120, this record reads and writes in the same order: layer,
-			// AxisIndex, three axes, AxisNo.
+			// Read and write order: layer, AxisIndex, three axes, AxisNo.
 			this.LayerNo = this.readInt();
 			this.AxisIndex = this.readInt();
 			this.AxisNoArray[0] = this.readInt();

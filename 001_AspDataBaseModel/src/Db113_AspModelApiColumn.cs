@@ -14,8 +14,7 @@ namespace AspDataBase.Model
 
         public Db113_AspModelApiColumn()
         {
-            // IntDataCount 6 gives 5 integers after CreateApiIntData, and readIntData reads
-            // exactly 5.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 6;
             this.DoubleDataCount = 6;
             this.OffsetDoubleDataCount = 6;

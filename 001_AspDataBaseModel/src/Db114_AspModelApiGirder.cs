@@ -26,7 +26,7 @@ namespace AspDataBase.Model
 
         public Db114_AspModelApiGirder()
         {
-            // IntDataCount 5 gives 4 integers to read and write after CreateApiIntData.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 5;
             this.DoubleDataCount = 6;
             this.OffsetDoubleDataCount = 6;

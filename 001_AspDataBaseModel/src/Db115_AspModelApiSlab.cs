@@ -14,8 +14,7 @@ namespace AspDataBase.Model
 
         public Db115_AspModelApiSlab()
         {
-            // IntDataCount 10 gives 9 integers. The offset block has 12 slots while 15 doubles are
-            // written, so the last 3 offset entries come out as 0.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 10;
             this.DoubleDataCount = 15;
             this.OffsetDoubleDataCount = 12;

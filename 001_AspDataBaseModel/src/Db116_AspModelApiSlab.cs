@@ -1,8 +1,7 @@
 namespace AspDataBase.Model
 {
     /// <summary>
-    /// Read order is layer, AxisIndex, three axes, type, AxisNo; write order is layer, three axes,
-    /// AxisNo, type, AxisIndex, so the two differ.
+    /// Read and write order is layer, AxisIndex, three axes, type, AxisNo, as in Db120.
     /// </summary>
     public class Db116_AspModelApiSlab : AspModelApi
     {
@@ -16,7 +15,7 @@ namespace AspDataBase.Model
 
         public Db116_AspModelApiSlab()
         {
-            // IntDataCount 1 gives a zero-length integer array under CreateApiIntData.
+            // The integer block is neither read nor written.
             this.IntDataCount = 1;
             this.DoubleDataCount = 3;
             this.OffsetDoubleDataCount = 3;
@@ -35,10 +34,10 @@ namespace AspDataBase.Model
             this.DataType = this.readInt();
             this.AxisNo = this.readInt();
 
-            // Only the first two of the three doubles are read directly; this requires
-            // DoubleDataArray to be created beforehand or it throws.
+            // The offset doubles that onWrite puts after these are not read.
             this.DoubleDataArray[0] = this.readDouble();
             this.DoubleDataArray[1] = this.readDouble();
+            this.DoubleDataArray[2] = this.readDouble();
 
             return bResult;
         }
@@ -47,12 +46,12 @@ namespace AspDataBase.Model
         {
             bool bResult = true;
             bResult &= this.write(this.LayerNo);
+            bResult &= this.write(this.AxisIndex);
             bResult &= this.write(this.AxisNoArray[0]);
             bResult &= this.write(this.AxisNoArray[1]);
             bResult &= this.write(this.AxisNoArray[2]);
-            bResult &= this.write(this.AxisNo);
             bResult &= this.write(this.DataType);
-            bResult &= this.write(this.AxisIndex);
+            bResult &= this.write(this.AxisNo);
 
             // Both double blocks go on a single line with no newline between them.
             bResult &= this.writeDoubleData();

@@ -24,8 +24,7 @@ namespace AspDataBase.Model
         public int[] AxisNoArray { get { return m_nAryNoAxis ?? (m_nAryNoAxis = new int[2]); } }
         public Db117_AspModelApiNode()
         {
-            // IntDataCount 6 gives 5 integers. The offset block has 3 slots while 5 doubles are
-            // written, so offset entries 3 and 4 are written as 0.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 6;
             this.DoubleDataCount = 5;
             this.OffsetDoubleDataCount = 3;

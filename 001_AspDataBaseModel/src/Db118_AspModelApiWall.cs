@@ -14,7 +14,7 @@ namespace AspDataBase.Model
 
         public Db118_AspModelApiWall()
         {
-            // IntDataCount 6 gives 5 integers; both double blocks have 12 slots.
+            // Each count is the number of values that block reads and writes.
             this.IntDataCount = 6;
             this.DoubleDataCount = 12;
             this.OffsetDoubleDataCount = 12;

@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,24 +12,24 @@ namespace StbModel.Model
     /// <summary>
     /// The shortcut getters look only at the first entry.
     /// </summary>
-    public class StbLstBarColumn : List<StbInfBarColumn>
+    public class StbLstBarColumn : List<AbstStbInfBarColumn>
     {
-        public StbInfBarClmRectSame RectSame
+        public StbSecRect_Column_Same RectSame
         {
             get
             {
                 // Throws on an empty list. Returns null when the first entry is a different
                 // subclass.
-                return this.First() as StbInfBarClmRectSame;
+                return this.First() as StbSecRect_Column_Same;
             }
         }
 
-        public StbInfBarClmRoundSame CircleSame
+        public StbSecCircle_Column_Same CircleSame
         {
             get
             {
                 // Same rule as RectSame: an empty list throws, and another subclass gives null.
-                return this.First() as StbInfBarClmRoundSame;
+                return this.First() as StbSecCircle_Column_Same;
              }
         }
     }

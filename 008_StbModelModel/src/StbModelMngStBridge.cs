@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbExtensions;
 
 namespace StbModel.Model
 {
@@ -30,8 +32,9 @@ namespace StbModel.Model
         [XmlElement("StbFromIfc")]
         public StbModelIfc IfcModel { get; set; }
 
-        [XmlElement("StbExtensions")]
-        public StbModelExtensions ExtensionModel { get; set; }
+        [XmlArray("StbExtensions")]
+        [XmlArrayItem("StbExtension")]
+        public List<StbExtension> ExtensionModel { get; set; }
 
         #endregion
 

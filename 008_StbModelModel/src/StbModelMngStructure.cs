@@ -1,3 +1,5 @@
+using StbDataBase.NSXml.NSST_BRIDGE;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System;
 using System.Xml.Serialization;
 
@@ -39,8 +41,8 @@ namespace StbModel.Model
         /// concrete type is created.
         /// </summary>
         [XmlArray("StbAxes")]
-        [XmlArrayItem(Type = typeof(StbModelAxisX), ElementName = "StbX_Axis")]
-        [XmlArrayItem(Type = typeof(StbModelAxisY), ElementName = "StbY_Axis")]
+        [XmlArrayItem(Type = typeof(StbX_Axis), ElementName = "StbX_Axis")]
+        [XmlArrayItem(Type = typeof(StbY_Axis), ElementName = "StbY_Axis")]
         public StbLstModelAxis AxisModelList
         {
             get
@@ -74,14 +76,14 @@ namespace StbModel.Model
         /// are left out.
         /// </summary>
         [XmlElement("StbMembers")]
-        public StbModelMngMember MemberMngModel
+        public StbMembers MemberMngModel
         {
             get;
             set;
         }
 
         [XmlElement("StbSections")]
-        public StbModelMngSection SectionMngModel
+        public StbSections SectionMngModel
         {
             get;
             set;

@@ -1,4 +1,4 @@
-using StbModel.Entity;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
 namespace StbModel.Model
 {
@@ -128,9 +128,9 @@ namespace StbModel.Model
 				/// 鉄筋データー
 				/// </summary>
 				[System.Xml.Serialization.XmlArray("StbSecBar_Arrangement")]
-				[System.Xml.Serialization.XmlArrayItem("StbSecBeam_Same_Section", typeof(StbInfBarBeam))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecBeam_Same_Section", typeof(StbSecBeam_Same_Section))]
 				[System.Xml.Serialization.XmlArrayItem("StbSecBeam_Start_Center_End_Section", typeof(StbInfBarBeamStartCenterEnd))]
-				[System.Xml.Serialization.XmlArrayItem("StbSecBeam_Start_End_Section", typeof(StbInfBarBeamStartEnd))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecBeam_Start_End_Section", typeof(StbSecBeam_Start_End_Section))]
 				public StbLstBarBeam BarArrangement{
             // The list is created on first read, so it is never null and has no setter.
             get {

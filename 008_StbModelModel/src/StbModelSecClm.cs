@@ -1,4 +1,3 @@
-using StbModel.Entity;
 
 namespace StbModel.Model
 {

@@ -1,4 +1,3 @@
-using StbModel.Entity;
 using System;
 using System.Xml.Serialization;
 

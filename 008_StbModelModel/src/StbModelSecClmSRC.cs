@@ -1,4 +1,4 @@
-using StbModel.Entity;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System;
 using System.Xml.Serialization;
 
@@ -208,10 +208,10 @@ namespace StbModel.Model
 				/// 鉄筋データー
 				/// </summary>
 				[System.Xml.Serialization.XmlArray("StbSecBar_Arrangement")]
-				[System.Xml.Serialization.XmlArrayItem("StbSecRect_Column_Same", typeof(StbInfBarClmRectSame))]
-				[System.Xml.Serialization.XmlArrayItem("StbSecRect_Column_Not_Same", typeof(StbInfBarClmRectNotSame))]
-				[System.Xml.Serialization.XmlArrayItem("StbSecCircle_Column_Same", typeof(StbInfBarClmRoundSame))]
-				[System.Xml.Serialization.XmlArrayItem("StbSecCircle_Column_Not_Same", typeof(StbInfBarClmRoundNotSame))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecRect_Column_Same", typeof(StbSecRect_Column_Same))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecRect_Column_Not_Same", typeof(StbSecRect_Column_Not_Same))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecCircle_Column_Same", typeof(StbSecCircle_Column_Same))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecCircle_Column_Not_Same", typeof(StbSecCircle_Column_Not_Same))]
 				public StbLstBarColumn BarArrangement{
             // The list is created on first read, so the property never returns null.
             get {

@@ -1,4 +1,4 @@
-using StbModel.Entity;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 
 namespace StbModel.Model
 {

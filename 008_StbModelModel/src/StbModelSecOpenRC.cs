@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 namespace StbModel.Model
 {
     /// <summary>
@@ -25,8 +26,8 @@ namespace StbModel.Model
 				/// 鉄筋データー
 				/// </summary>
 				[System.Xml.Serialization.XmlArray("StbSecBar_Arrangement")]
-				[System.Xml.Serialization.XmlArrayItem("StbSecOpen_Slab", typeof(StbInfBarOpenSlab))]
-				[System.Xml.Serialization.XmlArrayItem("StbSecOpen_Wall", typeof(StbInfBarOpenWall))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecOpen_Slab", typeof(StbSecOpen_Slab))]
+				[System.Xml.Serialization.XmlArrayItem("StbSecOpen_Wall", typeof(StbSecOpen_Wall))]
 				public StbLstBarOpen BarArrangement{
             get {
                 // The list is created on first read, so the property never returns null and has no

@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -41,9 +42,9 @@ namespace StbModel.Model
         /// there is no _1/_2 split.
         /// </summary>
         [XmlArray("StbSecBar_Arrangement")]
-        [XmlArrayItem("StbSecStandard_Slab", typeof(StbInfBarSlabStandard))]
-        [XmlArrayItem("StbSec2Way_Slab", typeof(StbInfBarSlabWay2))]
-        [XmlArrayItem("StbSec1Way_Slab", typeof(StbInfBarSlabWay1))]
+        [XmlArrayItem("StbSecStandard_Slab", typeof(StbSecStandard_Slab))]
+        [XmlArrayItem("StbSec2Way_Slab", typeof(StbSec2Way_Slab))]
+        [XmlArrayItem("StbSec1Way_Slab", typeof(StbSec1Way_Slab))]
         public StbLstBar BarArrangement
         {
             // Creates the list on first access so that deserialization can append to it and

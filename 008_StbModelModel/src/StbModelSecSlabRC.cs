@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -81,10 +82,10 @@ namespace StbModel.Model
         StbLstBar m_lstBar;
 
         [XmlArray("StbSecBar_Arrangement")]
-        [XmlArrayItem("StbSecStandard_Slab", typeof(StbInfBarSlabStandard))]
-        [XmlArrayItem("StbSec2Way_Slab", typeof(StbInfBarSlabWay2))]
-        [XmlArrayItem("StbSec1Way_Slab_1", typeof(StbInfBarSlabWay11))]
-        [XmlArrayItem("StbSec1Way_Slab_2", typeof(StbInfBarSlabWay12))]
+        [XmlArrayItem("StbSecStandard_Slab", typeof(StbSecStandard_Slab))]
+        [XmlArrayItem("StbSec2Way_Slab", typeof(StbSec2Way_Slab))]
+        [XmlArrayItem("StbSec1Way_Slab_1", typeof(StbSec1Way_Slab_1))]
+        [XmlArrayItem("StbSec1Way_Slab_2", typeof(StbSec1Way_Slab_2))]
         public StbLstBar BarArrangement
         {
             get

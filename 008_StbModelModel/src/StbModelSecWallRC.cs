@@ -1,3 +1,4 @@
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -29,10 +30,10 @@ namespace StbModel.Model
         /// and outside.
         /// </summary>
         [XmlArray("StbSecBar_Arrangement")]
-        [XmlArrayItem("StbSecSingle", typeof(StbInfBarWallSingle))]
-        [XmlArrayItem("StbSecDouble_Net", typeof(StbInfBarWallDouble))]
-        [XmlArrayItem("StbSecZigzag", typeof(StbInfBarWallZigzag))]
-        [XmlArrayItem("StbSecInside_And_OutSide", typeof(StbInfBarWallDouble2))]
+        [XmlArrayItem("StbSecSingle", typeof(StbSecSingle))]
+        [XmlArrayItem("StbSecDouble_Net", typeof(StbSecDouble_Net))]
+        [XmlArrayItem("StbSecZigzag", typeof(StbSecZigzag))]
+        [XmlArrayItem("StbSecInside_And_OutSide", typeof(StbSecInside_And_Outside))]
         public StbLstBar BarArrangement
         {
             // The getter creates the list when empty, since XmlSerializer adds parsed items to it

@@ -320,9 +320,11 @@ namespace AspSeq.Seq
 				Db026_AspModelMemberGirder model = modelMember as Db026_AspModelMemberGirder;
 				Db010_AspModelNameSection nameSeciton = ModelMng.GetDb10SectionNameModel( model.SectionNo );
 				// This must use the same sub-layer rule as the split in Do, or the girder would
-				// point to a different Db62 row than the one copied.
+				// point to a different Db62 row than the one copied: of the split steel kinds only
+				// H keeps its layer; other girders keep theirs, as the member step looks them up.
 				int subNo = Math.Abs( model.LayerNo ) % AspMngModel.ConstForSubLayer;
-				if( nameSeciton.MemberType != AspModelAbst.TypeMember.H形鋼 )
+				if( nameSeciton.MemberType == AspModelAbst.TypeMember.C形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.Ｌ形鋼
+					|| nameSeciton.MemberType == AspModelAbst.TypeMember.T形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.鋼箱 )
 				{
 					subNo = 0;
 				}

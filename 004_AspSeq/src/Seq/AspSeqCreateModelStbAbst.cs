@@ -380,11 +380,11 @@ namespace AspSeq.Seq
             Db005_AspModelMaterialConcrete modelConcreteMaterial = ModelMng.GetDb5ConcreteMaterialModel(typeMember, nNoLayer);
             if (modelConcreteMaterial == null)
             {
-                modelConcreteMaterial = ModelMng.GetDb5ConcreteMaterialModel(AspModelAbst.TypeMember.All, nNoLayer);
+                modelConcreteMaterial = ModelMng.GetDb5ConcreteMaterialModel(AspModelAbst.TypeMember.Null, nNoLayer);
             }
             if (modelConcreteMaterial == null)
             {
-                modelConcreteMaterial = ModelMng.GetDb5ConcreteMaterialModel(AspModelAbst.TypeMember.All, 0);
+                modelConcreteMaterial = ModelMng.GetDb5ConcreteMaterialModel(AspModelAbst.TypeMember.Null, 0);
             }
 
             return modelConcreteMaterial;

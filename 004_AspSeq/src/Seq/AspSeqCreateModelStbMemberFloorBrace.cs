@@ -37,7 +37,7 @@ namespace AspSeq.Seq
                 }
 
 
-                StbBrace.SectionId = getSectionId(AspBrace, false, false);
+                StbBrace.SectionId = getSectionId(ModelMng.GetDb105TanzaiSteelSectionModel(AspBrace.SectionNo), false, false);
 
                 //ブレースの力学モデル
                 StbBrace.StructureKind = StbBrace.EnumKindStructureBrace.S;
@@ -90,7 +90,12 @@ namespace AspSeq.Seq
 
                     return bSuccess;
                 }
-                  
+
+                // 対角の節点を結ぶ
+                StbBrace.StartNodeId = lstNode[0].Id;
+                StbBrace.EndNodeId = lstNode[lstNode.Count / 2].Id;
+
+                StBridgeMngModel.Root_StbModel.MemberMngModel.BraceMemberModelList.Add(StbBrace);
             }
 
         	return bSuccess;

@@ -66,13 +66,13 @@ namespace AspSeq.Seq
             // The name record is read without a null check.
             Db010_AspModelNameSection modelSectionName = ModelMng.GetDb10SectionNameModel(modelGirderAsp.SectionNo);
             if (modelSectionName.MemberType == AspModelAbst.TypeMember.Girder ||
-                modelSectionName.MemberType == AspModelAbst.TypeMember.FoundationGirder ||
+                modelSectionName.MemberType == AspModelAbst.TypeMember.GirderFnd ||
                 modelSectionName.MemberType == AspModelAbst.TypeMember.SRC)
             {
                 stbGirder = new StbGirder();
             }
             else if (modelSectionName.MemberType == AspModelAbst.TypeMember.Beam ||
-                modelSectionName.MemberType == AspModelAbst.TypeMember.FoundationBeam)
+                modelSectionName.MemberType == AspModelAbst.TypeMember.BeamFnd)
             {
                 stbGirder = new StbBeam();
             }
@@ -201,8 +201,8 @@ namespace AspSeq.Seq
                 {
                     stbGirder.isFoundation = false;
                 }
-                else if (modelSectionName.MemberType == AspModelAbst.TypeMember.FoundationGirder ||
-                    modelSectionName.MemberType == AspModelAbst.TypeMember.FoundationBeam)
+                else if (modelSectionName.MemberType == AspModelAbst.TypeMember.GirderFnd ||
+                    modelSectionName.MemberType == AspModelAbst.TypeMember.BeamFnd)
                 {  
                     stbGirder.isFoundation = true;
                 }

@@ -46,8 +46,8 @@ namespace AspSeq.Seq
             }
             pile.SectionId = getSectionId(drSectionPile);
             pile.StructureKind = StbPile.EnumKindStructurePile.RC;
-            // The kind depends on which numbers are set. Both zero gives PHC, both set gives RC,
-            // and exactly one set gives SC. This always overwrites the RC set just above.
+            // The kind depends on which numbers are set. Both zero (PHC) gives RC, both set gives
+            // RC, and exactly one set (SC) gives SRC. This always overwrites the RC set just above.
             if (drSectionFndFoot.ConcreteNo == 0 && drSectionFndFoot.BarNo == 0)
             {
                 pile.StructureKind = StbPile.EnumKindStructurePile.RC;

@@ -136,12 +136,13 @@ namespace AspSeq.Seq
                 int iFloorNumberSection = getFloorNo(sectionModel.LayerNo);
 
                 // A section is emitted only for members whose first layer lies on the same floor
-                // as the section's layer. If several members match, createSection runs once per
-                // member.
+                // as the section's layer. The first such member makes the one section of this
+                // record.
                 if (iFloorNumberMember == iFloorNumberSection)
                 {
                     this.FloorNo = iFloorNumberMember;
                     createSection();
+                    break;
                 }
             }
 
@@ -248,7 +249,7 @@ namespace AspSeq.Seq
             // Spacer bars are not written, so their diameter and strength stay null.
             modelStbSection.DiameterBarSpacing = null;
 
-            modelStbSection.StrengthConcrete = this.getConcreteStrength(AspDataBase.Model.AspModelAbst.TypeMember.柱, this.FloorNo, 10);
+            modelStbSection.StrengthConcrete = this.getConcreteStrength(AspDataBase.Model.AspModelAbst.TypeMember.Column, this.FloorNo, 10);
             if (axialBarMaterialModelArray[0] != null) modelStbSection.StrengthBarMain = axialBarMaterialModelArray[0].MaterialName;
             if (axialBarMaterialModelArray[1] != null) modelStbSection.StrengthBar2ndMain = axialBarMaterialModelArray[1].MaterialName;
             if (axialBarMaterialModelArray[2] != null) modelStbSection.StrengthAxial = axialBarMaterialModelArray[2].MaterialName;

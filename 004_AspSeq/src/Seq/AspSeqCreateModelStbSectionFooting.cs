@@ -34,7 +34,7 @@ namespace AspSeq.Seq
             // table throws here.
             modelSecFooting.Name = modelDb10.Name;
 
-            modelSecFooting.ConcreteStrength = getConcreteStrength(AspModelAbst.TypeMember.BRACE, 0, 60);
+            modelSecFooting.ConcreteStrength = getConcreteStrength(AspModelAbst.TypeMember.FootingFnd, 0, 60);
             modelSecFooting.BottomCoverDepth = 0;  //G
             modelSecFooting.TopCoverDepth = 0;  //G
             modelSecFooting.SideCoverDepth = 0;  //G

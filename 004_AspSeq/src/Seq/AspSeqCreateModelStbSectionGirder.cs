@@ -206,9 +206,10 @@ namespace AspSeq.Seq
                         this.bOutsideStart = memberGirderModel.bOutsideStart;
                         this.bOutsideEnd = memberGirderModel.bOutsideEnd;
 
-                        // Runs once per matching member. Members with different outside flags
-                        // produce sections with different ids through getSectionId.
+                        // The first matching member makes the one section of this record;
+                        // getSectionId gives every member of it the same id.
                         createSection();
+                        break;
                     }
                 }
             }
@@ -304,20 +305,20 @@ namespace AspSeq.Seq
             modelStbSection.Floor = this.floorNameModel.Name;
 
             if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Girder
-                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationGirder)
+                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.GirderFnd)
             {
                 // The lookup group passed first is always Girder for girders and foundation
                 // girders. The number passed last keeps the foundation distinction.
                 int nConcreteNo = (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Girder)
-                    ? (int)AspModelAbst.TypeMember.Girder : (int)AspModelAbst.TypeMember.FoundationGirder;
+                    ? (int)AspModelAbst.TypeMember.Girder : (int)AspModelAbst.TypeMember.GirderFnd;
                 modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.GIRDER;
                 modelStbSection.ConcreteStrength = this.getConcreteStrength(AspModelAbst.TypeMember.Girder, this.FloorNo, nConcreteNo);
             }
             else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam
-                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationBeam)
+                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.BeamFnd)
             {
                 int nConcreteNo = (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam)
-                    ? (int)AspModelAbst.TypeMember.Beam : (int)AspModelAbst.TypeMember.FoundationBeam;
+                    ? (int)AspModelAbst.TypeMember.Beam : (int)AspModelAbst.TypeMember.BeamFnd;
                 modelStbSection.BeamKind = StbSecBeam_RC.EnumKindBeam.BEAM;
                 modelStbSection.ConcreteStrength = this.getConcreteStrength(AspModelAbst.TypeMember.Beam, this.FloorNo, nConcreteNo);
             }
@@ -327,8 +328,8 @@ namespace AspSeq.Seq
             {
                 modelStbSection.isFoundation = false;
             }
-            else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationGirder
-                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationBeam)
+            else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.GirderFnd
+                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.BeamFnd)
             {
                 modelStbSection.isFoundation = true;
             }
@@ -599,12 +600,12 @@ namespace AspSeq.Seq
             modelStbSection.Floor = this.floorNameModel.Name;
 
             if(this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Girder
-                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationGirder)
+                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.GirderFnd)
             {
                 modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.GIRDER;
             }
             else if (this.sectionNameModel.MemberType == AspModelAbst.TypeMember.Beam
-                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.FoundationBeam)
+                || this.sectionNameModel.MemberType == AspModelAbst.TypeMember.BeamFnd)
             {
                 modelStbSection.BeamKind = StbSecBeam_S.EnumKindBeam.BEAM;
             }
@@ -668,10 +669,8 @@ namespace AspSeq.Seq
                     // Start and end first take the center profile, then each is replaced by its
                     // own end profile when that end has a steel number.
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
@@ -682,6 +681,8 @@ namespace AspSeq.Seq
                     {
                         beamSteelArray[4] = createPartStbModel(this.sectionModelArray[2].SteelNo);
                     }
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if (this.steelTerminalSectionModelArray[0] != null)
                     {
@@ -706,10 +707,8 @@ namespace AspSeq.Seq
                     beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
@@ -719,6 +718,8 @@ namespace AspSeq.Seq
                     {
                         beamSteelArray[4] = createPartStbModel(this.sectionModelArray[1].SteelNo);
                     }
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if (this.steelTerminalSectionModelArray[1] != null)
                     {

@@ -73,8 +73,8 @@ namespace AspSeq.Seq
 
                 Db030_AspModelMemberSlab memberSec = (Db030_AspModelMemberSlab)member;
 
-                // Only members that use this section go on; each matching member adds its own
-                // section entry, so a section used by three members is added three times.
+                // Only members that use this section go on; the first one makes the one section
+                // entry.
                 if (memberSec.SectionNo != section.No)
                 {
                     continue;
@@ -83,6 +83,7 @@ namespace AspSeq.Seq
                 FloorNo = getFloorNo(memberSec.LayerNo);
 
                 this.createSection();
+                break;
             }
             return result;
         }

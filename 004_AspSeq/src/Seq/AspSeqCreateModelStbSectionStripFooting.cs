@@ -35,7 +35,7 @@ namespace AspSeq.Seq
 
             // The foundation strength is always read with member type Foundation and the fixed
             // arguments 0 and 70.
-            fndSectionModel.ConcreteStrength = this.getConcreteStrength(AspDataBase.Model.AspModelAbst.TypeMember.Foundation, 0, 70);
+            fndSectionModel.ConcreteStrength = this.getConcreteStrength(AspDataBase.Model.AspModelAbst.TypeMember.StripFnd, 0, 70);
 
             fndSectionModel.BottomCoverDepth = 0.0;
             fndSectionModel.TopCoverDepth = 0.0;

@@ -33,8 +33,9 @@ namespace AspSeq.Seq
                     //この壁体情報は、ST-Bridgeにて階層情報へ属する必要があるため
                     FloorNo = getFloorNo(drMemberWall.LayerNoArray[0]);
                     // The return value of createSection is ignored, and onDo always reports
-                    // success.
+                    // success. The first wall with this section makes the one section.
                     createSection();
+                    break;
                 }
             }
 

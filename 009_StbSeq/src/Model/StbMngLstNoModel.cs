@@ -83,7 +83,7 @@ namespace StbSeq.Model {
             type == typeof(Db080_AspModelSectionSlab) ||
             type == typeof(Db091_AspModelSectionPile) ||
             type == typeof(Db096_AspModelSectionFoundationStrip) ||
-            type == typeof(Db105_AspModelSectionBraceFloor) ||
+            type == typeof(Db105_AspModelSectionTanzaiSteel) ||
             type == typeof(Db087_AspModelSectionFoundation)) {
                 isSectionModel = true;
             }

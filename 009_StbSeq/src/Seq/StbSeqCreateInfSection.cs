@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
+using StbDataBase.NSXml.NSST_BRIDGE;
 using StbSeq.Model;
 using AspDataBase.Model;
 
@@ -120,10 +121,10 @@ namespace StbSeq.Seq
       // Stays 0 for member types other than girder, column, pile and footing, and when no story
       // touches the member's nodes. An entry with story 0 keeps its default StoryId and LayerNo.
       int nIdStory = 0;
-      if (type == AspModelAbst.TypeMember.girder ||
-          type == AspModelAbst.TypeMember.column ||
-          type == AspModelAbst.TypeMember.pile ||
-          type == AspModelAbst.TypeMember.fooring)
+      if (type == AspModelAbst.TypeMember.Girder ||
+          type == AspModelAbst.TypeMember.Column ||
+          type == AspModelAbst.TypeMember.Pile ||
+          type == AspModelAbst.TypeMember.FootingFnd)
       {
         StbStory modelStory = getLowerStoryModel(modelMember);
         if (modelStory != null)
@@ -176,6 +177,8 @@ namespace StbSeq.Seq
         nIdSectionFndStrip = modelStripFnd.SectionId;
         rLengthFndStrip = modelStripFnd.Level;
         rOffset = modelStripFnd.Offset;
+        // 布基礎付きの梁は布基礎断面(Db096)として扱う
+        type = AspModelAbst.TypeMember.StripFnd;
       }
 
 
@@ -346,7 +349,7 @@ namespace StbSeq.Seq
         AbstStbModelSec modelSec = getSectionModel(modelMember.SectionId);
 
 
-        if (type == AspModelAbst.TypeMember.fndStrip)
+        if (type == AspModelAbst.TypeMember.StripFnd)
         {
           modelSectionInf = new StbSeq.Model.StbInfSectionFndStrip()
           {
@@ -355,8 +358,8 @@ namespace StbSeq.Seq
             StbStripFndSectionId = nIdSectionFndStrip
           };
         }
-        else if (type == AspModelAbst.TypeMember.girder || 
-                 type == AspModelAbst.TypeMember.beam)
+        else if (type == AspModelAbst.TypeMember.Girder || 
+                 type == AspModelAbst.TypeMember.Beam)
         {
           StbSeq.Model.StbInfSectionGirder infGirder = new StbSeq.Model.StbInfSectionGirder();
           infGirder.TerminalArray[0] =stInfTStart;
@@ -364,7 +367,7 @@ namespace StbSeq.Seq
 
           modelSectionInf = infGirder;
         }
-        else if (type == AspModelAbst.TypeMember.pile)
+        else if (type == AspModelAbst.TypeMember.Pile)
         {
           modelSectionInf = new StbSeq.Model.StbInfSectionPile()
           {
@@ -375,7 +378,7 @@ namespace StbSeq.Seq
 
           };
         }
-        else if (type == AspModelAbst.TypeMember.fooring)
+        else if (type == AspModelAbst.TypeMember.FootingFnd)
         {
           modelSectionInf = new StbSeq.Model.StbInfSectionFndFooting()
           {
@@ -429,7 +432,7 @@ namespace StbSeq.Seq
     /// </history>
     private void createOpenSectionInf(StbStory modelStory, StbOpen infOpen)
     {
-      AspModelAbst.TypeMember type = AspModelAbst.TypeMember.opn;
+      AspModelAbst.TypeMember type = AspModelAbst.TypeMember.WallOpen;
 
 
       // Openings are always grouped with story 0, so the modelStory argument does not affect
@@ -696,54 +699,54 @@ namespace StbSeq.Seq
     /// 部材の種類を取得
     /// </summary>
     /// <param name="modelMember">部材Mdl情報</param>
-    /// <returns>部材の種類(TypeMember.end = 不明)</returns>
+    /// <returns>部材の種類(TypeMember.Null = 不明)</returns>
     private AspModelAbst.TypeMember getMemberType(AbstStbMember modelMember)
     {
       var type = modelMember.GetType();
 
       // Types not listed here return end. Those members are still grouped, under MemberType end.
-      AspModelAbst.TypeMember returnType = AspModelAbst.TypeMember.end;
+      AspModelAbst.TypeMember returnType = AspModelAbst.TypeMember.Null;
       if (type == typeof(StbColumn))
       {
-        returnType = AspModelAbst.TypeMember.column;
+        returnType = AspModelAbst.TypeMember.Column;
       } 
       else if (type == typeof(StbPosts))
       {
-        returnType = AspModelAbst.TypeMember.column;
+        returnType = AspModelAbst.TypeMember.Column;
       } 
       else if (type == typeof(StbGirder))
       {
-        returnType = AspModelAbst.TypeMember.girder;
+        returnType = AspModelAbst.TypeMember.Girder;
       }
       else if (type == typeof(StbBeam))
       {
-        returnType = AspModelAbst.TypeMember.beam;
+        returnType = AspModelAbst.TypeMember.Beam;
       }
       else if (type == typeof(StbBrace))
       {
-        returnType = AspModelAbst.TypeMember.brace;
+        returnType = AspModelAbst.TypeMember.Brace;
       }
       else if (type == typeof(StbSlab))
       {
         // A slab is reported as slabFnd when isFoundation is set, and as slab otherwise.
-        if ((modelMember as StbSlab).isFoundation == false) { returnType = AspModelAbst.TypeMember.slab; }
-        else { returnType = AspModelAbst.TypeMember.slabFnd; }
+        if ((modelMember as StbSlab).isFoundation == false) { returnType = AspModelAbst.TypeMember.Slab; }
+        else { returnType = AspModelAbst.TypeMember.SlabFnd; }
       } 
       else if (type == typeof(StbWall))
       {
-        returnType = AspModelAbst.TypeMember.wall;
+        returnType = AspModelAbst.TypeMember.Wall;
       }
       else if (type == typeof(StbFooting))
       {
-        returnType = AspModelAbst.TypeMember.fooring;
+        returnType = AspModelAbst.TypeMember.FootingFnd;
       }
       else if (type == typeof(StbStrip_Footing))
       {
-        returnType = AspModelAbst.TypeMember.fndStrip;
+        returnType = AspModelAbst.TypeMember.StripFnd;
       }
       else if (type == typeof(StbPile))
       {
-        returnType = AspModelAbst.TypeMember.pile;
+        returnType = AspModelAbst.TypeMember.Pile;
       }
 
       return returnType;
@@ -888,10 +891,10 @@ namespace StbSeq.Seq
             List<string> lstSecName = new List<string>();
             if (!lstSecName.Contains(inf.AspEachSectionName))
             {
-                if (inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.column
-                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.girder
-                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.fooring
-                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.pile)
+                if (inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.Column
+                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.Girder
+                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.FootingFnd
+                    || inf.MemberType == AspDataBase.Model.AspModelAbst.TypeMember.Pile)
                 {
                     // Columns, girders, footings and piles each get their own running number, so
                     // entries that share a common number can still be written separately. Example:

@@ -39,11 +39,11 @@ namespace StbSeq.Seq
 
             if (!modelGirderStb.isFoundation)
             {
-                // For an ordinary floor member, a beam counts as an inner girder and anything else
-                // as a sub girder.
+                // For an ordinary floor member, a beam counts as a beam and anything else
+                // as a girder.
                 type = modelGirderStb is StbBeam 
-                                    ? TypeEnumApi114.InnerGirder
-                                    : TypeEnumApi114.SubGirder;
+                                    ? TypeEnumApi114.Beam
+                                    : TypeEnumApi114.Girder;
 
                 nRecNo = s_nNoRecGirder + 3000;
             }
@@ -71,8 +71,8 @@ namespace StbSeq.Seq
               if (tmpStripModel == null)
               {
                   type = modelGirderStb is StbBeam
-                                    ? TypeEnumApi114.FootingBeam
-                                    : TypeEnumApi114.SubFooting;
+                                    ? TypeEnumApi114.FndBeam
+                                    : TypeEnumApi114.FndGirder;
 
                 nRecNo = s_nNoRecGirder + 3000;
               }

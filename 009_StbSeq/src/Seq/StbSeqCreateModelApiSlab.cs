@@ -42,7 +42,7 @@ namespace StbSeq.Seq
             modelSlabApi.AxisNoArray[3] = 0;
             modelSlabApi.AxisCount = nNodeCount;
 
-            var nMemberType = modelSlabStb.isFoundation ? (int)TypeEnumApi115.Foundation : (int)TypeEnumApi115.Slab;
+            var nMemberType = modelSlabStb.isFoundation ? (int)TypeEnumApi115.TaiatuSlab : (int)TypeEnumApi115.Slab;
             modelSlabApi.IntDataArray[0] = nMemNo;
             // For section number 3 this gives -(3 * 10000 + 80) = -30080.
             modelSlabApi.IntDataArray[1] = -(SectionInf.AspEachSectionNo * 10000 + s_nNoRec);

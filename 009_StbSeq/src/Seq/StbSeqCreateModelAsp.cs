@@ -315,8 +315,9 @@ namespace StbSeq.Seq
         }
 
         /// <summary>
-        /// Runs the API-data sequence first and then the member-data sequence for a member. Member
-        /// types not listed, such as piles, get neither and return true.
+        /// Runs the API-data sequence first and then the member-data sequence for a member. Piles
+        /// and strip footings get an API record only; member types not listed get neither and
+        /// return true.
         /// </summary>
         private bool createModelMemberSeq(AbstStbMember modelMember, StbInfSection infSection)
         {
@@ -377,6 +378,18 @@ namespace StbSeq.Seq
                 // 部材ﾃﾞｰﾀ
                 seqModelMember = Activator.CreateInstance(typeof(StbSeqCreateModelMemberFndFooting)) as StbSeqCreateModelAbst;
             }
+            //StbPile
+            else if ((typeModelMember == typeof(StbPile)))
+            {
+                // APIﾃﾞｰﾀ
+                seqModelApi = Activator.CreateInstance(typeof(StbSeqCreateModelApiPile)) as StbSeqCreateModelAbst;
+            }
+            //StbStrip_Footing
+            else if ((typeModelMember == typeof(StbStrip_Footing)))
+            {
+                // APIﾃﾞｰﾀ
+                seqModelApi = Activator.CreateInstance(typeof(StbSeqCreateModelApiFndStrip)) as StbSeqCreateModelAbst;
+            }
 
 
             // Both sequences receive the same section information, which may be null when no
@@ -422,10 +435,10 @@ namespace StbSeq.Seq
             {
                 seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionColumnS)) as StbSeqCreateModelAbst;
             }
-            // StbSecBeam_RCの場合
+            // StbSecBeam_RCの場合（布基礎付きの基礎梁は布基礎断面）
             else if (typeSection == typeof(StbSecBeam_RC))
             {
-                seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionGirderRC)) as StbSeqCreateModelAbst;
+                seqModelSection = Activator.CreateInstance(infSection is StbInfSectionFndStrip ? typeof(StbSeqCreateModelSectionFootingStripRC) : typeof(StbSeqCreateModelSectionGirderRC)) as StbSeqCreateModelAbst;
             }
             // StbSecBeam_Sの場合
             else if (typeSection == typeof(StbSecBeam_S))

@@ -77,7 +77,7 @@ namespace StbSeq.Seq
             this.addConcreteMaterialModel(
                         null,
                         this.commonModelStb.ConcreteStrentgh,
-                        AspModelAbst.TypeMember.ALL
+                        AspModelAbst.TypeMember.Null
                         );
         }
 

@@ -19,7 +19,7 @@ namespace StbSeq.Seq {
 			StbSecColumn_RC modelSecClmStb = StbModel as StbSecColumn_RC;
 
 			//材料
-			addConcreteMaterialModel(modelSecClmStb.Floor, modelSecClmStb.StrengthConcrete, AspModelAbst.TypeMember.SECTION_COLUMN);
+			addConcreteMaterialModel(modelSecClmStb.Floor, modelSecClmStb.StrengthConcrete, AspModelAbst.TypeMember.Column);
 
 			//コンクリート断面
 			Db051_AspModelSectionColumnConcrete modelCore = new Db051_AspModelSectionColumnConcrete();

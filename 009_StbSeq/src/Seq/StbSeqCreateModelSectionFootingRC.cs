@@ -49,7 +49,7 @@ namespace StbSeq.Seq
                 this.addConcreteMaterialModel(
                     null,
                     concreteStrength,
-                    AspDataBase.Model.AspModelAbst.TypeMember.FND_FOOTER);
+                    AspDataBase.Model.AspModelAbst.TypeMember.FootingFnd);
 
                 //コンクリート断面サイズ設定
                 int[] aryThick = new int[2];

@@ -44,12 +44,12 @@ namespace StbSeq.Seq
                 {
                     // A beam kind other than Girder or Beam registers no beam concrete material.
                     this.addConcreteMaterialModel(modelStbSection.Floor, modelStbSection.ConcreteStrength, 
-                                                    AspDataBase.Model.AspModelAbst.TypeMember.GirderConcrete);
+                                                    AspDataBase.Model.AspModelAbst.TypeMember.Girder);
                 }
                 else if (modelStbSection.BeamKind == StbSecBeam_RC.EnumKindBeam.BEAM)
                 {
                     this.addConcreteMaterialModel(modelStbSection.Floor, modelStbSection.ConcreteStrength, 
-                                                    AspDataBase.Model.AspModelAbst.TypeMember.BeamConcrete);
+                                                    AspDataBase.Model.AspModelAbst.TypeMember.Beam);
                 }
                 
                 // 鉄筋コンクリートストリップのコンクリート
@@ -76,7 +76,7 @@ namespace StbSeq.Seq
                 {
                     // The foundation concrete material is registered without a floor, unlike the
                     // beam concrete.
-                    this.addConcreteMaterialModel(null, ModelFndStripSection.ConcreteStrength, AspDataBase.Model.AspModelAbst.TypeMember.FoundationConcrete);
+                    this.addConcreteMaterialModel(null, ModelFndStripSection.ConcreteStrength, AspDataBase.Model.AspModelAbst.TypeMember.StripFnd);
                 }
 
                 //----------

@@ -24,11 +24,11 @@ namespace StbSeq.Seq
             //梁種別に応じたコンクリート材料設定
             if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.BEAM)
             {//鉄筋コン立上り梁
-                addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.CotaG);
+                addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.Beam);
             }
             else if (modelSecBeamStb.BeamKind == AbstStbSecBeam.EnumKindBeam.GIRDER)
             {//鉄筋コン梁
-                addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.HonG);
+                addConcreteMaterialModel(modelSecBeamStb.Floor, modelSecBeamStb.ConcreteStrength, Db005_AspModelMaterialConcrete.TypeMember.Girder);
             }
 
             //コンクリート形状設定

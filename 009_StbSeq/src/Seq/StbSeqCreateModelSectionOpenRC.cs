@@ -95,15 +95,15 @@ namespace StbSeq.Seq
 			{
 				foreach ( StbSecOpen_Wall bar in lstBarOpenStb )
 				{
-					if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.Ventical )
+					if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.VERTICAL )
 					{
 						aryBar[0] = bar;
 					}
-					else if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.Horizontal)
+					else if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.HORIZONTAL)
 					{
 						aryBar[1] = bar;
 					}
-					else if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.Hoops )
+					else if ( bar.Position == StbSecOpen_Wall.EnumBarOpenWallPosition.DIAGONAL )
 					{
 						aryBar[2] = bar;
 					}

@@ -34,7 +34,7 @@ namespace StbSeq.Seq
             StbSecPile_RC secRC = infSectionPile.SectionModel as StbSecPile_RC;
 
             //DB092_コンクリート材料
-            addConcreteMaterialModel(null, secRC.ConcreteStrength, AspModelAbst.TypeMember.FOUNDATION_SECTION_MEMBER);
+            addConcreteMaterialModel(null, secRC.ConcreteStrength, AspModelAbst.TypeMember.Pile);
 
             //DB092_杭鉄筋情報
             Db092_AspModelFoundationBarPile[] aryBarModelPile = new Db092_AspModelFoundationBarPile[3];
@@ -137,7 +137,7 @@ namespace StbSeq.Seq
                     {
                         foreach (StbSecPile_Top_Bottom infBar in lstBarInf)
                         {
-                            if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TopBottomPositionTop)
+                            if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TOP)
                             {
                                 aryPartBarPile[0].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[0].MainRebarCount = infBar.MainCircumferenceCount;
@@ -147,7 +147,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[0].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[0].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TopBottomPositionBottom)
+                            else if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.BOTTOM)
                             {
                                 aryPartBarPile[1].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[1].MainRebarCount = infBar.MainCircumferenceCount;
@@ -172,7 +172,7 @@ namespace StbSeq.Seq
                         // Each position maps to exactly one segment record.
                         foreach (StbSecPile_Top_Center_Bottom infBar in lstBarInf)
                         {
-                            if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionTop)
+                            if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TOP)
                             {
                                 aryPartBarPile[0].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[0].MainRebarCount = infBar.MainCircumferenceCount;
@@ -182,7 +182,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[0].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[0].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionBottom)
+                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.BOTTOM)
                             {
                                 aryPartBarPile[1].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[1].MainRebarCount = infBar.MainCircumferenceCount;
@@ -192,7 +192,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[1].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[1].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionCenter)
+                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.CENTER)
                             {
                                 aryPartBarPile[2].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[2].MainRebarCount = infBar.MainCircumferenceCount;
@@ -233,7 +233,7 @@ namespace StbSeq.Seq
                     {
                         foreach (StbSecPile_Top_Bottom infBar in lstBarInf)
                         {
-                            if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TopBottomPositionTop)
+                            if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TOP)
                             {
                                 aryPartBarPile[0].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[0].MainRebarCount = infBar.MainCircumferenceCount;
@@ -251,7 +251,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[2].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[2].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.TopBottomPositionBottom)
+                            else if (infBar.Position == StbSecPile_Top_Bottom.EnumBarPileTopBottomPosition.BOTTOM)
                             {
                                 aryPartBarPile[1].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[1].MainRebarCount = infBar.MainCircumferenceCount;
@@ -267,7 +267,7 @@ namespace StbSeq.Seq
                     {
                         foreach (StbSecPile_Top_Center_Bottom infBar in lstBarInf)
                         {
-                            if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionTop)
+                            if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TOP)
                             {
                                 aryPartBarPile[0].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[0].MainRebarCount = infBar.MainCircumferenceCount;
@@ -277,7 +277,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[0].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[0].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionBottom)
+                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.BOTTOM)
                             {
                                 aryPartBarPile[1].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[1].MainRebarCount = infBar.MainCircumferenceCount;
@@ -287,7 +287,7 @@ namespace StbSeq.Seq
                                 aryPartBarPile[1].MainRebarMaterialNo = getNoMaterialBarPile(infBar.MainCircumferenceStrength);
                                 aryPartBarPile[1].HoopRebarMaterialNo = getNoMaterialBarPile(infBar.BandStrength);
                             }
-                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.TopCenterBottomPositionCenter)
+                            else if (infBar.Position == StbSecPile_Top_Center_Bottom.EnumBarPileTopCenterBottomPoition.CENTER)
                             {
                                 aryPartBarPile[2].MainRebarNo = addBarMaterialModel(infBar.MainCircumferenceD, infBar.MainCircumferenceStrength, 1);
                                 aryPartBarPile[2].MainRebarCount = infBar.MainCircumferenceCount;

@@ -19,7 +19,7 @@ namespace StbSeq.Seq
 
             string sConcreteName = pStbSecSlab.ConcreteStrength;
             if (sConcreteName == null) { sConcreteName = this.ModelMng.StBridgeMngModel.Root_StbCommon.ConcreteStrentgh; }
-            this.addConcreteMaterialModel(null, sConcreteName, AspModelAbst.TypeMember.TopFlange);
+            this.addConcreteMaterialModel(null, sConcreteName, AspModelAbst.TypeMember.Slab);
 
 
             StbLstBar stbBars = pStbSecSlab.BarArrangement;
@@ -125,51 +125,51 @@ namespace StbSeq.Seq
             {
                 foreach (StbSecStandard_Slab secInfBarSt     in     lstInfBarStb)
                 {
-                    if (    secInfBarSt.Position   ==   StbSecStandard_Slab.EnumPosition.CenterX1Top)
+                    if (    secInfBarSt.Position   ==   StbSecStandard_Slab.EnumPosition.SHORT_TOP_COLUMN)
                     {
                         aryInfBarStb[0] = secInfBarSt;
                     }
-                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.CenterX2Top)
+                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_CENTER)
                     {
                         aryInfBarStb[1] = secInfBarSt;
                     }
-                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.Center)
+                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_END)
                     {
                         aryInfBarStb[2] = secInfBarSt;
                     }
-                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.HunchX1Top)
+                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_COLUMN)
                     {
                         aryInfBarStb[3] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.HunchX2Top)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_CENTER)
                     {
                         aryInfBarStb[4] = secInfBarSt;
                     }
-                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.Hunch)
+                    else if ( secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_END)
                     {
                         aryInfBarStb[5] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.CenterX1Under)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_TOP_COLUMN)
                     {
                         aryInfBarStb[6] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.CenterX2Under)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_CENTER)
                     {
                         aryInfBarStb[7] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.UnderCenter)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_END)
                     {
                         aryInfBarStb[8] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.HunchX1Under)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_COLUMN)
                     {
                         aryInfBarStb[9] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.HunchX2Under)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_CENTER)
                     {
                         aryInfBarStb[10] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.UnderHunch)
+                    else if (secInfBarSt.Position == StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_END)
                     {
                         aryInfBarStb[11] = secInfBarSt;
                     }
@@ -179,25 +179,25 @@ namespace StbSeq.Seq
             {
                 foreach (StbSec1Way_Slab secInfBarSt in lstInfBarStb)
                 {
-                    if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.CenterTop)
+                    if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.MAIN_TOP)
                     {
                         aryInfBarStb[0] = secInfBarSt;
                         aryInfBarStb[1] = secInfBarSt;
                         aryInfBarStb[2] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.HunchTop)
+                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.MAIN_BOTTOM)
                     {
                         aryInfBarStb[3] = secInfBarSt;
                         aryInfBarStb[4] = secInfBarSt;
                         aryInfBarStb[5] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.CenterUnder)
+                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.TRANSVERS_TOP)
                     {
                         aryInfBarStb[6] = secInfBarSt;
                         aryInfBarStb[7] = secInfBarSt;
                         aryInfBarStb[8] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.HunchUnder)
+                    else if (secInfBarSt.Position == StbSec1Way_Slab.EnumPosBarSlab1Way.TRANSVERS_BOTTOM)
                     {
                         aryInfBarStb[9] = secInfBarSt;
                         aryInfBarStb[10] = secInfBarSt;
@@ -213,25 +213,25 @@ namespace StbSeq.Seq
             {
                 foreach (StbSec2Way_Slab secInfBarSt in lstInfBarStb)
                 {
-                    if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.CenterTop)
+                    if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.SHORT_TOP)
                     {
                         aryInfBarStb[0] = secInfBarSt;
                         aryInfBarStb[1] = secInfBarSt;
                         aryInfBarStb[2] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.HunchTop)
+                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.SHORT_BOTTOM)
                     {
                         aryInfBarStb[3] = secInfBarSt;
                         aryInfBarStb[4] = secInfBarSt;
                         aryInfBarStb[5] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.CenterUnder)
+                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.LONG_TOP)
                     {
                         aryInfBarStb[6] = secInfBarSt;
                         aryInfBarStb[7] = secInfBarSt;
                         aryInfBarStb[8] = secInfBarSt;
                     }
-                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.HunchUnder)
+                    else if (secInfBarSt.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.LONG_BOTTOM)
                     {
                         aryInfBarStb[9] = secInfBarSt;
                         aryInfBarStb[10] = secInfBarSt;

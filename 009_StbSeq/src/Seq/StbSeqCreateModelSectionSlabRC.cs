@@ -40,14 +40,15 @@ namespace StbSeq.Seq
             }
             // The material is registered but its number is not kept here; only the registration
             // itself matters for this record.
-            this.addConcreteMaterialModel(null, concreteMateterialStrength, AspDataBase.Model.AspModelAbst.TypeMember.TYPE_40_SLAB);
+            this.addConcreteMaterialModel(null, concreteMateterialStrength, AspDataBase.Model.AspModelAbst.TypeMember.Slab);
 
             // BarRein
             if ((stbSecSlabRC.BarArrangement).Count > 0)
             {
-                // Twelve slots, filled by setBarInf: 0 to 5 are top bars and 6 to 11 are bottom
-                // bars. Within each half, slots 0 to 2 (or 6 to 8) are side 0 and slots 3 to 5 (or
-                // 9 to 11) are side 1, in the order end, center, column zone.
+                // Twelve slots, filled by setBarInf: 0 to 5 are short-side (X) bars and 6 to 11
+                // long-side (Y) bars. Within each half, slots 0 to 2 (or 6 to 8) are side 0 (top)
+                // and slots 3 to 5 (or 9 to 11) are side 1 (bottom), in the order end, center,
+                // column zone.
                 StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.AbstStbInfBar[] aryInfBarStb = new AbstStbInfBar[12];
                 // setBarInf calls First() on the list, so this call is only reached when the list
                 // holds at least one entry.
@@ -253,51 +254,51 @@ namespace StbSeq.Seq
                 {
                     // A standard slab maps each of its twelve positions to exactly one slot. A
                     // repeated position overwrites the earlier entry.
-                    if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top00_X)
+                    if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_TOP_COLUMN)
                     {
                         aryInfBarStb[0] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top01_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_CENTER)
                     {
                         aryInfBarStb[1] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top00_Y)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_TOP_MID_END)
                     {
                         aryInfBarStb[2] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top10_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_COLUMN)
                     {
                         aryInfBarStb[3] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top11_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_CENTER)
                     {
                         aryInfBarStb[4] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Top10_Y)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.SHORT_BOTTOM_MID_END)
                     {
                         aryInfBarStb[5] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under00_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_TOP_COLUMN)
                     {
                         aryInfBarStb[6] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under01_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_CENTER)
                     {
                         aryInfBarStb[7] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under00_Y)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_TOP_MID_END)
                     {
                         aryInfBarStb[8] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under10_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_COLUMN)
                     {
                         aryInfBarStb[9] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under11_X)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_CENTER)
                     {
                         aryInfBarStb[10] = itmInfBarStbSlabAspect;
                     }
-                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.Under10_Y)
+                    else if (itmInfBarStbSlabAspect.Position == StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecStandard_Slab.EnumPosition.LONG_BOTTOM_MID_END)
                     {
                         aryInfBarStb[11] = itmInfBarStbSlabAspect;
                     }
@@ -310,25 +311,25 @@ namespace StbSeq.Seq
                 {
                     // A two-way slab gives one entry per layer and side, and that entry is copied
                     // into all three zones (end, center, column).
-                    if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.Top)
+                    if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.SHORT_TOP)
                     {
                         aryInfBarStb[0] = itmInfBarStb2WaySlab;
                         aryInfBarStb[1] = itmInfBarStb2WaySlab;
                         aryInfBarStb[2] = itmInfBarStb2WaySlab;
                     }
-                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.Top_X2)
+                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.SHORT_BOTTOM)
                     {
                         aryInfBarStb[3] = itmInfBarStb2WaySlab;
                         aryInfBarStb[4] = itmInfBarStb2WaySlab;
                         aryInfBarStb[5] = itmInfBarStb2WaySlab;
                     }
-                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.Under)
+                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.LONG_TOP)
                     {
                         aryInfBarStb[6] = itmInfBarStb2WaySlab;
                         aryInfBarStb[7] = itmInfBarStb2WaySlab;
                         aryInfBarStb[8] = itmInfBarStb2WaySlab;
                     }
-                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.Under_X2)
+                    else if (itmInfBarStb2WaySlab.Position == StbSec2Way_Slab.EnumPosBarSlab2Way.LONG_BOTTOM)
                     {
                         aryInfBarStb[9] = itmInfBarStb2WaySlab;
                         aryInfBarStb[10] = itmInfBarStb2WaySlab;
@@ -343,25 +344,25 @@ namespace StbSeq.Seq
                 {
                     // A one-way slab of kind 1 follows the same three-zone copying as the two-way
                     // slab.
-                    if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.Top_Support)
+                    if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.MAIN_TOP)
                     {
                         aryInfBarStb[0] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[1] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[2] = itmInfBarStb1WaySlab1;
                     }
-                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.Top_X2)
+                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.MAIN_BOTTOM)
                     {
                         aryInfBarStb[3] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[4] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[5] = itmInfBarStb1WaySlab1;
                     }
-                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.Under_Support)
+                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.TRANSVERS_TOP)
                     {
                         aryInfBarStb[6] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[7] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[8] = itmInfBarStb1WaySlab1;
                     }
-                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.Under_X2)
+                    else if (itmInfBarStb1WaySlab1.Position == StbSec1Way_Slab_1.EnumPosBarSlab1Way1.TRANSVERS_BOTTOM)
                     {
                         aryInfBarStb[9] = itmInfBarStb1WaySlab1;
                         aryInfBarStb[10] = itmInfBarStb1WaySlab1;
@@ -377,25 +378,25 @@ namespace StbSeq.Seq
                     // In a one-way slab of kind 2 the first support entry serves only the column
                     // zone (slot 2 or 5), while the second support entry serves the end and center
                     // zones.
-                    if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Top_Support_1)
+                    if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.MAIN_TIP_TOP)
                     {
                         aryInfBarStb[2] = itmInfBarStb1WaySlab2;
                     }
-                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Top_X2_1)
+                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.MAIN_TIP_BOTTOM)
                     {
                         aryInfBarStb[5] = itmInfBarStb1WaySlab2;
                     }
-                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Top_Support_2)
+                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.MAIN_BASE_TOP)
                     {
                         aryInfBarStb[0] = itmInfBarStb1WaySlab2;
                         aryInfBarStb[1] = itmInfBarStb1WaySlab2;
                     }
-                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Top_X2_2)
+                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.MAIN_BASE_BOTTOM)
                     {
                         aryInfBarStb[3] = itmInfBarStb1WaySlab2;
                         aryInfBarStb[4] = itmInfBarStb1WaySlab2;
                     }
-                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Under)
+                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.TRANSVERS_TOP)
                     {
                         // The bottom layers are copied into all three zones, as in the other slab
                         // kinds.
@@ -403,7 +404,7 @@ namespace StbSeq.Seq
                         aryInfBarStb[7] = itmInfBarStb1WaySlab2;
                         aryInfBarStb[8] = itmInfBarStb1WaySlab2;
                     }
-                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.Under_X2)
+                    else if (itmInfBarStb1WaySlab2.Position == StbSec1Way_Slab_2.EnumPosBarSlab1Way2.TRANSVERS_BOTTOM)
                     {
                         aryInfBarStb[9] = itmInfBarStb1WaySlab2;
                         aryInfBarStb[10] = itmInfBarStb1WaySlab2;

@@ -208,9 +208,9 @@ namespace StbSeq.Seq
                 else if (stbSecSteel.GetType() == typeof(StbModelSecSteelCRoll))
                 {
                     StbModelSecSteelCRoll stbSecSteelCRoll = stbSecSteel as StbModelSecSteelCRoll;
-                    // A C type other than EqualThk or UnequalThk sets no field but still returns
+                    // A C type other than ONE_C or TWO_C sets no field but still returns
                     // true, so an empty record is published.
-                    if (stbSecSteelCRoll.Type == StbModelSecSteelCRoll.EnumTypeRollC.EqualThk)
+                    if (stbSecSteelCRoll.Type == StbModelSecSteelCRoll.EnumTypeRollC.ONE_C)
                     {
                         if (IsColumn)
                         {
@@ -233,7 +233,7 @@ namespace StbSeq.Seq
                             aspSectionGirderSteel.MaterialNoArray[1] = aspMaterialNoArray[1];
                         }
                     }
-                    else if (stbSecSteelCRoll.Type == StbModelSecSteelCRoll.EnumTypeRollC.UnequalThk)
+                    else if (stbSecSteelCRoll.Type == StbModelSecSteelCRoll.EnumTypeRollC.TWO_C)
                     {
                         if (IsColumn)
                         {
@@ -244,7 +244,7 @@ namespace StbSeq.Seq
                             aspSectionColumnSteel.R = (int)(stbSecSteelCRoll.Radius1 * 10);
                             aspSectionColumnSteel.MaterialNoArray[0] = aspMaterialNoArray[0];
                             aspSectionColumnSteel.MaterialNoArray[1] = aspMaterialNoArray[1];
-                            // Only the unequal-thickness form sets a direction value. The column
+                            // Only the paired (TWO_C, TWO_L) form sets a direction value. The column
                             // record uses DirectionCL and the girder record uses Direction.
                             aspSectionColumnSteel.DirectionCL = (int)StbSectionSteelAspectConverter.EnumCLC.Chevron;
                         }
@@ -267,7 +267,7 @@ namespace StbSeq.Seq
                     StbModelSecSteelLRoll stbSecSteelLRoll = stbSecSteel as StbModelSecSteelLRoll;
                     // As with C shapes, an L type outside the two handled forms publishes an empty
                     // record.
-                    if (stbSecSteelLRoll.Type == StbModelSecSteelLRoll.EnumTypeRollL.EqualThk)
+                    if (stbSecSteelLRoll.Type == StbModelSecSteelLRoll.EnumTypeRollL.ONE_L)
                     {
                         if (IsColumn)
                         {
@@ -290,7 +290,7 @@ namespace StbSeq.Seq
                             aspSectionGirderSteel.MaterialNoArray[1] = aspMaterialNoArray[1];
                         }
                     }
-                    else if (stbSecSteelLRoll.Type == StbModelSecSteelLRoll.EnumTypeRollL.UnequalThk)
+                    else if (stbSecSteelLRoll.Type == StbModelSecSteelLRoll.EnumTypeRollL.TWO_L)
                     {
                         if (IsColumn)
                         {

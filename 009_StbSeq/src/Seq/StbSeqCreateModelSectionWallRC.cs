@@ -32,7 +32,7 @@ namespace StbSeq.Seq
                     ModelMng.StBridgeMngModel.Root_StbCommon.ConcreteStrentgh;
             }
             addConcreteMaterialModel(null,
-                strConcreteStrength, AspModelAbst.TypeMember.TYPE_WALL_REBAR);
+                strConcreteStrength, AspModelAbst.TypeMember.Wall);
 
 
 
@@ -103,9 +103,9 @@ namespace StbSeq.Seq
             {
                 foreach (StbSecSingle model in lstBar)
                 {
-                    // The top-side bar goes to slot 0 and any other position to slot 1. When
+                    // The horizontal (X) bar goes to slot 0 and any other position to slot 1. When
                     // several entries share a slot, the last one wins.
-                    if (model.Position == StbSecSingle.EnumPosBarSingle.TopSide)
+                    if (model.Position == StbSecSingle.EnumPosBarSingle.HORIZONTAL)
                         aryBar[0] = model;
                     else
                         aryBar[1] = model;
@@ -115,7 +115,7 @@ namespace StbSeq.Seq
             {
                 foreach (StbSecDouble_Net model in lstBar)
                 {
-                    if (model.Position == StbSecDouble_Net.EnumPosBarDoubleNet.Base)
+                    if (model.Position == StbSecDouble_Net.EnumPosBarDoubleNet.HORIZONTAL)
                         aryBar[0] = model;
                     else
                         aryBar[1] = model;
@@ -125,7 +125,7 @@ namespace StbSeq.Seq
             {
                 foreach (StbSecZigzag model in lstBar)
                 {
-                    if (model.Position == StbSecZigzag.EnumPosBarZigzag.Base)
+                    if (model.Position == StbSecZigzag.EnumPosBarZigzag.HORIZONTAL)
                         aryBar[0] = model;
                     else
                         aryBar[1] = model;
@@ -135,11 +135,11 @@ namespace StbSeq.Seq
             {
                 foreach (StbSecInside_And_Outside model in lstBar)
                 {
-                    // Only the inside-horizontal and outside-horizontal entries are used. All
+                    // Only the inside-horizontal (X) and outside-vertical (Z) entries are used. All
                     // other positions in this arrangement are ignored.
-                    if (model.Position == StbSecInside_And_Outside.EnumPosBarWallDoubleNet2.InsideHorizontal)
+                    if (model.Position == StbSecInside_And_Outside.EnumPosBarWallDoubleNet2.HORIZONTAL_INSIDE)
                         aryBar[0] = model;
-                    else if (model.Position == StbSecInside_And_Outside.EnumPosBarWallDoubleNet2.OutSideHorizontal)
+                    else if (model.Position == StbSecInside_And_Outside.EnumPosBarWallDoubleNet2.VERTICAL_OUTSIDE)
                         aryBar[1] = model;
                 }
             }

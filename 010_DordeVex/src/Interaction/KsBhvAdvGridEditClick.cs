@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interactivity;
 using DevComponents.WPF.Controls;
-using DevComponents.WPF.Input;
 
 using DordeVex.Framework;
 

@@ -1,0 +1,90 @@
+// Stand-in for System.Windows.Interactivity's Behavior and Behavior<T>: a behavior attaches to one element,
+// which it sees as AssociatedObject between OnAttached and OnDetaching.
+using System;
+
+namespace System.Windows.Interactivity
+{
+	/// <summary>Something that Interaction attaches to an element and detaches from it.</summary>
+	internal interface IAttachedObject
+	{
+		void Attach(DependencyObject obj);
+		void Detach();
+	}
+
+	/// <summary>
+	/// Base of Behavior&lt;T&gt;. It is a Freezable held in a collection that is a property value of its
+	/// element, so bindings on it find the element's DataContext.
+	/// </summary>
+	public abstract class Behavior : Freezable, IAttachedObject
+	{
+		private readonly Type m_typeAssociated;
+		private DependencyObject m_objAssociated;
+
+		internal Behavior(Type typeAssociated)
+		{
+			m_typeAssociated = typeAssociated;
+		}
+
+		protected DependencyObject AssociatedObject
+		{
+			get { return m_objAssociated; }
+		}
+
+		public void Attach(DependencyObject obj)
+		{
+			if (obj == m_objAssociated)
+			{
+				return;
+			}
+			if (m_objAssociated != null)
+			{
+				throw new InvalidOperationException("The behavior is already attached to another element.");
+			}
+			if (obj != null && !m_typeAssociated.IsInstanceOfType(obj))
+			{
+				throw new InvalidOperationException(GetType().Name + " cannot be attached to " + obj.GetType().Name + ".");
+			}
+			m_objAssociated = obj;
+			OnAttached();
+		}
+
+		public void Detach()
+		{
+			OnDetaching();
+			m_objAssociated = null;
+		}
+
+		protected virtual void OnAttached()
+		{
+		}
+
+		protected virtual void OnDetaching()
+		{
+		}
+
+		protected override Freezable CreateInstanceCore()
+		{
+			return (Freezable)Activator.CreateInstance(GetType());
+		}
+
+		// Never frozen, so that a behavior inside a template is not shared between template instances.
+		protected override bool FreezeCore(bool isChecking)
+		{
+			return false;
+		}
+	}
+
+	/// <summary>A behavior for elements of type T.</summary>
+	public abstract class Behavior<T> : Behavior where T : DependencyObject
+	{
+		protected Behavior()
+			: base(typeof(T))
+		{
+		}
+
+		protected new T AssociatedObject
+		{
+			get { return (T)base.AssociatedObject; }
+		}
+	}
+}

@@ -1,0 +1,169 @@
+// Stand-in for System.Windows.Interactivity's TriggerBase and EventTrigger: a trigger attached to an element
+// listens to the element's event named by EventName and invokes its actions with the event args.
+using System;
+using System.Reflection;
+using System.Windows.Markup;
+
+namespace System.Windows.Interactivity
+{
+	/// <summary>A trigger holds actions (its XAML content) and attaches them to its own element.</summary>
+	[ContentProperty("Actions")]
+	public abstract class TriggerBase : Freezable, IAttachedObject
+	{
+		private static readonly DependencyPropertyKey ActionsPropertyKey = DependencyProperty.RegisterReadOnly(
+			"Actions", typeof(TriggerActionCollection), typeof(TriggerBase), new FrameworkPropertyMetadata(null));
+
+		public static readonly DependencyProperty ActionsProperty = ActionsPropertyKey.DependencyProperty;
+
+		private DependencyObject m_objAssociated;
+
+		internal TriggerBase()
+		{
+			// A property value, so the actions get this trigger (and through it the element) as inheritance context.
+			SetValue(ActionsPropertyKey, new TriggerActionCollection());
+		}
+
+		public TriggerActionCollection Actions
+		{
+			get { return (TriggerActionCollection)GetValue(ActionsProperty); }
+		}
+
+		protected DependencyObject AssociatedObject
+		{
+			get { return m_objAssociated; }
+		}
+
+		public void Attach(DependencyObject obj)
+		{
+			if (obj == m_objAssociated)
+			{
+				return;
+			}
+			if (m_objAssociated != null)
+			{
+				throw new InvalidOperationException("The trigger is already attached to another element.");
+			}
+			m_objAssociated = obj;
+			Actions.Attach(obj);
+			OnAttached();
+		}
+
+		public void Detach()
+		{
+			OnDetaching();
+			Actions.Detach();
+			m_objAssociated = null;
+		}
+
+		protected void InvokeActions(object parameter)
+		{
+			foreach (TriggerAction action in Actions)
+			{
+				action.CallInvoke(parameter);
+			}
+		}
+
+		protected virtual void OnAttached()
+		{
+		}
+
+		protected virtual void OnDetaching()
+		{
+		}
+
+		protected override Freezable CreateInstanceCore()
+		{
+			return (Freezable)Activator.CreateInstance(GetType());
+		}
+
+		protected override bool FreezeCore(bool isChecking)
+		{
+			return false;
+		}
+	}
+
+	/// <summary>Fires its actions when the element raises the event named EventName, handing them the event args.</summary>
+	public class EventTrigger : TriggerBase
+	{
+		public static readonly DependencyProperty EventNameProperty = DependencyProperty.Register(
+			"EventName", typeof(string), typeof(EventTrigger), new FrameworkPropertyMetadata(null, onEventNameChanged));
+
+		private static readonly MethodInfo s_methodOnEvent = typeof(EventTrigger).GetMethod(
+			"onEvent", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		private EventInfo m_event;
+		private Delegate m_handler;
+		private object m_objSource;
+
+		public EventTrigger()
+		{
+		}
+
+		public EventTrigger(string eventName)
+		{
+			EventName = eventName;
+		}
+
+		public string EventName
+		{
+			get { return (string)GetValue(EventNameProperty); }
+			set { SetValue(EventNameProperty, value); }
+		}
+
+		protected override void OnAttached()
+		{
+			base.OnAttached();
+			registerEvent();
+		}
+
+		protected override void OnDetaching()
+		{
+			unregisterEvent();
+			base.OnDetaching();
+		}
+
+		private static void onEventNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+		{
+			EventTrigger trigger = (EventTrigger)d;
+			if (trigger.AssociatedObject != null)
+			{
+				trigger.unregisterEvent();
+				trigger.registerEvent();
+			}
+		}
+
+		private void registerEvent()
+		{
+			if (string.IsNullOrEmpty(EventName) || AssociatedObject == null)
+			{
+				return;
+			}
+			EventInfo info = AssociatedObject.GetType().GetEvent(EventName);
+			if (info == null)
+			{
+				throw new ArgumentException(AssociatedObject.GetType().Name + " has no event " + EventName + ".");
+			}
+			// onEvent takes (object, EventArgs), which binds to any handler type of the (sender, args) form.
+			m_handler = Delegate.CreateDelegate(info.EventHandlerType, this, s_methodOnEvent);
+			m_event = info;
+			m_objSource = AssociatedObject;
+			m_event.AddEventHandler(m_objSource, m_handler);
+		}
+
+		private void unregisterEvent()
+		{
+			if (m_event != null)
+			{
+				m_event.RemoveEventHandler(m_objSource, m_handler);
+				m_event = null;
+				m_handler = null;
+				m_objSource = null;
+			}
+		}
+
+		private void onEvent(object sender, EventArgs eventArgs)
+		{
+			InvokeActions(eventArgs);
+		}
+	}
+}
