@@ -345,13 +345,12 @@ namespace AspSeq.Seq
             {
                 if (typePart.Name == typeof(StbSecRect_Column_Not_Same).Name)
                 {
-                    // Bottom is added first and filled from row 0, and top second from row 1.
-                    // Index 0 in the bar arrays is the top section record, so these positions swap
-                    // the rows.
+                    // Bottom is added first and filled from row 1 (the bottom section record),
+                    // and top second from row 0 (the top section record).
                     modelStbSection.BarArrangement.Add(new StbSecRect_Column_Not_Same() { Position = StbSecRect_Column_Not_Same.EnumPosClmRect.BASE });
                     modelStbSection.BarArrangement.Add(new StbSecRect_Column_Not_Same() { Position = StbSecRect_Column_Not_Same.EnumPosClmRect.TOP });
-                    this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecRect_Column_Not_Same, 0);
-                    this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecRect_Column_Not_Same, 1);
+                    this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecRect_Column_Not_Same, 1);
+                    this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecRect_Column_Not_Same, 0);
                 }
                 else
                 {
@@ -366,8 +365,8 @@ namespace AspSeq.Seq
                         {
                             modelStbSection.BarArrangement.Add(new StbSecCircle_Column_Not_Same() { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.BASE });
                             modelStbSection.BarArrangement.Add(new StbSecCircle_Column_Not_Same() { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.TOP });
-                            this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecCircle_Column_Not_Same, 0);
-                            this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecCircle_Column_Not_Same, 1);
+                            this.createPartStbModel(modelStbSection.BarArrangement[0] as StbSecCircle_Column_Not_Same, 1);
+                            this.createPartStbModel(modelStbSection.BarArrangement[1] as StbSecCircle_Column_Not_Same, 0);
                         }
                     }
                 }

@@ -669,20 +669,22 @@ namespace AspSeq.Seq
                     // Start and end first take the center profile, then each is replaced by its
                     // own end profile when that end has a steel number.
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
                         beamSteelArray[0] = createPartStbModel(this.sectionModelArray[1].SteelNo);
+                        beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
                     }
 
                     if(this.sectionModelArray[2].SteelNo != 0)
                     {
                         beamSteelArray[4] = createPartStbModel(this.sectionModelArray[2].SteelNo);
+                        beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
                     }
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if (this.steelTerminalSectionModelArray[0] != null)
                     {
@@ -707,19 +709,21 @@ namespace AspSeq.Seq
                     beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
+                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
+                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
                         beamSteelArray[0] = createPartStbModel(this.sectionModelArray[2].SteelNo);
+                        beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
                     }
                     if(this.sectionModelArray[2].SteelNo != 0)
                     {
                         beamSteelArray[4] = createPartStbModel(this.sectionModelArray[1].SteelNo);
+                        beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
                     }
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if (this.steelTerminalSectionModelArray[1] != null)
                     {
