@@ -79,17 +79,15 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel {
 		public enum EnumConditionGirder { NULL, FIX, PIN }
 
 		/// <summary>
-		/// XmlSerializer handles only public members, so this protected wrapper is neither written
-		/// nor read, and condition_start never appears in the XML.
+		/// Public so that XmlSerializer writes and reads condition_start.
 		/// </summary>
 		[XmlAttribute("condition_start")]
-		protected string _StartCondition {
+		public string _StartCondition {
 			get {
-				// An unset condition gives "" rather than null, which would write an empty
-				// attribute if this wrapper were ever serialized.
+				// An unset condition gives null, so the attribute is omitted.
 				if(StartCondition != EnumConditionGirder.NULL) {
 					return StartCondition.ToString();
-				} return "";
+				} return null;
 			} set {
 				EnumConditionGirder con = EnumConditionGirder.NULL;
 				// TryParse leaves con at NULL when parsing fails.
@@ -101,15 +99,14 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel {
 		public EnumConditionGirder StartCondition { get; set; }
 
 		/// <summary>
-		/// Protected like the start condition, so condition_end is skipped by XmlSerializer as
-		/// well.
+		/// Public like the start condition, so condition_end is serialized as well.
 		/// </summary>
 		[XmlAttribute("condition_end")]
-		protected string _EndCondition {
+		public string _EndCondition {
 			get {
 				if(EndCondition != EnumConditionGirder.NULL) {
 					return EndCondition.ToString();
-				} return "";
+				} return null;
 			} set {
 				EnumConditionGirder con = EnumConditionGirder.NULL;
 				Enum.TryParse(value,out con);
@@ -166,14 +163,14 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel {
 		public enum EnumTypeHaunchHGirder { NULL, BOTH, RIGHT, LEFT }
 
 		/// <summary>
-		/// Protected, so type_haunch_H is not serialized.
+		/// Public, so type_haunch_H is serialized; NULL omits it.
 		/// </summary>
 		[XmlAttribute("type_haunch_H")]
-		protected string _HaunchTypeH {
+		public string _HaunchTypeH {
 			get {
 				if(HaunchTypeH != EnumTypeHaunchHGirder.NULL) {
 					return HaunchTypeH.ToString();
-				} return "";
+				} return null;
 			} set {
 				EnumTypeHaunchHGirder typeH = EnumTypeHaunchHGirder.NULL;
 				Enum.TryParse(value,out typeH);
@@ -189,14 +186,14 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel {
 		public enum EnumTypeHaunchVGirder { NULL, BOTH, TOP, BOTTOM }
 
 		/// <summary>
-		/// Protected, so type_haunch_V is not serialized.
+		/// Public, so type_haunch_V is serialized; NULL omits it.
 		/// </summary>
 		[XmlAttribute("type_haunch_V")]
-		protected string _HaunchTypeV {
+		public string _HaunchTypeV {
 			get {
 				if(HaunchTypeV != EnumTypeHaunchVGirder.NULL) {
 					return HaunchTypeV.ToString();
-				} return "";
+				} return null;
 			} set {
 				EnumTypeHaunchVGirder typeV = EnumTypeHaunchVGirder.NULL;
 				Enum.TryParse(value,out typeV);

@@ -52,14 +52,15 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
         /// [XmlAttribute] 基礎部施工タイプ
         /// </summary>
         [XmlAttribute("base_type")]
-        protected string _BaseType
+        public string _BaseType
         {
             get
             {
+                // NULL gives null, so the attribute is omitted.
                 string rtStr;
                 if (this.BaseType == EnumBaseTypeClmS.NULL)
                 {
-                    rtStr = "";
+                    rtStr = null;
                 }
                 else
                 {
@@ -70,8 +71,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 
             set
             {
-                // A failed parse leaves the value 0, NULL. This includes an empty string, which
-                // the getter writes for NULL.
+                // A failed parse leaves the value 0, NULL.
                 EnumBaseTypeClmS et = EnumBaseTypeClmS.NULL;
                 Enum.TryParse<EnumBaseTypeClmS>(value, out et);
                 this.BaseType = et;

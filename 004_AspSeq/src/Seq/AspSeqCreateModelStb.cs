@@ -127,7 +127,7 @@ namespace AspSeq.Seq
                 List<StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.AbstStbMember> girderList = null;
                 List<StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.AbstStbMember> beamList = null;
 
-                // The predicate marks the node as ST_BEAM as a side effect for every girder that
+                // The predicate marks the node as ON_BEAM as a side effect for every girder that
                 // ends at it. The returned list is used only for its count.
                 girderList = StBridgeMngModel.Root_StbModel.MemberMngModel.GirderMemberModelList.FindAll(
                                 model =>
@@ -174,7 +174,7 @@ namespace AspSeq.Seq
                 if (beamList != null)
                     refirenceCount += beamList.Count;
 
-                // A count of exactly one gives ST_BEAM, the same kind the predicates already set.
+                // A count of exactly one gives ON_BEAM, the same kind the predicates already set.
                 // Nodes with no girder or beam keep their previous kind.
                 if (refirenceCount == 1)
                     modelNode.NodeKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode.EnumKindNode.ON_BEAM;

@@ -266,8 +266,8 @@ namespace AspSeq.Seq
                 modelStbSection.EndCoverDepthY = axialBarModelArray[0, 0].CoverArray[3] * 0.1;
 
                 // The checks run in order, and a later one overrides an earlier one. If only flag
-                // 0 is set the result is RENSA, if only flag 1 is set it is RENSA_Y, and if both
-                // are set it is BOTH. TENTAN is kept when neither flag is positive.
+                // 0 is set the result is DIR_X, if only flag 1 is set it is DIR_Y, and if both
+                // are set it is DIR_XY. NONE is kept when neither flag is positive.
                 StbSecColumn_RC.EnumKindBarCorner cbarCorner = StbSecColumn_RC.EnumKindBarCorner.NONE;
                 if (axialBarModelArray[0, 0].ExistRebarNearArray[0] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.DIR_X;
                 if (axialBarModelArray[0, 0].ExistRebarNearArray[1] > 0) cbarCorner = StbSecColumn_RC.EnumKindBarCorner.DIR_Y;

@@ -631,7 +631,7 @@ namespace AspSeq.Seq
             // Slots are 0 Start, 1 StartJoint, 2 Center, 3 EndJoint, 4 End. Null slots are dropped
             // at the end, so the output keeps this order.
             StbSecSteelBeam[] beamSteelArray = new StbSecSteelBeam[5];
-            // The center profile comes from the center steel number. It is marked Same unless an
+            // The center profile comes from the center steel number. It is marked ALL unless an
             // end branch below finds a different end profile.
             beamSteelArray[2] = createPartStbModel(this.sectionModelArray[0].SteelNo);
             beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.ALL;

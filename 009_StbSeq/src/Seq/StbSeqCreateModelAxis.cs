@@ -64,15 +64,14 @@ namespace StbSeq.Seq {
                     double x = node.X;
                     double y = node.Y;
                     KsPoint pt = new KsPoint(x, y);
-                    // Points are treated as duplicates when their distances from the origin are
-                    // within 0.01 of each other. For example (3,4) and (4,3) both have length 5,
-                    // so the second is dropped.
+                    // Points are treated as duplicates when they lie within 0.01 of each other,
+                    // as the same grid point does on every story.
                     rValueRangeMax = pt.Length + rErrorAllow;
                     rValueRangeMin = pt.Length - rErrorAllow;
 
                     if (!points.Exists((KsPoint point) => {
                         bool isNear = false;
-                        if (point.Length > rValueRangeMin && point.Length < rValueRangeMax) {
+                        if (point.GetLength(pt) < rErrorAllow) {
                             isNear = true;
                         }
                         return isNear;
