@@ -73,9 +73,9 @@ namespace AsbLib.Seq
             }
             catch (Exception)
             {
-                // Any exception is reduced to this fixed message and its details are dropped. ret
-                // keeps its value from before the throw, so it can still be true if the exception
-                // happened before any failing step.
+                // Any exception is reduced to this fixed message and its details are dropped, and
+                // the conversion has failed.
+                ret = false;
                 string message = "||処理が正しく終了しませんでした。ｴﾗｰや警告が出力されていないか確認して下さい。||";
                 ObviVo.SystemLog.Log(message, Microsoft.Practices.Prism.Logging.Category.Exception, Microsoft.Practices.Prism.Logging.Priority.High);
             }

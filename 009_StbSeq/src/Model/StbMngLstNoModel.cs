@@ -109,8 +109,8 @@ namespace StbSeq.Model {
                 }
             }
             Add(model);
-            // The number the record was given, which callers store to refer to it.
-            return model.No;
+            // For section types this returns the per-type MaxNo, which these steps never change.
+            return MaxNo;
         }
 
         public AspModelAbst FindModel(AspModelAbst modelAsp) {

@@ -277,9 +277,10 @@ namespace StbSeq.Seq
           
           //--- 基礎ピッチ、杭本数を条件にDxとDyを整理 ---
           rCoverPile = getPileCover(rPitchPile, rSquare, nCountPile);
-          rDxFooting = arySize[0];
-          rDyFooting = arySize[1];
         }      
+        // 平面寸法は杭の有無によらず基礎形状から取る
+        rDxFooting = arySize[0];
+        rDyFooting = arySize[1];
       }
 
       //--- 情報リストチェック ---
@@ -704,7 +705,7 @@ namespace StbSeq.Seq
     {
       var type = modelMember.GetType();
 
-      // Types not listed here return end. Those members are still grouped, under MemberType end.
+      // Types not listed here return Null. Those members are still grouped, under MemberType Null.
       AspModelAbst.TypeMember returnType = AspModelAbst.TypeMember.Null;
       if (type == typeof(StbColumn))
       {
@@ -728,7 +729,7 @@ namespace StbSeq.Seq
       }
       else if (type == typeof(StbSlab))
       {
-        // A slab is reported as slabFnd when isFoundation is set, and as slab otherwise.
+        // A slab is reported as SlabFnd when isFoundation is set, and as Slab otherwise.
         if ((modelMember as StbSlab).isFoundation == false) { returnType = AspModelAbst.TypeMember.Slab; }
         else { returnType = AspModelAbst.TypeMember.SlabFnd; }
       } 

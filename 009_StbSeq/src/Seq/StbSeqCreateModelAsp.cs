@@ -124,11 +124,13 @@ namespace StbSeq.Seq
                 StbSeqCreateModelSectionSteel createModelSecSteel = new StbSeqCreateModelSectionSteel();
                 // 入力対象データを設定する
                 createModelSecSteel.ModelMng = this.ModelMng;
-                // Every steel section in the source is written, whether or not a member uses it.
+                // Every steel section in the source is read once. The records themselves are added
+                // where a column, girder or brace section uses the shape, so this pass, which asks
+                // for a girder shape and so refuses boxes and pipes, does not decide the result.
                 foreach (AbstStbSecSteel stbModelSecSteelSection in sectionMngModel.SteelSecModelList)
                 {
                     createModelSecSteel.StbModel = stbModelSecSteelSection;
-                    bRet &= createModelSecSteel.Do();
+                    createModelSecSteel.Do();
                 }
 
                 // MemberList
@@ -180,8 +182,9 @@ namespace StbSeq.Seq
             }
             catch (System.Exception e)
             {
-                // Any error outside the member loop ends the remaining steps; it is logged, but
-                // bRet keeps whatever value it had, so the run can still return true.
+                // Any error outside the member loop ends the remaining steps; it is logged and the
+                // run reports failure.
+                bRet = false;
                 string strErrorMes = string.Format("||StbSeqCreateModelAsp.Do: Aspﾌｧｲﾙ生成ｴﾗｰ[{0}])||", e.Message);
                 SystemLog.Log(strErrorMes, Category.Exception, Priority.High);
 
@@ -316,8 +319,9 @@ namespace StbSeq.Seq
 
         /// <summary>
         /// Runs the API-data sequence first and then the member-data sequence for a member. Piles
-        /// and strip footings get an API record only; member types not listed get neither and
-        /// return true.
+        /// get an API record only. A strip footing is written with the foundation girder it sits
+        /// on (API, member and section), so the strip member itself, like member types not
+        /// listed, gets neither and returns true.
         /// </summary>
         private bool createModelMemberSeq(AbstStbMember modelMember, StbInfSection infSection)
         {
@@ -383,12 +387,6 @@ namespace StbSeq.Seq
             {
                 // APIﾃﾞｰﾀ
                 seqModelApi = Activator.CreateInstance(typeof(StbSeqCreateModelApiPile)) as StbSeqCreateModelAbst;
-            }
-            //StbStrip_Footing
-            else if ((typeModelMember == typeof(StbStrip_Footing)))
-            {
-                // APIﾃﾞｰﾀ
-                seqModelApi = Activator.CreateInstance(typeof(StbSeqCreateModelApiFndStrip)) as StbSeqCreateModelAbst;
             }
 
 
@@ -470,8 +468,8 @@ namespace StbSeq.Seq
             {
                 seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionWallRC)) as StbSeqCreateModelAbst;
             }
-            // StbSecFoundation_RCの場合
-            else if (typeSection == typeof(StbSecFoundation_RC))
+            // StbSecFoundation_RCの場合（布基礎の断面は基礎梁側で作成する）
+            else if (typeSection == typeof(StbSecFoundation_RC) && !(infSection is StbInfSectionFndStrip))
             {
                 seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionFootingRC)) as StbSeqCreateModelAbst;
             }

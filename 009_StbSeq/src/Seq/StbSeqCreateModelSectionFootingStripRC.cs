@@ -123,14 +123,14 @@ namespace StbSeq.Seq
                 }
                 else if (modelBeamConcreteStraight != null)
                 {
-                    // A straight beam gets a single record. The beam section's ConcreteNo then
-                    // stays 0, because nIdModelBeamConcreteEnd is not set on this path.
+                    // A straight beam gets a single record, used by both the strip and the beam
+                    // section.
                     AspDataBase.Model.Db067_AspModelSectionGirderConcrete aspModelSectionBeamConcreteCenter = new AspDataBase.Model.Db067_AspModelSectionGirderConcrete();
                     aspModelSectionBeamConcreteCenter.B = (int)modelBeamConcreteStraight.Width;
                     aspModelSectionBeamConcreteCenter.D = (int)modelBeamConcreteStraight.Depth;
                     aspModelSectionBeamConcreteCenter.Dx = 0;
                     aspModelSectionBeamConcreteCenter.Dy = 0;
-                    nIdModelBeamConcreteStart = ModelMng.AddModel(aspModelSectionBeamConcreteCenter);
+                    nIdModelBeamConcreteEnd = nIdModelBeamConcreteStart = ModelMng.AddModel(aspModelSectionBeamConcreteCenter);
                 }
                 
                 //----------
@@ -146,9 +146,9 @@ namespace StbSeq.Seq
                 StbLstBarBeam barSecStartEnd = null;
                 StbLstBarBeam barSecEndStart = null;
 
-                // The comparison is on the exact type, so a subclass of these types matches no
-                // branch and leaves all three null.
-                if (modelBeamBarArrangement.GetType() == typeof(StbSecBeam_Same_Section))
+                // The comparison is on the exact type of the first entry, so a subclass of these
+                // types matches no branch and leaves all three null.
+                if (modelBeamBarArrangement.Count > 0 && modelBeamBarArrangement.First().GetType() == typeof(StbSecBeam_Same_Section))
                 {
                     barSecBeanSame = modelBeamBarArrangement.Same;
                 }

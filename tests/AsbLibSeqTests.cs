@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using AsbLib.Seq;
+using AspDataBase.Model;
+using AspSeq.Seq;
+using KsCore.Framework;
+using StbDataBase.NSXml;
+using StbDataBase.NSXml.NSST_BRIDGE.NSStbModel;
+using Xunit;
+
+// The system log (ObviVo.SystemLog) and the node counter (ST_BRIDGE.MaxId) are static: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>Both conversions as the host calls them, through AsbSeqConvert.</summary>
+	public class AsbLibSeqTests : IDisposable
+	{
+		private readonly string m_dir = Path.Combine(Path.GetTempPath(), "asblib_" + Guid.NewGuid().ToString("N"));
+
+		public AsbLibSeqTests()
+		{
+			Directory.CreateDirectory(m_dir);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(m_dir, true);
+		}
+
+		private string path(string name)
+		{
+			return Path.Combine(m_dir, name);
+		}
+
+		private static bool aspToStb(string asp, string stb, string log)
+		{
+			string module = "";
+			IAsbSeqConvert convert = new AsbSeqConvert();
+			return convert.ConvertAspToStb(ref asp, ref stb, ref log, ref module);
+		}
+
+		private static bool stbToAsp(string stb, string asp, string log)
+		{
+			string module = "";
+			IAsbSeqConvert convert = new AsbSeqConvert();
+			return convert.ConvertStbToAsp(ref stb, ref asp, ref log, ref module);
+		}
+
+		[Fact]
+		public void AspToStb_WritesNodesAtTheGridAndTheMembersWithSections()
+		{
+			Assert.True(aspToStb(AppContext.BaseDirectory + "data/sample.asp", path("out.stb"), path("out.log")));
+
+			ST_BRIDGE stb = new KsXmlSerialize<ST_BRIDGE>().Load(path("out.stb"));
+			var expected = from z in new[] { 0.0, 3500.0, 7000.0 } from x in new[] { 0.0, 6000.0 } from y in new[] { 0.0, 5000.0 } select (x, y, z);
+			Assert.Equal(expected.OrderBy(p => p), stb.Root_StbModel.StbNodes.Select(n => (n.X, n.Y, n.Z)).OrderBy(p => p));
+			StbMembers members = stb.Root_StbModel.MemberMngModel;
+			var sections = stb.Root_StbModel.SectionMngModel;
+			Assert.Equal(8, members.ColumnMemberModelList.Count);
+			Assert.All(members.ColumnMemberModelList, c => Assert.Contains(sections.StbSecColumn_RCs, s => s.Id == c.SectionId));
+			Assert.Equal(8, members.GirderMemberModelList.Count);
+			Assert.All(members.GirderMemberModelList, g => Assert.Contains(sections.RcBeamSecModelList, s => s.Id == g.SectionId));
+			Assert.Contains(sections.RcSlabSecModelList, s => s.Id == Assert.Single(members.SlabMemberModelList).SectionId);
+			Assert.Contains(sections.RcWallSecModelList, s => s.Id == Assert.Single(members.WallMemberModelList).SectionId);
+		}
+
+		[Fact]
+		public void StbToAsp_WritesAnAspFileThatReadsBackIntoTheModel()
+		{
+			Assert.True(stbToAsp(AppContext.BaseDirectory + "data/sample.stb", path("out.asp"), path("out.log")));
+
+			AspSeqRead read = new AspSeqRead();
+			read.AspFilePathName = path("out.asp");
+			Assert.True(read.Do());
+			AspSeqCreateModelAsp create = new AspSeqCreateModelAsp();
+			create.RecordList = read.RecordList;
+			Assert.True(create.Do());
+			Type[] types = create.ModelList.Select(m => m.GetType()).Distinct().ToArray();
+			Assert.Contains(typeof(Db006_AspModelNameFloor), types);
+			Assert.Contains(typeof(Db007_AspModelNameAxis), types);
+			Assert.Contains(typeof(Db015_AspModelPlan), types);
+		}
+
+		[Fact]
+		public void MissingInput_GivesFalseAndAShiftJisLine()
+		{
+			Assert.False(stbToAsp(path("none.stb"), path("out.asp"), path("stb.log")));
+			Assert.False(aspToStb(path("none.asp"), path("out.stb"), path("asp.log")));
+
+			foreach (string log in new[] { path("stb.log"), path("asp.log") })
+			{
+				string text = File.ReadAllText(log, Encoding.GetEncoding("shift_jis"));
+				Assert.Contains("EXCEPTION", text);
+			}
+			// The message of the failed conversion is Japanese, written in Shift-JIS.
+			string stbLog = File.ReadAllText(path("stb.log"), Encoding.GetEncoding("shift_jis"));
+			Assert.Contains("処理が正しく終了しませんでした", stbLog);
+		}
+	}
+}
