@@ -1,5 +1,5 @@
-// Stand-in for System.Windows.Interactivity's Behavior and Behavior<T>: a behavior attaches to one element,
-// which it sees as AssociatedObject between OnAttached and OnDetaching.
+// Stand-in for System.Windows.Interactivity's Behavior and Behavior<T>, and the base they share with trigger actions
+// and triggers: each attaches to one element, which it sees as AssociatedObject between OnAttached and OnDetaching.
 using System;
 
 namespace System.Windows.Interactivity
@@ -12,15 +12,16 @@ namespace System.Windows.Interactivity
 	}
 
 	/// <summary>
-	/// Base of Behavior&lt;T&gt;. It is a Freezable held in a collection that is a property value of its
-	/// element, so bindings on it find the element's DataContext.
+	/// Base of behaviors, trigger actions and triggers: attached to one element, which it sees as
+	/// AssociatedObject between OnAttached and OnDetaching. It is a Freezable held in a collection that is a
+	/// property value of its element, so bindings on it find the element's DataContext.
 	/// </summary>
-	public abstract class Behavior : Freezable, IAttachedObject
+	public abstract class AttachableObject : Freezable, IAttachedObject
 	{
 		private readonly Type m_typeAssociated;
 		private DependencyObject m_objAssociated;
 
-		internal Behavior(Type typeAssociated)
+		internal AttachableObject(Type typeAssociated)
 		{
 			m_typeAssociated = typeAssociated;
 		}
@@ -38,7 +39,7 @@ namespace System.Windows.Interactivity
 			}
 			if (m_objAssociated != null)
 			{
-				throw new InvalidOperationException("The behavior is already attached to another element.");
+				throw new InvalidOperationException(GetType().Name + " is already attached to another element.");
 			}
 			if (obj != null && !m_typeAssociated.IsInstanceOfType(obj))
 			{
@@ -67,10 +68,19 @@ namespace System.Windows.Interactivity
 			return (Freezable)Activator.CreateInstance(GetType());
 		}
 
-		// Never frozen, so that a behavior inside a template is not shared between template instances.
+		// Never frozen, so that one inside a template is not shared between template instances.
 		protected override bool FreezeCore(bool isChecking)
 		{
 			return false;
+		}
+	}
+
+	/// <summary>Base of Behavior&lt;T&gt;.</summary>
+	public abstract class Behavior : AttachableObject
+	{
+		internal Behavior(Type typeAssociated)
+			: base(typeAssociated)
+		{
 		}
 	}
 

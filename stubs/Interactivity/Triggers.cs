@@ -8,16 +8,15 @@ namespace System.Windows.Interactivity
 {
 	/// <summary>A trigger holds actions (its XAML content) and attaches them to its own element.</summary>
 	[ContentProperty("Actions")]
-	public abstract class TriggerBase : Freezable, IAttachedObject
+	public abstract class TriggerBase : AttachableObject
 	{
 		private static readonly DependencyPropertyKey ActionsPropertyKey = DependencyProperty.RegisterReadOnly(
 			"Actions", typeof(TriggerActionCollection), typeof(TriggerBase), new FrameworkPropertyMetadata(null));
 
 		public static readonly DependencyProperty ActionsProperty = ActionsPropertyKey.DependencyProperty;
 
-		private DependencyObject m_objAssociated;
-
 		internal TriggerBase()
+			: base(typeof(DependencyObject))
 		{
 			// A property value, so the actions get this trigger (and through it the element) as inheritance context.
 			SetValue(ActionsPropertyKey, new TriggerActionCollection());
@@ -28,31 +27,16 @@ namespace System.Windows.Interactivity
 			get { return (TriggerActionCollection)GetValue(ActionsProperty); }
 		}
 
-		protected DependencyObject AssociatedObject
+		// The actions are attached to the trigger's element before a derived trigger starts listening, and
+		// detached after it stops.
+		protected override void OnAttached()
 		{
-			get { return m_objAssociated; }
+			Actions.Attach(AssociatedObject);
 		}
 
-		public void Attach(DependencyObject obj)
+		protected override void OnDetaching()
 		{
-			if (obj == m_objAssociated)
-			{
-				return;
-			}
-			if (m_objAssociated != null)
-			{
-				throw new InvalidOperationException("The trigger is already attached to another element.");
-			}
-			m_objAssociated = obj;
-			Actions.Attach(obj);
-			OnAttached();
-		}
-
-		public void Detach()
-		{
-			OnDetaching();
 			Actions.Detach();
-			m_objAssociated = null;
 		}
 
 		protected void InvokeActions(object parameter)
@@ -61,24 +45,6 @@ namespace System.Windows.Interactivity
 			{
 				action.CallInvoke(parameter);
 			}
-		}
-
-		protected virtual void OnAttached()
-		{
-		}
-
-		protected virtual void OnDetaching()
-		{
-		}
-
-		protected override Freezable CreateInstanceCore()
-		{
-			return (Freezable)Activator.CreateInstance(GetType());
-		}
-
-		protected override bool FreezeCore(bool isChecking)
-		{
-			return false;
 		}
 	}
 
