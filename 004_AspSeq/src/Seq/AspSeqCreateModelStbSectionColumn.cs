@@ -513,14 +513,86 @@ namespace AspSeq.Seq
         }
 
 
+        /// <summary>
+        /// An SRC column is the RC column's figure and bars plus the S column's steel parts. Both
+        /// are built by their own branches and taken out of their lists again.
+        /// </summary>
         private void createSectionStbModel(StbSecColumn_SRC modelStdSection)
         {
+            StbSecColumn_RC modelRC = new StbSecColumn_RC();
+            this.createSectionStbModel(modelRC);
+            this.StBridgeMngModel.Root_StbModel.SectionMngModel.StbSecColumn_RCs.Remove(modelRC);
+            StbSecColumn_S modelS = new StbSecColumn_S();
+            this.createSectionStbModel(modelS);
+            this.StBridgeMngModel.Root_StbModel.SectionMngModel.StbSecColumn_Ss.Remove(modelS);
 
+            modelStdSection.Id = modelRC.Id;
+            modelStdSection.Name = modelRC.Name;
+            modelStdSection.Floor = modelRC.Floor;
+            modelStdSection.ColumnKind = modelRC.ColumnKind;
+            modelStdSection.StartCoverDepthX = modelRC.StartCoverDepthX;
+            modelStdSection.EndCoverDepthX = modelRC.EndCoverDepthX;
+            modelStdSection.StartCoverDepthY = modelRC.StartCoverDepthY;
+            modelStdSection.EndCoverDepthY = modelRC.EndCoverDepthY;
+            // Both corner enums list NULL, NONE, DIR_X, DIR_Y and DIR_XY in the same order.
+            modelStdSection.CornerBarKind = (StbSecColumn_SRC.EnumKindBarCornerClmSRC)modelRC.CornerBarKind;
+            modelStdSection.BarInterval = modelRC.BarInterval;
+            modelStdSection.DiameterMain = modelRC.DiameterBarMain;
+            modelStdSection.StrengthMain = modelRC.StrengthBarMain;
+            modelStdSection.DiameterBar2ndMain = modelRC.DiameterBar2ndMain;
+            modelStdSection.StrengthBar2ndMain = modelRC.StrengthBar2ndMain;
+            modelStdSection.DiameterBarBand = modelRC.DiameterBarBand;
+            modelStdSection.StrengthBarBand = modelRC.StrengthBarBand;
+            modelStdSection.StrengthConcrete = modelRC.StrengthConcrete;
+            modelStdSection.Concrete = modelRC.Concrete;
+            modelStdSection.BarArrangement.AddRange(modelRC.BarArrangement);
+
+            for (int i = 0; i < modelS.Steel.Count; i++)
+            {
+                // The S part at index i was filled from row i of the steel array. Its type code
+                // picks the shape element: 3 and 4 are boxes, 5 a pipe, the others an H.
+                StbSecSteelClm steelS = modelS.Steel[i];
+                StbSecSteelColumn_SRC steelSRC = new StbSecSteelColumn_SRC() { Position = (StbSecSteelColumn_SRC.EnumPosClmSRCSteel)steelS.Position };
+                int nType = this.steelModelArray[i] != null ? this.steelModelArray[i].Type : 0;
+                if (nType == 3 || nType == 4)
+                {
+                    steelSRC.BuildUpShape = StbSecSteelColumn_SRC.EnumShape.BOX;
+                    steelSRC.ShapeBox = new StbSecColumn_SRC_ShapeBox() { Shape = steelS.Shape, MainStrength = steelS.MainStrength, WebStrength = steelS.WebStrength };
+                }
+                else if (nType == 5)
+                {
+                    steelSRC.BuildUpShape = StbSecSteelColumn_SRC.EnumShape.PIPE;
+                    steelSRC.ShapePipe = new StbSecColumn_SRC_ShapePipe() { Fig = steelS.Shape, MainStrength = steelS.MainStrength };
+                }
+                else
+                {
+                    steelSRC.ShapeH = new StbSecColumn_SRC_ShapeH() { Fig = steelS.Shape, StrengthMain = steelS.MainStrength, StrengthWeb = steelS.WebStrength };
+                }
+                modelStdSection.Steel.Add(steelSRC);
+            }
+            this.StBridgeMngModel.Root_StbModel.SectionMngModel.SrcColumnSecModelList.Add(modelStdSection);
         }
 
+        /// <summary>
+        /// A CFT column is the S column's steel parts with the concrete strength of the RC column.
+        /// </summary>
         private void createSectionStbModel(StbSecColumn_CFT modelStdSection)
         {
+            StbSecColumn_S modelS = new StbSecColumn_S();
+            this.createSectionStbModel(modelS);
+            this.StBridgeMngModel.Root_StbModel.SectionMngModel.StbSecColumn_Ss.Remove(modelS);
 
+            modelStdSection.Id = modelS.Id;
+            modelStdSection.Name = modelS.Name;
+            modelStdSection.Floor = modelS.Floor;
+            modelStdSection.ColumnKind = modelS.ColumnKind;
+            modelStdSection.direction = modelS.direction;
+            foreach (StbSecSteelClm steelS in modelS.Steel)
+            {
+                modelStdSection.Steel.Add(new StbSecSteelClmCFT() { Position = steelS.Position, Shape = steelS.Shape, MainStrength = steelS.MainStrength, WebStrength = steelS.WebStrength });
+            }
+            modelStdSection.ConcreteStrength = this.getConcreteStrength(AspDataBase.Model.AspModelAbst.TypeMember.Column, this.FloorNo, 10);
+            this.StBridgeMngModel.Root_StbModel.SectionMngModel.CftColumnSecModelList.Add(modelStdSection);
         }
 
     }

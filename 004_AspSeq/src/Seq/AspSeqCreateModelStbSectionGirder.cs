@@ -822,9 +822,43 @@ namespace AspSeq.Seq
             return modelStbPart;
         }
 
+        /// <summary>
+        /// An SRC beam is the RC beam's figure and bars plus the S beam's steel parts. Both are
+        /// built by their own branches and taken out of their lists again.
+        /// </summary>
         private void createSectionStbModel(StbSecBeam_SRC modelStdSection)
         {
+            StbSecBeam_RC modelRC = new StbSecBeam_RC();
+            createSectionStbModel(modelRC);
+            StBridgeMngModel.Root_StbModel.SectionMngModel.RcBeamSecModelList.Remove(modelRC);
+            StbSecBeam_S modelS = new StbSecBeam_S();
+            createSectionStbModel(modelS);
+            StBridgeMngModel.Root_StbModel.SectionMngModel.SBeamSecModelList.Remove(modelS);
 
+            modelStdSection.Id = modelRC.Id;
+            modelStdSection.Name = modelRC.Name;
+            modelStdSection.Floor = modelRC.Floor;
+            modelStdSection.BeamKind = modelRC.BeamKind;
+            modelStdSection.isFoundation = modelRC.isFoundation;
+            modelStdSection.DiameterMain = modelRC.MainBarDiameter;
+            modelStdSection.StrengthMain = modelRC.MainBarStrength;
+            modelStdSection.DiameterStirrup = modelRC.StirrupBarDiameter;
+            modelStdSection.StrengthStirrup = modelRC.StirrupBarStrength;
+            modelStdSection.DiameterWeb = modelRC.WebBarDiameter;
+            modelStdSection.StrengthWeb = modelRC.WebBarStrength;
+            modelStdSection.DiameterBarSpacing = modelRC.SpacingBarDiameter;
+            modelStdSection.StrengthBarSpacing = modelRC.SpacingBarStrength;
+            modelStdSection.StrengthConcrete = modelRC.ConcreteStrength;
+            modelStdSection.TopCoverDepth = modelRC.TopCoverDepth;
+            modelStdSection.BottomCoverDepth = modelRC.BottomCoverDepth;
+            modelStdSection.LeftCoverDepth = modelRC.LeftCoverDepth;
+            modelStdSection.RightCoverDepth = modelRC.RightCoverDepth;
+            modelStdSection.BarInterval = modelRC.BarInterval;
+            modelStdSection.Concrete = modelRC.Concrete;
+            modelStdSection.BarArrangement.AddRange(modelRC.BarArrangement);
+            modelStdSection.Steel.AddRange(modelS.Steel);
+
+            StBridgeMngModel.Root_StbModel.SectionMngModel.SrcBeamSecModelList.Add(modelStdSection);
         }
 
 
