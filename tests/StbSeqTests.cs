@@ -361,5 +361,47 @@ namespace Tests
 			Assert.Equal(new[] { 6000.0, -3000 }, all<Db015_AspModelPlan>(models).Single(m => m.No == no).DataArray);
 			Assert.Equal(new[] { 6000.0, 3000 }, all<Db017_AspModelPlan>(models).Single(m => m.No == no).DataArray);
 		}
+
+		/// <summary>
+		/// An SRC column is written as an RC column's concrete and bars with its steel in the same
+		/// combination record; a CFT column as its steel with a concrete number but no bars, which is
+		/// how 004 tells SRC and CFT from RC and S.
+		/// </summary>
+		[Fact]
+		public void SrcAndCftColumns_GiveTheirConcreteBarsAndSteel()
+		{
+			ST_BRIDGE stb = read(s_pathSample);
+			var sections = stb.Root_StbModel.SectionMngModel;
+			var members = stb.Root_StbModel.MemberMngModel;
+			StbSecColumn_SRC sectionSrc = new StbSecColumn_SRC { Id = 101, Name = "SRC1", Floor = "1FL", StrengthConcrete = "FC30", StartCoverDepthX = 50, StartCoverDepthY = 50,
+				DiameterMain = "D22", StrengthMain = "SD345", DiameterBarBand = "D13", StrengthBarBand = "SD295A",
+				Concrete = new StbMngSecConcreteClm { rectClm = new StbSecConcreteClmRect { Dx = 900, Dy = 850 } } };
+			sectionSrc.BarArrangement.Add(new StbSecRect_Column_Same { MainTop1stXCount = 4, MainTop1stYCount = 3, BandPitch = 100, BandCountX = 2, BandCountY = 2 });
+			sectionSrc.Steel.Add(new StbSecSteelColumn_SRC { ShapeH = new StbSecColumn_SRC_ShapeH { Fig = "H-600x200x11x17", StrengthMain = "SN490", StrengthWeb = "SN490" } });
+			sections.SrcColumnSecModelList.Add(sectionSrc);
+			StbSecColumn_CFT sectionCft = new StbSecColumn_CFT { Id = 102, Name = "CFT1", Floor = "1FL" };
+			sectionCft.Steel.Add(new StbSecSteelClmCFT { Position = StbSecSteelClm.EnumPosClmSteel.ALL, Shape = "BX-400x400x19", MainStrength = "BCR295", WebStrength = "BCR295" });
+			sections.CftColumnSecModelList.Add(sectionCft);
+			members.ColumnMemberModelList.Add(new StbColumn { Id = 101, Name = "SRC1", SectionId = 101, BottomNodeId = 3, TopNodeId = 7, StructureKind = StbColumn.EnumKindStructureClm.SRC });
+			members.ColumnMemberModelList.Add(new StbColumn { Id = 102, Name = "CFT1", SectionId = 102, BottomNodeId = 4, TopNodeId = 8, StructureKind = StbColumn.EnumKindStructureClm.CFT });
+
+			List<AspModelAbst> models = convert(stb);
+
+			var apiColumns = all<Db113_AspModelApiColumn>(models).ToDictionary(m => m.IntDataArray[0]);
+			Db047_AspModelSectionColumn src = all<Db047_AspModelSectionColumn>(models).Single(m => m.No == sectionOf(apiColumns[101]));
+			Assert.Equal(new[] { 900, 850 }, all<Db051_AspModelSectionColumnConcrete>(models).Single(m => m.No == src.ConcreteNo).BaseLineArray);
+			Db052_AspModelSectionColumn mainBar = all<Db052_AspModelSectionColumn>(models).Single(m => m.No == src.AxialBarNoArray[0]);
+			Assert.Equal((barNo(models, "D22"), 4, 3), (mainBar.MaterialNo, mainBar.BarCountArray[0], mainBar.BarCountArray[2]));
+			Db055_AspModelSectionHoop hoop = all<Db055_AspModelSectionHoop>(models).Single(m => m.No == src.HoopBarNo);
+			Assert.Equal((barNo(models, "D13"), 100), (hoop.BarMaterialNo, hoop.Pitch));
+			Db059_AspModelSectionColumnSteel steelSrc = all<Db059_AspModelSectionColumnSteel>(models).Single(m => m.No == src.SteelNoArray[0]);
+			Assert.Equal((0, 600, 200, 110, 170), (steelSrc.Type, steelSrc.H, steelSrc.B, steelSrc.Tw, steelSrc.Tf));
+
+			Db047_AspModelSectionColumn cft = all<Db047_AspModelSectionColumn>(models).Single(m => m.No == sectionOf(apiColumns[102]));
+			Assert.Equal(new[] { 0, 0, 0 }, cft.AxialBarNoArray);
+			Assert.Equal(new[] { 400, 400 }, all<Db051_AspModelSectionColumnConcrete>(models).Single(m => m.No == cft.ConcreteNo).BaseLineArray);
+			Db059_AspModelSectionColumnSteel steelCft = all<Db059_AspModelSectionColumnSteel>(models).Single(m => m.No == cft.SteelNoArray[0]);
+			Assert.Equal((4, 400, 400, 190), (steelCft.Type, steelCft.H, steelCft.B, steelCft.Tw));
+		}
 	}
 }

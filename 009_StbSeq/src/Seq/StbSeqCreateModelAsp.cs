@@ -419,8 +419,6 @@ namespace StbSeq.Seq
         {
             bool bRet = true;
 
-            // StbSecColumn_SRC and StbSecColumn_CFT have no branch, so those section groups write
-            // nothing and still return true.
             System.Type typeSection = modelSection.GetType();
             StbSeqCreateModelAbst seqModelSection = null;
             // StbSection(StbSecColumn_RC)の場合
@@ -432,6 +430,16 @@ namespace StbSeq.Seq
             else if (typeSection == typeof(StbSecColumn_S))
             {
                 seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionColumnS)) as StbSeqCreateModelAbst;
+            }
+            // StbSecColumn_SRCの場合
+            else if (typeSection == typeof(StbSecColumn_SRC))
+            {
+                seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionColumnSRC)) as StbSeqCreateModelAbst;
+            }
+            // StbSecColumn_CFTの場合
+            else if (typeSection == typeof(StbSecColumn_CFT))
+            {
+                seqModelSection = Activator.CreateInstance(typeof(StbSeqCreateModelSectionColumnCFT)) as StbSeqCreateModelAbst;
             }
             // StbSecBeam_RCの場合（布基礎付きの基礎梁は布基礎断面）
             else if (typeSection == typeof(StbSecBeam_RC))
