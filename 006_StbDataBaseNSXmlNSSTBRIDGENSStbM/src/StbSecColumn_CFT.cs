@@ -29,8 +29,9 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 		#region XmlAttribute
 
         /// <summary>
-        /// コンクリート施工強度
+        /// [XmlAttribute] コンクリート施工強度
         /// </summary>
+        [XmlAttribute("strength_concrete")]
         public string ConcreteStrength { get; set; }
         
         /// <summary>
