@@ -361,5 +361,142 @@ namespace Tests
 			Assert.Equal(new[] { 6000.0, -3000 }, all<Db015_AspModelPlan>(models).Single(m => m.No == no).DataArray);
 			Assert.Equal(new[] { 6000.0, 3000 }, all<Db017_AspModelPlan>(models).Single(m => m.No == no).DataArray);
 		}
+
+		/// <summary>
+		/// Layouts with more than one position keep each position's numbers: a start/end RC girder its
+		/// end bars, a round column one main-bar layer and its base bars and hoops; an SRC girder gets
+		/// its concrete, bars and steel on the centre record (condition 1) 004 reads.
+		/// </summary>
+		[Fact]
+		public void GirderAndColumnLayouts_KeepEachPositionsNumbers()
+		{
+			ST_BRIDGE stb = read(s_pathSample);
+			var sections = stb.Root_StbModel.SectionMngModel;
+			var members = stb.Root_StbModel.MemberMngModel;
+
+			StbLstBarBeam barsGirder = sections.RcBeamSecModelList[0].BarArrangement;
+			barsGirder.Clear();
+			barsGirder.Add(new StbSecBeam_Start_End_Section { Position = StbSecBeam_Start_End_Section.EnumPosBarBeam.START, MainTop1stCount = 6, MainBottom1stCount = 3 });
+			barsGirder.Add(new StbSecBeam_Start_End_Section { Position = StbSecBeam_Start_End_Section.EnumPosBarBeam.END, MainTop1stCount = 5, MainBottom1stCount = 2 });
+
+			StbSecBeam_SRC sectionSrc = new StbSecBeam_SRC { Id = 30, Name = "SRG1", Floor = "2FL", BeamKind = AbstStbSecBeam.EnumKindBeam.GIRDER, StrengthConcrete = "FC24",
+				DiameterMain = "D25", StrengthMain = "SD345", DiameterStirrup = "D13", StrengthStirrup = "SD295A",
+				Concrete = new StbMngSecConcreteBeam { BeamStraight = new StbSecConcreteBeamStraight { Width = 550, Depth = 950 } } };
+			sectionSrc.BarArrangement.Add(new StbSecBeam_Same_Section { MainTop1stCount = 4, MainBottom1stCount = 4 });
+			sectionSrc.Steel.Add(new StbSecSteelBeam { Position = StbSecSteelBeam.EnumPosBeamSteel.ALL, Shape = "H-600x200x11x17", MainStrength = "SN490", WebStrength = "SN490" });
+			sections.SrcBeamSecModelList.Add(sectionSrc);
+			members.GirderMemberModelList.Add(new StbGirder { Id = 31, Name = "SRG1", SectionId = 30, StartNodeId = 7, EndNodeId = 8, StructureKind = StbGirder.EnumKindStructureGirder.SRC });
+
+			// Round columns: one layout for both ends (14 bars), and top 16 / base 20 bars.
+			var layouts = new AbstStbInfBarColumn[][] {
+				new[] { new StbSecCircle_Column_Same { MainCount = 14, BandPitch = 100, BandCount = 2 } },
+				new[] { new StbSecCircle_Column_Not_Same { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.TOP, MainCount = 16, BandPitch = 100, BandCount = 2 },
+					new StbSecCircle_Column_Not_Same { Position = StbSecCircle_Column_Not_Same.EnumPosClmRound.BASE, MainCount = 20, BandPitch = 150, BandCount = 3 } } };
+			for (int i = 0; i < 2; i++)
+			{
+				StbSecColumn_RC section = new StbSecColumn_RC { Id = 40 + i, Name = "CC" + i, Floor = "1FL", StrengthConcrete = "FC24", DiameterBarMain = "D25", StrengthBarMain = "SD345",
+					DiameterBarBand = "D13", StrengthBarBand = "SD295A", Concrete = new StbMngSecConcreteClm { roundClm = new StbSecConcreteClmRound { Diameter = 800 } } };
+				section.BarArrangement.AddRange(layouts[i]);
+				sections.StbSecColumn_RCs.Add(section);
+				members.ColumnMemberModelList.Add(new StbColumn { Id = 42 + i, Name = "CC" + i, SectionId = 40 + i, BottomNodeId = 3 + i, TopNodeId = 7 + i, StructureKind = StbColumn.EnumKindStructureClm.RC });
+			}
+
+			List<AspModelAbst> models = convert(stb);
+
+			int noGirder = sectionOf(all<Db114_AspModelApiGirder>(models).Single(m => m.IntDataArray[0] == 5));
+			var mainBars = all<Db062_AspModelSectionGirder>(models).Where(m => m.No == noGirder)
+				.ToDictionary(m => m.Condition, m => all<Db068_AspModelSectionGirderBarMain>(models).Single(b => b.No == m.MainBarNoArray[0]).UpBarArray[0]);
+			Assert.Equal(new Dictionary<int, int> { { 1, 6 }, { 2, 6 }, { 3, 5 } }, mainBars);
+
+			int noSrc = sectionOf(all<Db114_AspModelApiGirder>(models).Single(m => m.IntDataArray[0] == 31));
+			Db062_AspModelSectionGirder girderSrc = all<Db062_AspModelSectionGirder>(models).Single(m => m.No == noSrc && m.Condition == 1);
+			Db067_AspModelSectionGirderConcrete concreteSrc = all<Db067_AspModelSectionGirderConcrete>(models).Single(m => m.No == girderSrc.ConcreteNo);
+			Db068_AspModelSectionGirderBarMain barSrc = all<Db068_AspModelSectionGirderBarMain>(models).Single(m => m.No == girderSrc.MainBarNoArray[0]);
+			Assert.Equal((550, 950, 4, 4, 600), (concreteSrc.B, concreteSrc.D, barSrc.UpBarArray[0], barSrc.DownBarArray[0],
+				all<Db076_AspModelSectionGirderSteel>(models).Single(m => m.No == girderSrc.SteelNo).H));
+
+			var apiColumns = all<Db113_AspModelApiColumn>(models).ToDictionary(m => m.IntDataArray[0]);
+			Db047_AspModelSectionColumn columnSame = all<Db047_AspModelSectionColumn>(models).Single(m => m.No == sectionOf(apiColumns[42]));
+			Db047_AspModelSectionColumn columnTop = all<Db047_AspModelSectionColumn>(models).Single(m => m.No == sectionOf(apiColumns[43]));
+			Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, columnSame.AxialBarNoArray2.Concat(columnTop.AxialBarNoArray2));
+			Db048_AspModelSectionColumn columnBase = all<Db048_AspModelSectionColumn>(models).Single(m => m.No == columnTop.No);
+			Db055_AspModelSectionHoop hoopBase = all<Db055_AspModelSectionHoop>(models).Single(m => m.No == columnBase.HoopBarNo);
+			Assert.Equal((20, 3, 150), (all<Db052_AspModelSectionColumn>(models).Single(m => m.No == columnBase.AxialBarNoArray[0]).BarCountArray[0], hoopBase.BarCountArray[1], hoopBase.Pitch));
+		}
+
+		/// <summary>
+		/// Slab and deck covers (bottom in slot 0, top in slot 1), footing top-bar positions (cover + d/2),
+		/// the edge distance of 7- and 10-pile footings, a three-node wall and a strip footing's section
+		/// numbers land in the fields 004 reads them from.
+		/// </summary>
+		[Fact]
+		public void CoversEdgesWallAndStrip_LandWhere004ReadsThem()
+		{
+			ST_BRIDGE stb = read(s_pathSample);
+			var sections = stb.Root_StbModel.SectionMngModel;
+			var members = stb.Root_StbModel.MemberMngModel;
+
+			StbSecSlab_RC slab = sections.RcSlabSecModelList[0];
+			(slab.TopCoverDepth, slab.BottomCoverDepth) = (30, 40);
+			StbSecSlab_Deck deck = new StbSecSlab_Deck { Id = 50, Name = "DS1", ConcreteStrength = "FC21", ConcreteDepth = 160, TopCoverDepth = 25, BottomCoverDepth = 35 };
+			deck.BarArrangement.AddRange(slab.BarArrangement);
+			sections.DeckSlabSecModelList.Add(deck);
+			members.SlabMemberModelList.Add(new StbSlab { Id = 51, Name = "DS1", SectionId = 50, StructureKind = StbSlab.EnumKindStructureSlab.DECK, NodeIdList = ((StbSlab)members.SlabMemberModelList[0]).NodeIdList });
+
+			StbSecFoundation_RC footing = sections.RcFoundationSecModelList[0];
+			footing.TopCoverDepth = 80;
+			footing.BarArrangement.Add(new StbInfBarFndRect { Position = StbInfBarFndRect.EnumPosBarFndRect.X_TOP, BarD = "D16", BarStrength = "SD295A", Count = 8 });
+			footing.BarArrangement.Add(new StbInfBarFndRect { Position = StbInfBarFndRect.EnumPosBarFndRect.Y_TOP, BarD = "D13", BarStrength = "SD295A", Count = 8 });
+
+			// Footings 11 and 12 on 7 and 10 piles in rows 1039.23 apart at a pitch of 1200, sized
+			// for an edge distance of 500.
+			sections.RcPileSecModelList.Add(new StbSecPile_RC { Id = 52, Name = "P1", ConcreteStrength = "FC24", CoverDepth = 100,
+				Concrete = new StbMngSecConcretePile { Straight = new StbSecConcretePileStrait { Diameter = 600 } } });
+			int idPile = 60;
+			foreach (var (idFooting, rows) in new[] { (11, new[] { 2, 3, 2 }), (12, new[] { 3, 4, 3 }) })
+			{
+				StbFooting member = members.FootingFndMemberModelList.OfType<StbFooting>().Single(m => m.Id == idFooting);
+				member.SectionId = 50 + idFooting;
+				sections.RcFoundationSecModelList.Add(new StbSecFoundation_RC { Id = member.SectionId, Name = "F" + idFooting, ConcreteStrength = "FC24",
+					Concrete = new StbMngSecConcreteFnd { Rect = new StbSecConcreteFndRect { Dx = 1000 + 1200 * (rows[1] - 1), Dy = 3078.46, Depth = 1200 } } });
+				for (int row = 0; row < 3; row++)
+				{
+					for (int i = 0; i < rows[row]; i++)
+					{
+						members.PileMemberModelList.Add(new StbPile { Id = ++idPile, Name = "P1", SectionId = 52, NodeId = member.NodeId, OffsetX = 1200 * (i - (rows[row] - 1) / 2.0),
+							OffsetY = 1039.23 * (row - 1), TopLevel = -1500, AllLength = 12000, HeadLength = 1000, FootLength = 1000 });
+					}
+				}
+			}
+
+			((StbWall)members.WallMemberModelList[0]).NodeIdList.RemoveAt(3);
+
+			StbSecFoundation_RC sectionStrip = new StbSecFoundation_RC { Id = 53, Name = "FS1", ConcreteStrength = "FC24",
+				Concrete = new StbMngSecConcreteFnd { Continuous = new StbSecContinuous { Width = 1500, BaseDepth = 400, TipDepth = 400 } } };
+			foreach (StbInfBarFndContinuous.EnumPosBarFndContinuous pos in Enum.GetValues(typeof(StbInfBarFndContinuous.EnumPosBarFndContinuous)))
+			{
+				sectionStrip.BarArrangement.Add(new StbInfBarFndContinuous { Position = pos, BarD = "D13", BarStrength = "SD295A", Count = 8, BarPitch = 200 });
+			}
+			sections.RcFoundationSecModelList.Add(sectionStrip);
+			members.StripFndMemberModelList.Add(new StbStrip_Footing { Id = 54, Name = "FS1", SectionId = 53, StartNodeId = 5, EndNodeId = 6, Level = -1200 });
+			members.GirderMemberModelList.OfType<StbGirder>().Single(m => m.Id == 5).isFoundation = true;
+
+			List<AspModelAbst> models = convert(stb);
+
+			var slabs = all<Db115_AspModelApiSlab>(models).Select(api => all<Db080_AspModelSectionSlab>(models).Single(m => m.No == sectionOf(api)).CoverArray);
+			Assert.Equal(new[] { new[] { 40, 30 }, new[] { 35, 25 } }, slabs);
+
+			Db087_AspModelSectionFoundation sectionFooting = all<Db087_AspModelSectionFoundation>(models).Single(m => m.No == sectionOf(all<Db117_AspModelApiNode>(models).Single(api => api.IntDataArray[0] == 13)));
+			Assert.Equal(new[] { 88, 86 }, all<Db090_AspModelSectionFoundationBarTaper>(models).Single(m => m.No == sectionFooting.TaperBarNo).TopBarPositionArray);
+			var edges = new[] { 11, 12 }.Select(id => all<Db087_AspModelSectionFoundation>(models).Single(m => m.No == sectionOf(all<Db117_AspModelApiNode>(models).Single(api => api.IntDataArray[0] == id))))
+				.Select(f => all<Db088_AspModelSectionFoundationConcrete>(models).Single(m => m.No == f.ConcreteNo)).Select(c => (c.PileCount, c.EdgeSpace));
+			Assert.Equal(new[] { (7, 500), (10, 500) }, edges);
+
+			Assert.Equal(new[] { 0.0, 0, 0, 6000, 0, 0, 6000, 0, 4000, 6000, 0, 4000 }, Assert.Single(all<Db118_AspModelApiWall>(models)).DoubleDataArray);
+
+			Db096_AspModelSectionFoundationStrip strip = Assert.Single(all<Db096_AspModelSectionFoundationStrip>(models));
+			Assert.Equal(sectionOf(Assert.Single(all<Db114_AspModelApiGirder>(models), m => m.DataType == 103)), strip.SectionNo);
+			Assert.Equal(strip.BarNo, Assert.Single(all<Db098_AspModelSectionFoundationStripBar>(models)).SectionNo);
+		}
 	}
 }

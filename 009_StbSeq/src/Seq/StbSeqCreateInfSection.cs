@@ -1040,12 +1040,11 @@ namespace StbSeq.Seq
           rCover = (-3 * rPitchPile + Math.Sqrt(rPitchPile * rPitchPile + 4 * rSizeFooting)) / 4.0;
           break;
         case 7:
-          rCover = (-rPitchPile * (4 + Math.Sqrt(3)) + 2 * Math.Sqrt(rPitchPile* rPitchPile*(7 - Math.Sqrt(3) + 4 * rSizeFooting))) / 8.0;
+          rCover = (-rPitchPile * (4 + 2 * Math.Sqrt(3)) + 2 * Math.Sqrt(rPitchPile* rPitchPile*(7 - 4 * Math.Sqrt(3)) + 4 * rSizeFooting)) / 8.0;
           break;
         case 8:
           rCover = (-rPitchPile * 2 + Math.Sqrt(rPitchPile * rPitchPile + rSizeFooting)) / 2.0;
-          // Returns 0 for a pile count outside 1 through 12, and also when the pile count is 10 or
-          // 11.
+          // Returns 0 for a pile count outside 1 through 12.
           break;
         case 9:
           // Nine piles on a 3×3 grid: (2c + 2p)² = S. Example: S = 64, p = 2 gives 2.
@@ -1053,7 +1052,7 @@ namespace StbSeq.Seq
           break;
         case 10:
         case 11:
-          rCover = -rCover * (3 * Math.Sqrt(3) + Math.Sqrt(6 * rPitchPile * rPitchPile * (2 - Math.Sqrt(3)) + 4 * rSizeFooting)) / 4.0;
+          rCover = (-rPitchPile * (3 + Math.Sqrt(3)) + Math.Sqrt(6 * rPitchPile * rPitchPile * (2 - Math.Sqrt(3)) + 4 * rSizeFooting)) / 4.0;
           break;
         case 12:
           rCover = (-rPitchPile * 5 + Math.Sqrt(rPitchPile * rPitchPile + 4 * rSizeFooting)) / 4.0;

@@ -59,17 +59,16 @@ namespace StbSeq.Seq
             // 並びは時計回り始まり点
             if (lstNodeids.Count == 3)
             {
-                StbNodeid modelNodeId = lstNodeids.First();
-                StbNode stbNodeBottom = getNodeModel(modelNodeId.NodeId);
                 // 3 nodeは四角形に変えて保存する
                 for (int j = 0; j < 4; j++)
                 {
 
-                    // These three writes go to the same index, so only Z survives in elements 0 to
-                    // 3.
-                    modelAspApiWall.DoubleDataArray[j] = stbNodeBottom.X;
-                    modelAspApiWall.DoubleDataArray[j] = stbNodeBottom.Y;
-                    modelAspApiWall.DoubleDataArray[j] = stbNodeBottom.Z;
+                    // The last node is also the fourth corner, so the corners are nodes 0, 1, 2
+                    // and 2: the four-node layout below with its last two corners equal.
+                    StbNode stbNode = getNodeModel(lstNodeids[System.Math.Min(j, 2)].NodeId);
+                    modelAspApiWall.DoubleDataArray[j * 3] = stbNode.X;
+                    modelAspApiWall.DoubleDataArray[j * 3 + 1] = stbNode.Y;
+                    modelAspApiWall.DoubleDataArray[j * 3 + 2] = stbNode.Z;
                 }
 
             }

@@ -437,9 +437,8 @@ namespace StbSeq.Seq {
 			else if (collumn_Round_Same != null) {
 				switch (enumTypeBar) {
 					case BarType.MainBar:
-					case BarType.MainBar2nd:
 						// A round section has a single ring of bars, so only slot 0 of the count
-						// array is used. The first and second main layers both take MainCount.
+						// array is used.
 						barModelTop.BarCountArray[0] = collumn_Round_Same.MainCount;
 						barModelTop.BarCountArray[1] = 0;
 						barModelTop.BarCountArray[2] = 0;
@@ -511,11 +510,10 @@ namespace StbSeq.Seq {
 				}
 			}
 			else if (collumn_Round_Not_SameTop != null) {
-				// For the round layout with separate ends, the hoop is taken from the top entry
-				// only. The top and bottom bar counts come from their own entries.
+				// For the round layout with separate ends, the top and bottom bar counts and hoops
+				// come from their own entries.
 				switch (enumTypeBar) {
 					case BarType.MainBar:
-					case BarType.MainBar2nd:
 						barModelTop.BarCountArray[0] = collumn_Round_Not_SameTop.MainCount;
 						barModelTop.BarCountArray[1] = 0;
 						barModelTop.BarCountArray[2] = 0;
@@ -551,6 +549,10 @@ namespace StbSeq.Seq {
 				hoopModelTop.BarCountArray[1] = collumn_Round_Not_SameTop.BandCount;
 				hoopModelTop.BarCountArray[2] = 0;
 				hoopModelTop.Pitch = (int)collumn_Round_Not_SameTop.BandPitch;
+				hoopModelBottom.BarCountArray[0] = 2;
+				hoopModelBottom.BarCountArray[1] = collumn_Round_Not_SameBottom.BandCount;
+				hoopModelBottom.BarCountArray[2] = 0;
+				hoopModelBottom.Pitch = (int)collumn_Round_Not_SameBottom.BandPitch;
 				barModelTop.MaterialNo = materialIdMain;
 				barModelBottom.MaterialNo = materialIdMain;
 				hoopModelTop.BarMaterialNo = materialIdHoop;
@@ -604,9 +606,9 @@ namespace StbSeq.Seq {
 			if (barModelTop.BarCountArray[0] > 0 || barModelTop.BarCountArray[1] > 0 || barModelTop.BarCountArray[2] > 0 || barModelTop.BarCountArray[3] > 0) {
 				nIdBarMainTop = ModelMng.AddModel(barModelTop);
 			}
-			// Bottom bar and hoop records are registered only for the rectangular layout with
-			// separate top and bottom entries. For every other layout, the bottom numbers stay 0.
-			if (collumn_Rect_Not_SameBottom != null) {
+			// Bottom bar and hoop records are registered only for the layouts with separate top
+			// and bottom entries. For every other layout, the bottom numbers stay 0.
+			if (collumn_Rect_Not_SameBottom != null || collumn_Round_Not_SameBottom != null) {
 				if (barModelBottom.BarCountArray[0] > 0 || barModelBottom.BarCountArray[1] > 0 || barModelBottom.BarCountArray[2] > 0 || barModelBottom.BarCountArray[3] > 0) {
 					nIdBarMainBottom = ModelMng.AddModel(barModelBottom);
 				}
@@ -617,8 +619,8 @@ namespace StbSeq.Seq {
 				nIdHoopTop = ModelMng.AddModel(hoopModelTop);
 			}
 			// Same condition as the bottom bar record: a bottom hoop is registered only for the
-			// rectangular layout with separate top and bottom entries.
-			if (collumn_Rect_Not_SameBottom != null && hoopModelBottom.BarCountArray[1] >= 0 && hoopModelBottom.BarCountArray[2] >= 0) {
+			// layouts with separate top and bottom entries.
+			if ((collumn_Rect_Not_SameBottom != null || collumn_Round_Not_SameBottom != null) && hoopModelBottom.BarCountArray[1] >= 0 && hoopModelBottom.BarCountArray[2] >= 0) {
 				nIdHoopBottom = ModelMng.AddModel(hoopModelBottom);
 			}
 			return isSubBarExist;

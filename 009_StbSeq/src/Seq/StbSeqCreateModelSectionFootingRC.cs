@@ -181,15 +181,14 @@ namespace StbSeq.Seq
                 if (aryBar[1] != null)
                 {
                     int diameter = this.getDiameter(aryBar[1].BarD);
-                    // The top positions store the bar diameter only, with no cover added, unlike
-                    // the bottom positions.
-                    barFndTaper.TopBarPositionArray[0] = diameter;
+                    // As for the bottom, the position is the cover plus half the diameter.
+                    barFndTaper.TopBarPositionArray[0] = (int)(stbFound.TopCoverDepth + diameter / 2);
                 }
                 //上面部短辺鉄筋かぶりセット
                 if (aryBar[3] != null)
                 {
                     int diameter = this.getDiameter(aryBar[3].BarD);
-                    barFndTaper.TopBarPositionArray[1] = diameter;
+                    barFndTaper.TopBarPositionArray[1] = (int)(stbFound.TopCoverDepth + diameter / 2);
                 }
 
                 barFndTaper.IsHookArray[0] = 0;

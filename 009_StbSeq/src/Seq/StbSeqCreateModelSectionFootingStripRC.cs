@@ -466,13 +466,13 @@ namespace StbSeq.Seq
 
                     // 杭基礎断面情報
                     // 部材番号
-                    aspAbstModelSecFoundStrip.No = modelStbSectionStripFnd.AspEachSectionNo;
+                    aspAbstModelSecFoundStrip.No = aspAbstModelSecFoundStrip.SectionNo = modelStbSectionStripFnd.AspEachSectionNo;
                     // オフセット
                     aspAbstModelSecFoundStrip.Offset = (int)modelStbSectionStripFnd.Offset;
                     // 杭番号
                     aspAbstModelSecFoundStrip.ConcreteNo = ModelMng.AddModel(aspAbstModelSecFoundStripConc);
                     // 杭基礎断面鉄筋情報番号
-                    aspAbstModelSecFoundStrip.BarNo = ModelMng.AddModel(aspAbstModelSecFoundStripBar);
+                    aspAbstModelSecFoundStrip.BarNo = aspAbstModelSecFoundStripBar.SectionNo = ModelMng.AddModel(aspAbstModelSecFoundStripBar);
                     // 地盤番号
                     aspAbstModelSecFoundStrip.EarthNo = 0;
                     // 梁断面番号

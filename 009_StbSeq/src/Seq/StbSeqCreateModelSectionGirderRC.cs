@@ -246,9 +246,8 @@ namespace StbSeq.Seq
             }
             else if (eleLstSecBarStartEnd != null)
             {
-                // End is read from entry 2 even for the two-position layout; a list with only two
-                // entries has no index 2.
-                createBarStartEnd(modelSecBeamStb, eleLstSecBarStartEnd, 2,
+                // End is entry 1 of the two-position layout.
+                createBarStartEnd(modelSecBeamStb, eleLstSecBarStartEnd, 1,
                     ref ModelNameIdBarMain1_E,
                     ref ModelNameIdBarMain2_E,
                     ref ModelNameIdBarMain3_E,

@@ -106,7 +106,7 @@ namespace StbSeq.Seq
             SecSlabAsp.BarLayoutType = 0;
             SecSlabAsp.ThickArray[0] = (int)pStbSecSlab.ConcreteDepth;
             SecSlabAsp.ThickArray[1] = SecSlabAsp.ThickArray[0];
-            SecSlabAsp.CoverArray[0] = (int)pStbSecSlab.TopCoverDepth;
+            SecSlabAsp.CoverArray[0] = (int)pStbSecSlab.BottomCoverDepth;
             SecSlabAsp.CoverArray[1] = (int)pStbSecSlab.TopCoverDepth;
 
             this.ModelMng.AddModel(SecSlabAsp);

@@ -226,8 +226,8 @@ namespace StbSeq.Seq
                 aspDb080SectionSlab.HaunchArray[0] = 0;
                 aspDb080SectionSlab.HaunchArray[1] = 0;
             }
-            // Both cover entries take the top cover depth.
-            aspDb080SectionSlab.CoverArray[0] = (int)stbSecSlabRC.TopCoverDepth;
+            // Entry 0 takes the bottom cover depth and entry 1 the top cover depth.
+            aspDb080SectionSlab.CoverArray[0] = (int)stbSecSlabRC.BottomCoverDepth;
             aspDb080SectionSlab.CoverArray[1] = (int)stbSecSlabRC.TopCoverDepth;
 
             // Add SectionModel
