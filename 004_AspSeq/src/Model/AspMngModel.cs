@@ -1046,11 +1046,11 @@ namespace AspSeq.Model
         /// </summary>
         /// <param name="nNoLayer">階層番号</param>
         /// <param name="nNoAxis">通芯</param>
-        /// <param name="aryNoAxis">交差通芯の配列</param>
+        /// <param name="nNoAxisCross">交差通芯</param>
         /// <returns>布基礎配置の情報クラスのDB情報</returns>
-        public Db044_AspModelMemberFndStripTerminal GetDb44TerminalStripFndMemberModel(int nNoLayer, int nNoAxis, int[] aryNoAxis)
+        public Db044_AspModelMemberFndStripTerminal GetDb44TerminalStripFndMemberModel(int nNoLayer, int nNoAxis, int nNoAxisCross)
         {
-            return modelDicMng.Find(typeof(Db044_AspModelMemberFndStripTerminal), getKey(nNoLayer, nNoAxis, aryNoAxis)) as Db044_AspModelMemberFndStripTerminal;
+            return modelDicMng.Find(typeof(Db044_AspModelMemberFndStripTerminal), getKey(nNoLayer, nNoAxis, nNoAxisCross)) as Db044_AspModelMemberFndStripTerminal;
         }
         public void Add(Db044_AspModelMemberFndStripTerminal model)
         {

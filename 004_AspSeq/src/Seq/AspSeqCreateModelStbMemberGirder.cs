@@ -32,17 +32,16 @@ namespace AspSeq.Seq
                 if (modelMember.AxisNo != modelGirder.AxisNo || modelMember.LayerNo != modelGirder.LayerNo) continue;
                 if (modelMember.AxisNoArray[0] == modelGirder.AxisNoArray[0] && modelMember.AxisNoArray[1] == modelGirder.AxisNoArray[1]) continue;
 
-                // The start and end node ids compared here are those createModel stored on the
-                // girders, so a girder placed earlier can see its neighbours only once they have
-                // been placed.
-                if (modelMember.StartNodeId == modelGirder.StartNodeId ||
-                     modelMember.StartNodeId == modelGirder.EndNodeId)
+                // The ends are compared by their crossing axes, so the order of the girders does
+                // not matter.
+                if (modelMember.AxisNoArray[0] == modelGirder.AxisNoArray[0] ||
+                     modelMember.AxisNoArray[0] == modelGirder.AxisNoArray[1])
                 {
                     modelMember.bOutsideStart = false;
                 }
 
-                if (modelMember.EndNodeId == modelGirder.StartNodeId ||
-                    modelMember.EndNodeId == modelGirder.EndNodeId)
+                if (modelMember.AxisNoArray[1] == modelGirder.AxisNoArray[0] ||
+                    modelMember.AxisNoArray[1] == modelGirder.AxisNoArray[1])
                 {
                     modelMember.bOutsideEnd = false;
                 }
@@ -90,8 +89,6 @@ namespace AspSeq.Seq
                 if (modelNodeColumn1 != null)
                 {
                     modelNodeList.Add(modelNodeColumn1);
-                    // The found node ids are stored back on the source member for the neighbour
-                    // check in onDo.
                     modelGirderAsp.StartNodeId = modelNodeColumn1.Id;
                 }
                 if (modelNodeColumn2 != null)

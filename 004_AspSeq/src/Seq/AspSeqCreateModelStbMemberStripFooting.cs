@@ -19,9 +19,9 @@ namespace AspSeq.Seq
             // アスド帯状基礎端部
             AspDataBase.Model.Db044_AspModelMemberFndStripTerminal modelTerminal;
 
-            // The terminal record is found by layer, axis and axis array, and it may be null. When
-            // it is null, StartLength and EndLength keep their defaults.
-            modelTerminal = ModelMng.GetDb44TerminalStripFndMemberModel(modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray);
+            // The terminal record is found by layer, axis and the start crossing axis, and it may be
+            // null. When it is null, StartLength and EndLength keep their defaults.
+            modelTerminal = ModelMng.GetDb44TerminalStripFndMemberModel(modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray[0]);
 
             // 帯状基礎ST-BRIDGEモデル作成
             StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbStrip_Footing stbStrip_Footing = new StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbStrip_Footing();
@@ -39,7 +39,7 @@ namespace AspSeq.Seq
             AspDataBase.Model.Db096_AspModelSectionFoundationStrip wStripFooting = ModelMng.GetDb96StripFndSectionModel(modelStripFooting.SectionNo);
             // When no Db096 section exists, SectionId stays unset.
             if (wStripFooting != null)
-                stbStrip_Footing.SectionId = getSectionId(wStripFooting, false, false);
+                stbStrip_Footing.SectionId = getStripFndSectionId(wStripFooting);
 
             // 帯状基礎モデル作成
             StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode startNodeModel = getNodeModel(modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray[0]);

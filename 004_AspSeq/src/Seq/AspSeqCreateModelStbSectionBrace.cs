@@ -81,7 +81,7 @@ namespace AspSeq.Seq
             // The name is read without a null check, so a section number missing from the name
             // table throws here.
             modelSecBrace.Name = modelDb10.Name;
-            modelSecBrace.Floor = sectionModel.LayerNo.ToString();
+            modelSecBrace.Floor = ModelMng.GetDb6FloorNameModel(sectionModel.LayerNo).Name;
 
             // These searches decide the brace kind by which member type uses this section number.
             AspModelAbst aspBrace = ModelMng.ModelList.Find(

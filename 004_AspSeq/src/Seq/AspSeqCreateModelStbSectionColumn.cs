@@ -329,11 +329,9 @@ namespace AspSeq.Seq
             {
                 for (int i = 0; i < axialBarModelArray.GetLength(1); i++)
                 {
-                    // Only bottom axial bars are loaded here. Bottom hoops are never loaded, so
-                    // the bottom part gets no hoop data, and for round columns its band pitch and
-                    // count are 0.
                     axialBarModelArray[1, i] = this.ModelMng.GetDb52ColumnSectionModel(rcBottomSectionModel.AxialBarNoArray[i], i + 1);
                 }
+                hoopBarModelArray[1] = this.ModelMng.GetDb55HoopSectionModel(rcBottomSectionModel.HoopBarNo);
             }
             if (typePart.Name == typeof(StbSecRect_Column_Same).Name)
             {

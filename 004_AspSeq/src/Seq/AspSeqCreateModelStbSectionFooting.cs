@@ -131,12 +131,15 @@ namespace AspSeq.Seq
                 stbInfBarFndFootBottomDirZ.BarD = modelMatlBarTaperZ.DiameterName;
                 stbInfBarFndFootBottomDirZ.BarStrength = modelMatlBarTaperZ.MaterialName;
             }
-            // Counts are set only when the taper bar record exists. Without it, the counts keep
-            // their defaults while bar sizes may already be filled.
+            // Counts are set only when their bar record exists. Without it, the counts keep
+            // their defaults.
+            if (modelFootingBar != null)
+            {
+                stbInfBarFndRectFootBottomDirDxLstY0.Count = modelFootingBar.CenterBarCountArray[0];
+                stbInfBarFndRectFootBottomDirDxLstY1.Count = modelFootingBar.CenterBarCountArray[1];
+            }
             if (modelFootingBarTaper != null)
             {
-                stbInfBarFndRectFootBottomDirDxLstY0.Count = modelFootingBarTaper.CenterBarCountArray[0];
-                stbInfBarFndRectFootBottomDirDxLstY1.Count = modelFootingBarTaper.CenterBarCountArray[1];
                 stbInfBarFndFootBottomDirZ.Count = modelFootingBarTaper.DirectionZCount;
             }
             lstStbInfBarFnd.Add(stbInfBarFndRectFootBottomDirDxLstY0);
@@ -158,10 +161,10 @@ namespace AspSeq.Seq
                 stbInfBarFndRectFootTopDirDxLstY1.BarD = modelMatlBarTaperY.DiameterName;
                 stbInfBarFndRectFootTopDirDxLstY1.BarStrength = modelMatlBarTaperY.MaterialName;
             }
-            if (modelFootingBar != null)
+            if (modelFootingBarTaper != null)
             {
-                stbInfBarFndRectFootTopDirDxLstY0.Count = modelFootingBar.CenterBarCountArray[0];
-                stbInfBarFndRectFootTopDirDxLstY1.Count = modelFootingBar.CenterBarCountArray[1];
+                stbInfBarFndRectFootTopDirDxLstY0.Count = modelFootingBarTaper.CenterBarCountArray[0];
+                stbInfBarFndRectFootTopDirDxLstY1.Count = modelFootingBarTaper.CenterBarCountArray[1];
             }
             // All five entries are always added, even when both bar records are missing, so the
             // order bottom X, bottom Y, bottom Z, top X, top Y stays fixed.

@@ -45,6 +45,7 @@ namespace AspSeq.Seq
             Db002_AspModelMaterialBar barMatHoop = null;
 
             Db002_AspModelMaterialBar barMatExHalfMain0 = null;
+            Db002_AspModelMaterialBar barMatExHalfHoop0 = null;
             Db002_AspModelMaterialBar barMatExHalfMain1 = null;
             Db002_AspModelMaterialBar barMatExFt = null;
 
@@ -58,7 +59,7 @@ namespace AspSeq.Seq
             if (barExHalf1 != null)
             {
                 barMatExHalfMain0 = ModelMng.GetDb2BarMaterialModel(barExHalf1.MainRebarNo);
-                ModelMng.GetDb2BarMaterialModel(barExHalf1.HoopRebarNo);
+                barMatExHalfHoop0 = ModelMng.GetDb2BarMaterialModel(barExHalf1.HoopRebarNo);
             }
             if (barExFt != null)
             {
@@ -92,8 +93,8 @@ namespace AspSeq.Seq
                 barPileTop.BandD = barMatHoop.DiameterName;//帯鉄筋径
                 barPileTop.BandStrength = barMatHoop.MaterialName;//帯鉄筋強度
                 barPileTop.BandPitch = barExHalf0.HoopPitch;//帯鉄筋間隔
-                barPileBottom.BandD = barMatExHalfMain0.DiameterName;//帯鉄筋径
-                barPileBottom.BandStrength = barMatExHalfMain0.MaterialName;//帯鉄筋強度
+                barPileBottom.BandD = barMatExHalfHoop0.DiameterName;//帯鉄筋径
+                barPileBottom.BandStrength = barMatExHalfHoop0.MaterialName;//帯鉄筋強度
                 barPileBottom.BandPitch = barExHalf1.HoopPitch;//帯鉄筋間隔
                 //ST-Bridgeパイル（上下）鉄筋一括出力格納リストへ格納
                 pile.BarArrangement.Add(barPileTop);
@@ -120,8 +121,8 @@ namespace AspSeq.Seq
                 barPileTop.BandD = barMatHoop.DiameterName;//帯鉄筋径
                 barPileTop.BandStrength = barMatHoop.MaterialName;//帯鉄筋強度
                 barPileTop.BandPitch = barExHalf0.HoopPitch;//帯鉄筋間隔
-                barPileBottom.BandD = barMatExHalfMain0.DiameterName;//帯鉄筋径
-                barPileBottom.BandStrength = barMatExHalfMain0.MaterialName;//帯鉄筋強度
+                barPileBottom.BandD = barMatExHalfHoop0.DiameterName;//帯鉄筋径
+                barPileBottom.BandStrength = barMatExHalfHoop0.MaterialName;//帯鉄筋強度
                 barPileBottom.BandPitch = barExHalf1.HoopPitch;//帯鉄筋間隔
                 //ST-Bridgeパイル（上下）鉄筋一括出力格納リストへ格納
                 pile.BarArrangement.Add(barPileTop);
@@ -155,8 +156,8 @@ namespace AspSeq.Seq
                 barPileTop.BandD = barMatHoop.DiameterName;//帯鉄筋径
                 barPileTop.BandStrength = barMatHoop.MaterialName;//帯鉄筋強度
                 barPileTop.BandPitch = barExHalf0.HoopPitch;//帯鉄筋間隔
-                barPileBottom.BandD = barMatExHalfMain0.DiameterName;//帯鉄筋径
-                barPileBottom.BandStrength = barMatExHalfMain0.MaterialName;//帯鉄筋強度
+                barPileBottom.BandD = barMatExHalfHoop0.DiameterName;//帯鉄筋径
+                barPileBottom.BandStrength = barMatExHalfHoop0.MaterialName;//帯鉄筋強度
                 barPileBottom.BandPitch = barExHalf1.HoopPitch;//帯鉄筋間隔
                 barPileCenter.BandD = barMatExFt.DiameterName;//帯鉄筋径
                 barPileCenter.BandStrength = barMatExFt.MaterialName;//帯鉄筋強度

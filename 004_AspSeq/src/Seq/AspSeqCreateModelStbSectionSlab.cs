@@ -131,8 +131,7 @@ namespace AspSeq.Seq
             //コンクリート強度        
             modelStbSection.ConcreteStrength = this.getConcreteStrength(AspModelAbst.TypeMember.Slab, FloorNo, 30);
             modelStbSection.BottomCoverDepth = sectionModel.CoverArray[0];
-            // Top cover also takes CoverArray[0], so both covers come out equal.
-            modelStbSection.TopCoverDepth = sectionModel.CoverArray[0];
+            modelStbSection.TopCoverDepth = sectionModel.CoverArray[1];
             //コンクリート
             StbMngSecConcreteSlab concrete = new StbMngSecConcreteSlab();
             // No haunch and no second thickness gives a flat slab, e.g. ThickArray {150, 0}

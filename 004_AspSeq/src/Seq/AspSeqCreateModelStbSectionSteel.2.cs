@@ -94,12 +94,12 @@ namespace AspSeq.Seq
                         item = roll2;
                         break;
                     }
-                    // A pipe takes its diameter from H and its wall thickness from Tw. B, Tf and R
+                    // A pipe takes its diameter from B and its wall thickness from Tw. H, Tf and R
                     // are not used.
                     case 5:
                     {
                         StbSecPipe pipe = new StbSecPipe {
-                            Diameter = aspModel.H,
+                            Diameter = aspModel.B,
                             Thick = ((double) aspModel.Tw) / 10.0,
                             Name = aspModel.Name
                         };
@@ -187,8 +187,7 @@ namespace AspSeq.Seq
                         item = roll7;
                         break;
                     }
-                    // Four type codes map to the same tee shape. Height is taken from B and Width
-                    // from H, the reverse of the H and box shapes.
+                    // Four type codes map to the same tee shape.
                     case 0x15:
                     case 0x16:
                     case 0x17:
@@ -196,8 +195,8 @@ namespace AspSeq.Seq
                     {
                         StbModelSecSteelTRoll roll8 = new StbModelSecSteelTRoll {
                             Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
-                            Height = aspModel.B,
-                            Width = aspModel.H,
+                            Height = aspModel.H,
+                            Width = aspModel.B,
                             FrangeThick = ((double) aspModel.Tf) / 10.0,
                             WebThick = ((double) aspModel.Tw) / 10.0,
                             Radius = ((double) aspModel.R) / 10.0,
@@ -293,7 +292,7 @@ namespace AspSeq.Seq
                     case 5:
                     {
                         StbSecPipe pipe2 = new StbSecPipe {
-                            Diameter = steel2.H,
+                            Diameter = steel2.B,
                             Thick = ((double) steel2.Tw) / 10.0,
                             Name = steel2.Name
                         };
@@ -373,7 +372,7 @@ namespace AspSeq.Seq
                         item = roll15;
                         break;
                     }
-                    // Same tee mapping as for columns, with B and H swapped into Height and Width.
+                    // Same tee mapping as for columns.
                     case 0x15:
                     case 0x16:
                     case 0x17:
@@ -381,8 +380,8 @@ namespace AspSeq.Seq
                     {
                         StbModelSecSteelTRoll roll16 = new StbModelSecSteelTRoll {
                             Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
-                            Height = steel2.B,
-                            Width = steel2.H,
+                            Height = steel2.H,
+                            Width = steel2.B,
                             FrangeThick = ((double) steel2.Tf) / 10.0,
                             WebThick = ((double) steel2.Tw) / 10.0,
                             Radius = ((double) steel2.R) / 10.0,

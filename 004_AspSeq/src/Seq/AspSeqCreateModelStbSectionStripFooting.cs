@@ -242,6 +242,8 @@ namespace AspSeq.Seq
             AspDataBase.Model.Db067_AspModelSectionGirderConcrete girderConcreteModel = this.ModelMng.GetDb67ConcreteGirderModel(aspFndSectionModel.GirderConcreteNo);
             if (girderConcreteModel != null)
             {
+                stbSecBeamModel.Concrete = new StbMngSecConcreteBeam();
+                stbSecBeamModel.Concrete.BeamStraight = new StbSecConcreteBeamStraight();
                 stbSecBeamModel.Concrete.BeamStraight.Width = girderConcreteModel.B;
                 stbSecBeamModel.Concrete.BeamStraight.Depth = girderConcreteModel.D;
             }
@@ -266,8 +268,7 @@ namespace AspSeq.Seq
                 stbBarArrangementSameSecModel.SpaceCount = 1;
                 stbBarArrangementSameSecModel.SpacePitch = aspGirderBarSpace.Pitch;
 
-                // The web count is copied from the stirrup count, not from the web-bar record.
-                stbBarArrangementSameSecModel.WebCount = aspGirderBarStpModel.Count;
+                stbBarArrangementSameSecModel.WebCount = aspGirderBarWebModel != null ? aspGirderBarWebModel.Count : 0;
 
                 stbSecBeamModel.BarArrangement.Add(stbBarArrangementSameSecModel);
             }
