@@ -218,6 +218,7 @@ namespace AspSeq.Seq
            
 
             StBridgeMngModel.Root_StbModel.MemberMngModel.BraceMemberModelList.Add(modelBrace);
+            bRes = true;
 
             return bRes;
         }
