@@ -111,8 +111,8 @@ namespace AspDataBase.Model
     /// <returns></returns>
     protected override bool onEquals(AspModelAbst model)
     {
-      // AxisNo is not among the compared fields, so records that differ only in AxisNo count as
-      // the same.
+      // AxisNo is among the compared fields, so records that differ only in AxisNo count as
+      // different.
       bool blnRet = false;
 
       //ModelをDb033_AspModelMemberBraceにキャスト
@@ -124,6 +124,8 @@ namespace AspDataBase.Model
 
       //各プロパティを比較
       if (!this.LayerNoArray.SequenceEqual(target.LayerNoArray))
+         return blnRet;
+      if (this.AxisNo != target.AxisNo)
          return blnRet;
       if (!this.AxisNoArray.SequenceEqual(target.AxisNoArray))
          return blnRet;
