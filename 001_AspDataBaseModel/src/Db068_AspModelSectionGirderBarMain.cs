@@ -61,9 +61,18 @@ namespace AspDataBase.Model
         /// <returns></returns>
         public Db068_AspModelSectionGirderBarMain Clone()
         {
-            // MemberwiseClone copies references to the arrays, so the clone shares UpBarArray and
-            // DownBarArray with the source; writing into one shows in the other.
-            return this.MemberwiseClone() as Db068_AspModelSectionGirderBarMain;
+            // MemberwiseClone copies references to the arrays, so UpBarArray and DownBarArray
+            // are copied separately to keep the clone independent of the source.
+            Db068_AspModelSectionGirderBarMain objClone = this.MemberwiseClone() as Db068_AspModelSectionGirderBarMain;
+            if ( m_nAryBarUp != null )
+            {
+                objClone.m_nAryBarUp = (int[])m_nAryBarUp.Clone();
+            }
+            if ( m_nAryBarDown != null )
+            {
+                objClone.m_nAryBarDown = (int[])m_nAryBarDown.Clone();
+            }
+            return objClone;
         }
 
         #region 読み書き処理
