@@ -116,7 +116,7 @@ namespace AspDataBase.Model {
                 return flg;
             }
 
-            if(No != dbModel.No) {
+            if(SectionNo != dbModel.SectionNo) {
                     return flg;
                 }
             if(LayerNo != dbModel.LayerNo) {
