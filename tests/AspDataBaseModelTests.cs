@@ -100,5 +100,13 @@ namespace Tests
             var values = Enum.GetValues<AspEnumRecord>();
             Assert.Equal(values.Length, values.Distinct().Count());
         }
+
+        [Fact]
+        public void RecordsThatDifferOnlyInAxisSectionOrEdgeDistance_AreNotEqual()
+        {
+            Assert.False(new Db033_AspModelMemberBrace { AxisNo = 3 }.Equals(new Db033_AspModelMemberBrace { AxisNo = 4 }));
+            Assert.False(new Db078_AspModelSectionBrace { SectionNo = 1 }.Equals(new Db078_AspModelSectionBrace { SectionNo = 2 }));
+            Assert.False(new Db088_AspModelSectionFoundationConcrete { EdgeSpace = 400 }.Equals(new Db088_AspModelSectionFoundationConcrete { EdgeSpace = 500 }));
+        }
     }
 }

@@ -153,7 +153,7 @@ namespace AspDataBase.Model
             {
                 return bRet;
             }
-            // No and EdgeSpace are not compared; all other fields must match.
+            // No is not compared; all other fields must match.
             if (ShapeType != model_.ShapeType)
             {
                 return bRet;
@@ -163,6 +163,10 @@ namespace AspDataBase.Model
                 return bRet;
             }
             if (PilePitch != model_.PilePitch)
+            {
+                return bRet;
+            }
+            if (EdgeSpace != model_.EdgeSpace)
             {
                 return bRet;
             }
