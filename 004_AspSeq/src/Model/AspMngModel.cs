@@ -237,9 +237,9 @@ namespace AspSeq.Model
                 }
 
 
-                // The nodes are appended to the record, not replacing what is there. Calling this
-                // again for the same axis adds another four nodes to every opening on it, even
-                // ones not returned.
+                // The nodes replace what the record held before. Calling this again for the same
+                // axis leaves each opening on it with exactly these four nodes.
+                memberOpen.Nodes.Clear();
                 memberOpen.Nodes.Add(openNodes[0]);
                 memberOpen.Nodes.Add(openNodes[1]);
                 memberOpen.Nodes.Add(openNodes[2]);
