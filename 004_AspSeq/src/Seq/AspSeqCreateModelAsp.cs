@@ -54,11 +54,12 @@ namespace AspSeq.Seq
 				{
 					continue;
 				}
-				// result keeps only the last record's read status, so an earlier failure followed
-				// by a success still returns true. Records that fail to read are skipped and are
+				// result becomes false if any record fails to read, even when later records
+				// succeed. Records that fail to read are skipped and are
 				// not added.
-				result = modelAbst.Read( itemRecord );
-				if( result )
+				bool readResult = modelAbst.Read( itemRecord );
+				result &= readResult;
+				if( readResult )
 				{
 					ModelList.Add( modelAbst );
 				}
