@@ -68,6 +68,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AspToStb_StripFootingWithNoEndNode_IsLoggedAndTheRestIsWritten()
+		{
+			// A strip footing on Y2 from X1 to axis 9, which crosses nothing.
+			Encoding sjis = Encoding.GetEncoding("shift_jis");
+			File.WriteAllText(path("in.asp"), File.ReadAllText(AppContext.BaseDirectory + "data/sample.asp", sjis) + "db_43\r\n 1 4 1 9 90 0 100\r\n", sjis);
+			Assert.True(aspToStb(path("in.asp"), path("out.stb"), path("out.log")));
+
+			StbMembers members = new KsXmlSerialize<ST_BRIDGE>().Load(path("out.stb")).Root_StbModel.MemberMngModel;
+			Assert.Equal(8, members.ColumnMemberModelList.Count);
+			Assert.Empty(members.StripFndMemberModelList);
+			Assert.Contains("帯状基礎配置失敗", File.ReadAllText(path("out.log"), sjis));
+		}
+
+		[Fact]
 		public void StbToAsp_WritesAnAspFileThatReadsBackIntoTheModel()
 		{
 			Assert.True(stbToAsp(AppContext.BaseDirectory + "data/sample.stb", path("out.asp"), path("out.log")));

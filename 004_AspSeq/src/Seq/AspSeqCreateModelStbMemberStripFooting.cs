@@ -44,6 +44,12 @@ namespace AspSeq.Seq
             // 帯状基礎モデル作成
             StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode startNodeModel = getNodeModel(modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray[0]);
             StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbNode endeNodeModel = getNodeModel(modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray[1]);
+            if (startNodeModel == null || endeNodeModel == null)
+            {
+                this.logError(string.Format("帯状基礎配置失敗：LayerNo.{0} AxisNo.{1} AxisNo.{2} AxisNo.{3}"
+                    , modelStripFooting.LayerNo, modelStripFooting.AxisNo, modelStripFooting.AxisNoArray[0], modelStripFooting.AxisNoArray[1]));
+                return false;
+            }
             stbStrip_Footing.StartNodeId = startNodeModel.Id;
             stbStrip_Footing.EndNodeId = endeNodeModel.Id;
 
