@@ -17,6 +17,10 @@ namespace AspSeq.Seq
             // アスド鉄骨
             AspDataBase.Model.Db059_AspModelSectionColumnSteel modelColumn;
             modelColumn = AspModel as AspDataBase.Model.Db059_AspModelSectionColumnSteel;
+            if (modelColumn == null)
+            {
+                return ret;
+            }
             // アスド番地情報
             AspDataBase.Model.Db010_AspModelNameSection supportSection;
             supportSection = ModelMng.GetDb10SectionNameModel(modelColumn.SectionNo);
