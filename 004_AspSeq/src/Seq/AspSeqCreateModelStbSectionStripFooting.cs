@@ -72,8 +72,8 @@ namespace AspSeq.Seq
             }
 
             StbLstBarFnd barArrangementS = fndSectionModel.BarArrangement;
-            // aspStripBarModel is used below without a null check, so a BarNo with no record will
-            // throw.
+            // aspStripBarModel is null when BarNo has no record; the bar entries below are then
+            // skipped.
             AspDataBase.Model.Db098_AspModelSectionFoundationStripBar aspStripBarModel = this.ModelMng.GetDb98BarStripFndSectionModel(aspFndSectionModel.BarNo);
 
             // StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbSecFoundation_RC.Ending
@@ -85,7 +85,7 @@ namespace AspSeq.Seq
             stbContinuousBar = new StbInfBarFndContinuous();
             // In the bar arrays, index 2 is the outer bottom bar, index 0 the inner bottom bar and
             // index 1 a second diameter paired with index 0.
-            materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.BarDiameterNoArray[2]);
+            materialModel = aspStripBarModel == null ? null : this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.BarDiameterNoArray[2]);
             if (materialModel != null)
             {
                 diameterName = this.getDiameterName(aspStripBarModel.BarDiameterNoArray[2], 0);
@@ -100,7 +100,7 @@ namespace AspSeq.Seq
             }
             // 下端筋(内側）
             stbContinuousBar = new StbInfBarFndContinuous();
-            materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.BarDiameterNoArray[0]);
+            materialModel = aspStripBarModel == null ? null : this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.BarDiameterNoArray[0]);
             if (materialModel != null)
             {
                 // The inner bar's diameter name is built from two diameter numbers, indices 0 and
@@ -117,7 +117,7 @@ namespace AspSeq.Seq
             stbContinuousBar = new StbInfBarFndContinuous();
             // For transverse bars, index 2 is the upper bar, 0 the lower bar and 1 the bottom
             // reinforcing bar. These use a count, not a pitch.
-            materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[2]);
+            materialModel = aspStripBarModel == null ? null : this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[2]);
             if (materialModel != null)
             {
                 stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_TOP;
@@ -132,7 +132,7 @@ namespace AspSeq.Seq
             // Each entry is added only when its bar material is found, so the arrangement may hold
             // anywhere from zero to five entries.
             stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.TRANSVERS_BOTTOM;
-            materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[0]);
+            materialModel = aspStripBarModel == null ? null : this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[0]);
             if (materialModel != null)
             {
                 stbContinuousBar.BarD = materialModel.DiameterName;
@@ -144,7 +144,7 @@ namespace AspSeq.Seq
             // 下端筋（補強筋）
             stbContinuousBar = new StbInfBarFndContinuous();
             stbContinuousBar.Position = StbInfBarFndContinuous.EnumPosBarFndContinuous.HORIZONTAL;
-            materialModel = this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[1]);
+            materialModel = aspStripBarModel == null ? null : this.ModelMng.GetDb2BarMaterialModel(aspStripBarModel.TransbersBarDiameterNoArray[1]);
             if (materialModel != null)
             {
                 stbContinuousBar.BarD = materialModel.DiameterName;
