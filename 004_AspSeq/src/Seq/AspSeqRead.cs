@@ -180,9 +180,10 @@ System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace);
                 }
                 catch (Exception ex)
                 {
-                    // Read errors are only logged. Records parsed before the error stay in
-                    // RecordList, and Do still returns true.
+                    // Read errors are logged. Records parsed before the error stay in
+                    // RecordList, and Do returns false.
                     ObviVo.SystemLog.Log("||AspSeqRead.Do: 読込エラー\t" + ex.Message + "||", Category.Exception, Priority.Low);
+                    fg = false;
                 }
                 finally
                 {
