@@ -30,15 +30,15 @@ namespace KsCore.Framework
 		}
 
 		/// <summary>
-		/// Jet date literal in #...#. The "/" in the format follows the current culture's date
-		/// separator, so 2024-03-05 becomes #2024/03/05# only where that separator is "/".
+		/// Jet date literal in #...#. The format uses the invariant culture, so 2024-03-05 always
+		/// becomes #2024/03/05#.
 		/// </summary>
 		private string toSqlString(DateTime? dtValue)
 		{
 			string strOut = "";
 			if (dtValue != null)
 			{
-				strOut = "#" + ((DateTime)dtValue).ToString("yyyy/MM/dd") + "#";
+				strOut = "#" + ((DateTime)dtValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
 			}
 			return strOut;
 		}
