@@ -119,7 +119,10 @@ namespace KsCore.Model
 
 			// 作業ディレクトリを作成する
 			String strFolder = Path.GetDirectoryName(strPathFile);
-			Directory.CreateDirectory(strFolder);
+			if (!String.IsNullOrEmpty(strFolder))
+			{
+				Directory.CreateDirectory(strFolder);
+			}
 
 			// 列情報を保存する
 			KsXmlSerialize<KsInfMngColumn> serialize = new KsXmlSerialize<KsInfMngColumn>();
