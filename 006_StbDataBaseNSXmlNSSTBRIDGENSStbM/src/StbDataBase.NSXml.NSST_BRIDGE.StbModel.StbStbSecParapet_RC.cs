@@ -44,10 +44,10 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
             }
             set
             {
-                // Convert.ToBoolean accepts only true or false in any case, with surrounding
-                // spaces allowed; any other text throws FormatException while reading, and a null
-                // value gives false.
-                isTip_line = Convert.ToBoolean(value);
+                // Accepts 1 or 0, or true or false in any case, with surrounding spaces allowed;
+                // any other text throws FormatException while reading, and a null value gives false.
+                string text = value == null ? null : value.Trim();
+                isTip_line = text == "1" || (text != "0" && Convert.ToBoolean(text));
             }
         }
         /// <summary>
