@@ -15,8 +15,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 
         #region enum EnumKindBarCorner
         /// <summary>
-        /// NULL is the value 0, so it is the default for a new object and the result of a failed
-        /// parse.
+        /// NULL is the value 0, so it is the result of a failed parse. A new object starts at NONE.
         /// </summary>
         public enum EnumKindBarCorner {
             /// <summary>
@@ -70,8 +69,8 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
         /// <summary>
         /// [XmlAttribute] 類筋の配筋種別
         /// </summary>
-        [XmlIgnore]
-        protected string _CornerBarKind
+        [XmlAttribute("kind_reinforcement_corner")]
+        public string _CornerBarKind
         {
             get
             {
@@ -103,7 +102,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
         /// <summary>
         /// [XmlAttribute] 類筋の配筋種別
         /// </summary>
-        [XmlAttribute("kind_reinforcement_corner")]
+        [XmlIgnore]
         public EnumKindBarCorner CornerBarKind { get; set; }
         
         
@@ -242,6 +241,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
             // attributes start null and are left out of the XML.
             this.DiameterBarMain = "";
             this.DiameterBarBand = "";
+            this.CornerBarKind = EnumKindBarCorner.NONE;
         }
     }
 }
