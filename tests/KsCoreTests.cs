@@ -110,5 +110,24 @@ namespace Tests
 			StbColumn column = Assert.IsType<StbColumn>(back.Root_StbModel.MemberMngModel.ColumnMemberModelList[0]);
 			Assert.Equal(new[] { 3, 11, 5, 7 }, new[] { column.Id, column.SectionId, column.BottomNodeId, column.TopNodeId });
 		}
+
+		[Fact]
+		public void StBridge_ColumnSectionCornerAndBaseKinds_AreWrittenAndReadBack()
+		{
+			StbSections sections = new StbSections();
+			sections.StbSecColumn_RCs.Add(new StbSecColumn_RC { Id = 1, Name = "C1" });
+			sections.SrcColumnSecModelList.Add(new StbSecColumn_SRC { Id = 2, Name = "SRC1", CornerBarKind = StbSecColumn_SRC.EnumKindBarCornerClmSRC.DIR_X, BaseType = StbSecColumn_SRC.EnumTypeBaseClmSRC.EMBEDDED });
+			sections.CftColumnSecModelList.Add(new StbSecColumn_CFT { Id = 3, Name = "CFT1", BaseType = StbSecColumn_CFT.EnumBaseTypeClmCFT.EMBEDDED });
+			string path = Path.Combine(m_dir, "sections.stb");
+
+			new KsXmlSerialize<ST_BRIDGE>().Save(path, new ST_BRIDGE { Version = "1.4.00", Root_StbModel = new StbModel { SectionMngModel = sections } });
+			StbSections back = new KsXmlSerialize<ST_BRIDGE>().Load(path).Root_StbModel.SectionMngModel;
+
+			// A new RC section has no corner kind set: it is written as NONE, never as NULL.
+			Assert.Contains("kind_reinforcement_corner=\"NONE\"", File.ReadAllText(path, Encoding.GetEncoding("shift_jis")));
+			Assert.Equal(StbSecColumn_RC.EnumKindBarCorner.NONE, back.StbSecColumn_RCs[0].CornerBarKind);
+			Assert.Equal((StbSecColumn_SRC.EnumKindBarCornerClmSRC.DIR_X, StbSecColumn_SRC.EnumTypeBaseClmSRC.EMBEDDED), (back.SrcColumnSecModelList[0].CornerBarKind, back.SrcColumnSecModelList[0].BaseType));
+			Assert.Equal(StbSecColumn_CFT.EnumBaseTypeClmCFT.EMBEDDED, back.CftColumnSecModelList[0].BaseType);
+		}
 	}
 }

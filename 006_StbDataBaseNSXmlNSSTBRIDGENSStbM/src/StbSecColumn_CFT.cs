@@ -38,16 +38,16 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
         /// [XmlAttribute] 基礎部施工タイプ
         /// </summary>
         [XmlAttribute("base_type")]
-        protected string _BaseType
+        public string _BaseType
         {
             get
             {
-                // NULL is written as an empty string, and other members by their names, e.g.
-                // "EMBEDDED".
+                // NULL gives null, so base_type is left out, and other members are written by
+                // their names, e.g. "EMBEDDED".
                 string rtStr;
                 if (this.BaseType == EnumBaseTypeClmCFT.NULL)
                 {
-                    rtStr = "";
+                    rtStr = null;
                 }
                 else
                 {

@@ -48,7 +48,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 
 		#region enum EnumTypeBaseClmSRC
 		/// <summary>
-		/// NULL is the value 0 and is written as an empty string.
+		/// NULL is the value 0 and is not written: base_type is left out.
 		/// </summary>
 		public enum EnumTypeBaseClmSRC
 		{
@@ -89,6 +89,15 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 		/// [XmlAttribute] 類筋の配筋種別
 		/// </summary>
 		[XmlAttribute("kind_reinforcement_corner")]
+        public string CornerBarKindText
+        {
+            get { return this._CornerBarKind; }
+            set { this._CornerBarKind = value; }
+        }
+
+        /// <summary>
+        /// 類筋の配筋種別 (文字列)
+        /// </summary>
         protected string _CornerBarKind
         {
             get
@@ -186,15 +195,24 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
         /// [XmlAttribute] 基礎部施工タイプ
         /// </summary>
         [XmlAttribute("base_type")]
+        public string BaseTypeText
+        {
+            get { return this._BaseType; }
+            set { this._BaseType = value; }
+        }
+
+        /// <summary>
+        /// 基礎部施工タイプ (文字列)
+        /// </summary>
         protected string _BaseType
         {
             get
             {
                 string rtStr;
-                // NULL is written as "", and the setter turns "" back into NULL.
+                // NULL gives null, so base_type is left out; the setter turns null or "" back into NULL.
                 if (this.BaseType == EnumTypeBaseClmSRC.NULL)
                 {
-                    rtStr = "";
+                    rtStr = null;
                 }
                 else
                 {
