@@ -18,7 +18,7 @@ namespace TalnoVo
 			get
 			{
 				// The instance is created on first access and the same one is returned on every
-				// later call.
+				// later call until it is disposed.
 				if (s_pgeo == null)
 					s_pgeo = new KsGeo();
 				return s_pgeo;
@@ -89,6 +89,9 @@ namespace TalnoVo
 				{
 					FinalizeNative();
 				}
+				this.m_pgeo = null;
+				if (s_pgeo == this)
+					s_pgeo = null;
 			}
 		}
 
