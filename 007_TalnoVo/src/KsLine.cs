@@ -228,6 +228,7 @@ namespace TalnoVo
 						// The native segment is destroyed before its storage is released.
 						KsPI.LineDestroy(_m_pline);
 						KsPI.delete(_m_pline);
+						m_pline = null;
 					}
 				}
 				else

@@ -331,6 +331,7 @@ namespace TalnoVo
 					{
 						KsPI.PointDestroy(_m_ppt);
 						KsPI.delete(_m_ppt);
+						m_ppt = null;
 					}
 				}
 				else
