@@ -347,6 +347,7 @@ namespace TalnoVo
 					{
 						KsPI.Point3dDestroy(_m_ppt);
 						KsPI.delete(_m_ppt);
+						m_ppt = null;
 					}
 				}
 				else
