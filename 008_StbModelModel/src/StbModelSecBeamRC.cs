@@ -36,8 +36,7 @@ namespace StbModel.Model
         public string IsFoundationString { 
             get 
             {
-                // The text is built from m_bFoundation, not from IsFoundation; the two are
-                // separate, so setting IsFoundation does not change what is serialized.
+                // The text is built from m_bFoundation, which also backs IsFoundation.
                 string result = "true";
                 if (m_bFoundation == false)
                 {
@@ -64,7 +63,10 @@ namespace StbModel.Model
         /// 基礎梁かどうか
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public bool IsFoundation { get; set; }
+        public bool IsFoundation {
+            get { return m_bFoundation; }
+            set { m_bFoundation = value; }
+        }
 
         /// <summary>
         /// 主筋径：主筋径
