@@ -49,7 +49,7 @@ namespace StbModel.Model
         /// ベースのタイプ
         /// </summary>
         [System.Xml.Serialization.XmlAttribute("base_type")]
-        protected string _BaseType
+        public string _BaseType
         {
             // NULL serializes as an empty string, so an unset base type is written as
             // base_type="".
