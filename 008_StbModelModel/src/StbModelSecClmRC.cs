@@ -72,7 +72,7 @@ namespace StbModel.Model
         /// 隅主筋の種類：隅主筋の種類
         /// </summary>
         [System.Xml.Serialization.XmlAttribute("kind_reinforcement_corner")]
-        protected string _CornerBarKind
+        public string _CornerBarKind
         {
             get
             {
