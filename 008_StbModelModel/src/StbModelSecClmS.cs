@@ -51,8 +51,8 @@ namespace StbModel.Model
         public string IsDirectionString { 
             get 
             {
-                // The text comes from m_bDirection, which is independent of the IsDirection
-                // property; setting IsDirection does not change the serialized attribute.
+                // The text comes from m_bDirection, which also backs the IsDirection
+                // property; setting IsDirection changes the serialized attribute.
                 string result = "true";
                 if (m_bDirection == false)
                 {
@@ -79,7 +79,7 @@ namespace StbModel.Model
         /// ベースプレートの出幅指定フラグ
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public bool IsDirection { get; set; }
+        public bool IsDirection { get { return m_bDirection; } set { m_bDirection = value; } }
         /// ベース仕様
         [System.Xml.Serialization.XmlAttribute("base_type")]
         protected string _BaseType
