@@ -91,7 +91,7 @@ namespace StbModel.Model
         /// 隅主筋の種類：隅主筋の種類
         /// </summary>
         [System.Xml.Serialization.XmlAttribute("kind_reinforcement_corner")]
-        protected string _CornerBarKind
+        public string _CornerBarKind
         {
             get
             {
@@ -174,7 +174,7 @@ namespace StbModel.Model
         /// ベースのタイプ
         /// </summary>
         [System.Xml.Serialization.XmlAttribute("base_type")]
-        protected string _BaseType
+        public string _BaseType
         {
             get
             {
