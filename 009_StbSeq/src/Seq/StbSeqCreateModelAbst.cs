@@ -512,9 +512,10 @@ namespace StbSeq.Seq
               bValidOrigin = false;
             }
           }
+        }
 
-          // This check sits inside the inner loop, so the array is built as soon as no earlier
-          // node has disqualified the candidate, and a later node may still disqualify it.
+          // This check runs after every other node has been compared, so the array is built only
+          // for a candidate that no node disqualifies.
           if (bValidOrigin)
           {
             //原点は見つかった
@@ -554,11 +555,14 @@ namespace StbSeq.Seq
               lstModelNodeWk.Add(arryInt);
             }
           }
-        }
       }
 
-      // This only reassigns the local parameter; the caller's list object is not changed.
-      lstModelNode = lstModelNodeWk;
+      // The caller's list object is refilled with the sorted points when an origin was found.
+      if (lstModelNodeWk != null)
+      {
+        lstModelNode.Clear();
+        lstModelNode.AddRange(lstModelNodeWk);
+      }
 
 
     }
