@@ -540,5 +540,21 @@ namespace Tests
 			Assert.Equal(sectionOf(Assert.Single(all<Db114_AspModelApiGirder>(models), m => m.DataType == 103)), strip.SectionNo);
 			Assert.Equal(strip.BarNo, Assert.Single(all<Db098_AspModelSectionFoundationStripBar>(models)).SectionNo);
 		}
+
+		[Fact]
+		public void SlabOffsets_StayWithTheirNodesWhenACollinearNodeIsDropped()
+		{
+			ST_BRIDGE stb = read(s_pathSample);
+			stb.Root_StbModel.StbNodes.Add(new StbNode { Id = 100, X = 3000, Y = 0, Z = 4000 });
+			StbSlab slab = (StbSlab)stb.Root_StbModel.MemberMngModel.SlabMemberModelList[0];
+			slab.NodeIdList.Insert(1, new StbNodeid { NodeId = 100 });
+			foreach (int nOffset in new[] { 10, 20, 30, 40, 50 })
+			{
+				slab.StbSlabOffsets.Add(new StbSlabOffset { Offset_X = nOffset });
+			}
+
+			double[] offsets = Assert.Single(all<Db115_AspModelApiSlab>(convert(stb))).OffsetDoubleDataArray;
+			Assert.Equal(new[] { 10.0, 30, 40, 50 }, new[] { offsets[0], offsets[3], offsets[6], offsets[9] });
+		}
 	}
 }

@@ -27,6 +27,7 @@ namespace StbSeq.Seq
             }
             // This must run before the count and the loop below. It removes nodes from the slab's
             // own list, and the axis count and node records use what is left.
+            var lstOrgNodeId = modelSlabStb.NodeIdList.ToList();
             CheckNodes(modelSlabStb);
 
             var modelSlabApi = new Db115_AspModelApiSlab();
@@ -63,6 +64,7 @@ namespace StbSeq.Seq
             foreach (var rNodeId in modelSlabStb.NodeIdList)
             {
                 var rNodeStb = getNodeModel(rNodeId.NodeId);
+                var nOrgIndex = lstOrgNodeId.IndexOf(rNodeId);
                 // The main record holds X and Y pairs in slots 0 to 7 and Z in slots 11 to 14.
                 // Offsets go in triples of X, Y and level.
                 if (i < 4)
@@ -71,9 +73,9 @@ namespace StbSeq.Seq
                     modelSlabApi.DoubleDataArray[1 + i * 2] = rNodeStb.Y;
                     modelSlabApi.DoubleDataArray[11 + i] = rNodeStb.Z;
                     // Without offsets, both offsets are 0. When offsets exist, they are read by
-                    // the node's position in the list.
-                    modelSlabApi.OffsetDoubleDataArray[i * 3] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[i].Offset_X : 0;
-                    modelSlabApi.OffsetDoubleDataArray[1 + i * 3] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[i].Offset_Y : 0;
+                    // the node's position in the original list.
+                    modelSlabApi.OffsetDoubleDataArray[i * 3] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[nOrgIndex].Offset_X : 0;
+                    modelSlabApi.OffsetDoubleDataArray[1 + i * 3] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[nOrgIndex].Offset_Y : 0;
                     modelSlabApi.OffsetDoubleDataArray[2 + i * 3] = modelSlabStb.Level;
 
                 }
@@ -91,8 +93,8 @@ namespace StbSeq.Seq
                     modelSlabApiNode.DoubleDataArray[0] = rNodeStb.X;
                     modelSlabApiNode.DoubleDataArray[1] = rNodeStb.Y;
                     modelSlabApiNode.DoubleDataArray[2] = rNodeStb.Z;
-                    modelSlabApiNode.OffsetDoubleDataArray[0] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[i].Offset_X : 0;
-                    modelSlabApiNode.OffsetDoubleDataArray[1] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[i].Offset_Y : 0;
+                    modelSlabApiNode.OffsetDoubleDataArray[0] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[nOrgIndex].Offset_X : 0;
+                    modelSlabApiNode.OffsetDoubleDataArray[1] = modelSlabStb.StbSlabOffsets != null && modelSlabStb.StbSlabOffsets.Count > 0 ? modelSlabStb.StbSlabOffsets[nOrgIndex].Offset_Y : 0;
                     modelSlabApiNode.OffsetDoubleDataArray[2] = modelSlabStb.Level;
                     addModel(modelSlabApiNode);
                 }
