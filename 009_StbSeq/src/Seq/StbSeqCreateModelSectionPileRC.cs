@@ -412,7 +412,7 @@ namespace StbSeq.Seq
                     iNo = 9;
                     break;
                 case "SD590":
-                    iNo = 20;
+                    iNo = 10;
                     break;
                 case "SBPD1275":
                     iNo = 11;
