@@ -169,7 +169,8 @@ namespace DordeVex.Control.MngColumn
 
                                 // Removed before inserting so the index from the other list is not
                                 // disturbed by this list.
-                                InvisibleColumnList.Remove(infColumn);
+                                if (!InvisibleColumnList.Remove(infColumn))
+                                    return;
                                 if (nIndex >= VisibleColumnList.Count)
                                     VisibleColumnList.Add(infColumn);
                                 else
@@ -208,7 +209,8 @@ namespace DordeVex.Control.MngColumn
 
                                 KsInfColumn infColumn = VisibleSelectedColumn;
 
-                                VisibleColumnList.Remove(infColumn);
+                                if (!VisibleColumnList.Remove(infColumn))
+                                    return;
                                 if (nIndex >= InvisibleColumnList.Count)
                                     InvisibleColumnList.Add(infColumn);
                                 else
@@ -277,7 +279,7 @@ namespace DordeVex.Control.MngColumn
                         () =>
                             {
                                 int nIndex = VisibleColumnList.FindIndex(isVisibleSelectedColumn);
-                                if (nIndex >= VisibleColumnList.Count)
+                                if (nIndex < 0 || nIndex >= VisibleColumnList.Count)
                                     return;
 
                                 KsInfColumn infColumn = VisibleSelectedColumn;
