@@ -101,8 +101,9 @@ namespace DordeVex.Interaction
             vmWindow.CloseContent = Content;
 
             // Assigning DialogResult closes a window shown with ShowDialog; a modeless window is
-            // closed directly, since setting DialogResult on it would throw.
-            if (true == vmWindow.IsModal)
+            // closed directly, since setting DialogResult on it would throw. A window with no
+            // result is closed directly as well.
+            if (true == vmWindow.IsModal && null != vmWindow.IsAccepted)
             {
                 win.DialogResult = vmWindow.IsAccepted;
             }
