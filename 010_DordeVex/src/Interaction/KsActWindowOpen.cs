@@ -46,6 +46,14 @@ namespace DordeVex.Interaction
         /// <summary>デタッチ直前の処理。</summary>
         protected override void OnDetaching()
         {
+            if (m_winInvoked != null)
+            {
+                KsEventInteraction.RemoveInteractionSentHandler(m_winInvoked, m_winInvoked_InteractionSent);
+            }
+            if (m_winOpened != null)
+            {
+                KsEventInteraction.RemoveInteractionSentHandler(m_winOpened, m_winOpened_InteractionSent);
+            }
             m_winInvoked = null;
             m_winOpened = null;
 
@@ -134,6 +142,7 @@ namespace DordeVex.Interaction
             m_winInvoked = Window.GetWindow(base.AssociatedObject);
             // Messages sent by the caller's window are forwarded to the opened window as
             // InteractionReceivedEvent.
+            KsEventInteraction.RemoveInteractionSentHandler(m_winInvoked, m_winInvoked_InteractionSent);
             KsEventInteraction.AddInteractionSentHandler(m_winInvoked, m_winInvoked_InteractionSent);
 
             // Open した Window
@@ -147,6 +156,10 @@ namespace DordeVex.Interaction
             // Open した Window
             // ウィンドウ間通信イベント
             KsEventInteraction.RemoveInteractionSentHandler(m_winOpened, m_winOpened_InteractionSent);
+            if (m_winInvoked != null)
+            {
+                KsEventInteraction.RemoveInteractionSentHandler(m_winInvoked, m_winInvoked_InteractionSent);
+            }
         }
 
         /// <summary>Window が Loaded されたときの処理。</summary>
@@ -162,6 +175,12 @@ namespace DordeVex.Interaction
         /// <param name="e">RoutedEventArgs クラスのオブジェクト。</param>
         void m_winOpened_Unloaded( object sender, RoutedEventArgs e )
         {
+            Window winClosed = sender as Window;
+            if (winClosed != null && winClosed != m_winOpened)
+            {
+                KsEventInteraction.RemoveInteractionSentHandler(winClosed, m_winOpened_InteractionSent);
+                return;
+            }
             removeHandler();
         }
 
