@@ -52,7 +52,12 @@ namespace DordeVex.Interaction
             // does nothing, and the new view is left untouched.
             BindingListCollectionView view = e.OldValue as BindingListCollectionView;
             if (view != null)
-                view.CommitEdit();
+            {
+                if (view.IsAddingNew)
+                    view.CommitNew();
+                else
+                    view.CommitEdit();
+            }
         }
         #endregion
     }
