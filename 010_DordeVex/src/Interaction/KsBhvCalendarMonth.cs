@@ -71,7 +71,7 @@ namespace DordeVex.Interaction
         /// </summary>
         private void m_calendar_DisplayModeChanged(object sender, CalendarModeChangedEventArgs e)
         {
-            if (m_calendar.DisplayMode != CalendarMode.Year)
+            if (m_calendar.DisplayMode == CalendarMode.Month)
             {
                 m_calendar.DisplayMode = CalendarMode.Year;
 
