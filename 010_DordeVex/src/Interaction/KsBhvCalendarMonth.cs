@@ -114,8 +114,8 @@ namespace DordeVex.Interaction
             // A null Month leaves the calendar as it is. Setting SelectedDate writes the same
             // value back to Month through SelectedDatesChanged, and an equal value raises no
             // second callback, so this does not loop. m_calendar is set only in OnAttached, so
-            // this needs the behaviour attached.
-            if (this.Month != null)
+            // before that nothing is done.
+            if (this.Month != null && m_calendar != null)
             {
                 m_calendar.SelectedDate = this.Month.Value;
                 m_calendar.DisplayDate = this.Month.Value;

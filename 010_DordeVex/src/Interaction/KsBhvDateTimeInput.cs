@@ -111,6 +111,7 @@ namespace DordeVex.Interaction
             // The two flags stop echo loops: this one skips pushing a value back into the control
             // while the change came from the control itself.
             if (true == m_bUpdateDateTimeInput) return;
+            if (null == m_dtInput) return;
 
             m_bUpdateDateTime = true;
             // The lock check box stands for "has a value", so it is set from whether DateTime is
@@ -134,10 +135,11 @@ namespace DordeVex.Interaction
         /// <param name="e">イベントデータ</param>
         private void m_dtInput_Loaded(object sender, RoutedEventArgs e)
         {
-            // On every load the control is reset to empty and unchecked, even when DateTime
-            // already holds a value, and DateTime is not re-applied here.
-            m_dtInput.Value = null;
-            m_dtInput.LockUpdateChecked = false;
+            // On every load the control is set from DateTime, with the change handlers held off.
+            m_bUpdateDateTime = true;
+            m_dtInput.Value = DateTime;
+            m_dtInput.LockUpdateChecked = DateTime.HasValue;
+            m_bUpdateDateTime = false;
         }
 
         /// <summary>
