@@ -62,6 +62,8 @@ namespace DordeVex.Interaction
         {
             // The window can only be found once the element is loaded into a tree. A null result
             // is logged, and no handler is registered.
+            if (m_win != null)
+                KsEventInteraction.RemoveInteractionReceivedHandler(m_win, onInteractionReceive);
             m_win = Window.GetWindow(this.AssociatedObject);
             if (m_win == null)
             {
