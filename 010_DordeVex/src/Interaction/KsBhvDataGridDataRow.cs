@@ -71,6 +71,7 @@ namespace DordeVex.Interaction
 
             // Searches the grid items for the view wrapping the row; when none matches, the
             // selection is set to null.
+            if (null == m_grid) return;
             ItemCollection items = m_grid.Items;
             foreach (var objItem in items)
             {

@@ -138,8 +138,9 @@ namespace DordeVex.Interaction
                 items = m_grid.Items;
             }
 
-            // If the control is neither a Selector nor a DataGrid, items stays null and this loop
-            // throws.
+            // If the control is neither a Selector nor a DataGrid, items stays null and nothing is
+            // selected.
+            if (null == items) return;
             foreach (var itm in items)
             {
                 DataRowView t = itm as DataRowView;
