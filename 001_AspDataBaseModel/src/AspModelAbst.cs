@@ -131,7 +131,7 @@ namespace AspDataBase.Model
 
             // The iterator must be set before onRead runs, because every readX call advances it;
             // calling readX without Read throws on the null iterator.
-            m_iter = (IEnumerator<AspInfItem>)itemList.GetEnumerator();
+            m_iter = itemList.GetEnumerator();
 
 			return this.onRead();
         }
