@@ -2105,7 +2105,7 @@ namespace AspSeq.Model
             {
                 // This reads the same order record a second time. The result is the positive
                 // section number, for example Order -12 gives 12.
-                return Math.Abs((GetDb11OrderModel(nNo) as Db011_AspModelOrder).Order);
+                return Math.Abs(GetDb11OrderModel(nNo).Order);
             }
 
             // 0 means "no conversion". Callers only apply the result when it is above 0.

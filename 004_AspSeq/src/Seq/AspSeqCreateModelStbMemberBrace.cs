@@ -134,7 +134,7 @@ namespace AspSeq.Seq
             modelBrace.StartNodeId = modelNodeStart.Id;
             modelBrace.EndNodeId = modelNodeEnd.Id;
             modelBrace.Rotate = 0;
-            modelBrace.Id = this.createMemberId(modelMember as AspModelAbst);
+            modelBrace.Id = this.createMemberId(modelMember);
 
             Db010_AspModelNameSection modelSectionName = ModelMng.GetDb10SectionNameModel(modelMember.SectionNo);
             if (modelSectionName != null)

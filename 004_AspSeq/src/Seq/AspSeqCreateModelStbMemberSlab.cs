@@ -65,7 +65,7 @@ namespace AspSeq.Seq
             else
             {
                 modelStbSlab.LoadDir = StbSlab.EnumDirLoadSlab.ONE_WAY;  //G
-                modelStbSlab.LoadAngle = (double)(modelDb30.Direction % 1000);  //G
+                modelStbSlab.LoadAngle = modelDb30.Direction % 1000;  //G
             }
             modelStbSlab.isFoundation = false;  //G
 

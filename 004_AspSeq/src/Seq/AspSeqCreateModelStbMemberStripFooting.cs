@@ -56,7 +56,7 @@ namespace AspSeq.Seq
             // 構造種別（床付層から立ち上がる帯状基礎）
             stbStrip_Footing.StructureKind = StbDataBase.NSXml.NSST_BRIDGE.NSStbModel.StbStrip_Footing.EnumKindStructureFootingSt.RC;
             // オフセット量（//線中心から底面へ垂直にとった直線を下ろし、配置線と交わる点までの距離をメートル単位で記述。配置線から底面までの高さは、「StbSecStripFoot」要素の「Level」属性で記述）
-            stbStrip_Footing.Offset = (double)modelStripFooting.Offset;
+            stbStrip_Footing.Offset = modelStripFooting.Offset;
 
             // 種類（帯状基礎体積計算書印刷時必須項目）
             double depth = 0.0;
@@ -81,7 +81,7 @@ namespace AspSeq.Seq
             {
                 // Only the start length is taken from the terminal record, and the end length is
                 // fixed at 0.
-                stbStrip_Footing.StartLength = (double)modelTerminal.SizePosAlong; 
+                stbStrip_Footing.StartLength = modelTerminal.SizePosAlong; 
                 stbStrip_Footing.EndLength = 0.0;
             }
             

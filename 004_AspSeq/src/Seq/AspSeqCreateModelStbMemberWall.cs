@@ -89,7 +89,7 @@ namespace AspSeq.Seq
 
             // Openings are matched on the wall axis and the corner nodes found. Each one is placed
             // relative to the first corner in the list.
-            List<Db038_AspModelMemberOpen> lstOpeningMembers = ModelMng.GetDb38OpenMemberModels(modelDb35.AxisNo, lstWallNode) as List<Db038_AspModelMemberOpen>;
+            List<Db038_AspModelMemberOpen> lstOpeningMembers = ModelMng.GetDb38OpenMemberModels(modelDb35.AxisNo, lstWallNode);
             foreach (Db038_AspModelMemberOpen modelDb38 in lstOpeningMembers)
             {
                 Db083_AspModelSectionOpen modelDb83 = ModelMng.GetDb83OpenSectionModel(modelDb38.SectionNo);

@@ -295,13 +295,13 @@ namespace AspSeq.Seq
             {
                 // 矩形
                 modelStbSection.Concrete.rectClm = new StbSecConcreteClmRect();
-                modelStbSection.Concrete.rectClm.Dx = (double)this.concreteModel.BaseLineArray[0];
-                modelStbSection.Concrete.rectClm.Dy = (double)this.concreteModel.BaseLineArray[1];
+                modelStbSection.Concrete.rectClm.Dx = this.concreteModel.BaseLineArray[0];
+                modelStbSection.Concrete.rectClm.Dy = this.concreteModel.BaseLineArray[1];
             }
             else
             {
                 modelStbSection.Concrete.roundClm = new StbSecConcreteClmRound();
-                modelStbSection.Concrete.roundClm.Diameter = (double)this.concreteModel.BaseLineArray[0];
+                modelStbSection.Concrete.roundClm.Diameter = this.concreteModel.BaseLineArray[0];
             }
 
             Type typePart;
@@ -415,7 +415,7 @@ namespace AspSeq.Seq
 
             if (this.hoopBarModelArray[nPosition] != null)
             {
-                modelStbPart.BandPitch = (double)this.hoopBarModelArray[nPosition].Pitch;
+                modelStbPart.BandPitch = this.hoopBarModelArray[nPosition].Pitch;
                 modelStbPart.BandCountX = this.hoopBarModelArray[nPosition].BarCountArray[1];
                 modelStbPart.BandCountY = this.hoopBarModelArray[nPosition].BarCountArray[2];
                 modelStbPart.SpacePitch = 0;
@@ -429,7 +429,7 @@ namespace AspSeq.Seq
             // Round columns take the bar counts as given, with no corner deduction.
             modelStbPart.MainCount = axialBarModelArray[nPosition, 0] != null ? axialBarModelArray[nPosition, 0].BarCountArray[0] : 0;
             modelStbPart.AxisCount = axialBarModelArray[nPosition, 2] != null ? axialBarModelArray[nPosition, 2].BarCountArray[0] : 0;
-            modelStbPart.BandPitch = this.hoopBarModelArray[nPosition] != null ? (double)this.hoopBarModelArray[nPosition].Pitch : 0;
+            modelStbPart.BandPitch = this.hoopBarModelArray[nPosition] != null ? this.hoopBarModelArray[nPosition].Pitch : 0;
             modelStbPart.BandCount = this.hoopBarModelArray[nPosition] != null ? this.hoopBarModelArray[nPosition].BarCountArray[1] : 0;
             modelStbPart.SpacePitch = 0;
             modelStbPart.SpaceCountX = 0;

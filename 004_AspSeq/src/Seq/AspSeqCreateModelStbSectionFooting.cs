@@ -107,7 +107,7 @@ namespace AspSeq.Seq
 
             // The cast gives null if BarArrangement is not a List of this type, and the Adds below
             // would then fail.
-            List<AbstStbInfBarFnd> lstStbInfBarFnd = modelSecFooting.BarArrangement as List<AbstStbInfBarFnd>;
+            List<AbstStbInfBarFnd> lstStbInfBarFnd = modelSecFooting.BarArrangement;
 
             // bottom
             StbInfBarFndRect stbInfBarFndRectFootBottomDirDxLstY0 = new StbInfBarFndRect();

@@ -45,9 +45,9 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelHRoll.EnumTypeRollH.H,
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            WebThick = ((double) aspModel.Tw) / 10.0,
-                            FrangeThick = ((double) aspModel.Tf) / 10.0,
-                            Radius = ((double) aspModel.R) / 10.0,
+                            WebThick = aspModel.Tw / 10.0,
+                            FrangeThick = aspModel.Tf / 10.0,
+                            Radius = aspModel.R / 10.0,
                             Name = aspModel.Name
                         };
                         item = roll;
@@ -58,8 +58,8 @@ namespace AspSeq.Seq
                         StbModelSecSteelHBuild build = new StbModelSecSteelHBuild {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            WebThick = ((double) aspModel.Tw) / 10.0,
-                            FrangeThick = ((double) aspModel.Tf) / 10.0,
+                            WebThick = aspModel.Tw / 10.0,
+                            FrangeThick = aspModel.Tf / 10.0,
                             Name = aspModel.Name
                         };
                         item = build;
@@ -72,8 +72,8 @@ namespace AspSeq.Seq
                         StbModelSecSteelBoxBuild build2 = new StbModelSecSteelBoxBuild {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick1 = ((double) aspModel.Tw) / 10.0,
-                            Thick2 = ((double) aspModel.Tf) / 10.0,
+                            Thick1 = aspModel.Tw / 10.0,
+                            Thick2 = aspModel.Tf / 10.0,
                             Name = aspModel.Name
                         };
                         item = build2;
@@ -87,8 +87,8 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.ELSE,
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick = ((double) aspModel.Tw) / 10.0,
-                            Radius = ((double) aspModel.R) / 10.0,
+                            Thick = aspModel.Tw / 10.0,
+                            Radius = aspModel.R / 10.0,
                             Name = aspModel.Name
                         };
                         item = roll2;
@@ -100,7 +100,7 @@ namespace AspSeq.Seq
                     {
                         StbSecPipe pipe = new StbSecPipe {
                             Diameter = aspModel.B,
-                            Thick = ((double) aspModel.Tw) / 10.0,
+                            Thick = aspModel.Tw / 10.0,
                             Name = aspModel.Name
                         };
                         item = pipe;
@@ -114,9 +114,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelCRoll roll3 = new StbModelSecSteelCRoll {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick1 = ((double) aspModel.Tw) / 10.0,
-                            Thick2 = ((double) aspModel.Tw) / 10.0,
-                            Radius1 = ((double) aspModel.R) / 10.0,
+                            Thick1 = aspModel.Tw / 10.0,
+                            Thick2 = aspModel.Tw / 10.0,
+                            Radius1 = aspModel.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelCRoll.EnumTypeRollC.ONE_C,
                             side = false,
@@ -130,9 +130,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelLRoll roll4 = new StbModelSecSteelLRoll {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick1 = ((double) aspModel.Tw) / 10.0,
-                            Thick2 = ((double) aspModel.Tw) / 10.0,
-                            Radius1 = ((double) aspModel.R) / 10.0,
+                            Thick1 = aspModel.Tw / 10.0,
+                            Thick2 = aspModel.Tw / 10.0,
+                            Radius1 = aspModel.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelLRoll.EnumTypeRollL.ONE_L,
                             side = false,
@@ -149,9 +149,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelCRoll roll5 = new StbModelSecSteelCRoll {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick1 = ((double) aspModel.Tw) / 10.0,
-                            Thick2 = ((double) aspModel.Tw) / 10.0,
-                            Radius1 = ((double) aspModel.R) / 10.0,
+                            Thick1 = aspModel.Tw / 10.0,
+                            Thick2 = aspModel.Tw / 10.0,
+                            Radius1 = aspModel.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelCRoll.EnumTypeRollC.TWO_C,
                             side = true,
@@ -165,9 +165,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelLRoll roll6 = new StbModelSecSteelLRoll {
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            Thick1 = ((double) aspModel.Tw) / 10.0,
-                            Thick2 = ((double) aspModel.Tw) / 10.0,
-                            Radius1 = ((double) aspModel.R) / 10.0,
+                            Thick1 = aspModel.Tw / 10.0,
+                            Thick2 = aspModel.Tw / 10.0,
+                            Radius1 = aspModel.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelLRoll.EnumTypeRollL.TWO_L,
                             side = true,
@@ -197,9 +197,9 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
                             Height = aspModel.H,
                             Width = aspModel.B,
-                            FrangeThick = ((double) aspModel.Tf) / 10.0,
-                            WebThick = ((double) aspModel.Tw) / 10.0,
-                            Radius = ((double) aspModel.R) / 10.0,
+                            FrangeThick = aspModel.Tf / 10.0,
+                            WebThick = aspModel.Tw / 10.0,
+                            Radius = aspModel.R / 10.0,
                             Name = aspModel.Name
                         };
                         item = roll8;
@@ -242,9 +242,9 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelHRoll.EnumTypeRollH.H,
                             Height = steel2.H,
                             Width = steel2.B,
-                            WebThick = ((double) steel2.Tw) / 10.0,
-                            FrangeThick = ((double) steel2.Tf) / 10.0,
-                            Radius = ((double) steel2.R) / 10.0,
+                            WebThick = steel2.Tw / 10.0,
+                            FrangeThick = steel2.Tf / 10.0,
+                            Radius = steel2.R / 10.0,
                             Name = steel2.Name
                         };
                         item = roll9;
@@ -255,8 +255,8 @@ namespace AspSeq.Seq
                         StbModelSecSteelHBuild build3 = new StbModelSecSteelHBuild {
                             Height = steel2.H,
                             Width = steel2.B,
-                            WebThick = ((double) steel2.Tw) / 10.0,
-                            FrangeThick = ((double) steel2.Tf) / 10.0,
+                            WebThick = steel2.Tw / 10.0,
+                            FrangeThick = steel2.Tf / 10.0,
                             Name = steel2.Name
                         };
                         item = build3;
@@ -270,8 +270,8 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelBoxRoll.EnumTypeRollBox.ELSE,
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick = ((double) steel2.Tw) / 10.0,
-                            Radius = ((double) steel2.R) / 10.0,
+                            Thick = steel2.Tw / 10.0,
+                            Radius = steel2.R / 10.0,
                             Name = steel2.Name
                         };
                         item = roll10;
@@ -282,8 +282,8 @@ namespace AspSeq.Seq
                         StbModelSecSteelBoxBuild build4 = new StbModelSecSteelBoxBuild {
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick1 = ((double) steel2.Tw) / 10.0,
-                            Thick2 = ((double) steel2.Tf) / 10.0,
+                            Thick1 = steel2.Tw / 10.0,
+                            Thick2 = steel2.Tf / 10.0,
                             Name = steel2.Name
                         };
                         item = build4;
@@ -293,7 +293,7 @@ namespace AspSeq.Seq
                     {
                         StbSecPipe pipe2 = new StbSecPipe {
                             Diameter = steel2.B,
-                            Thick = ((double) steel2.Tw) / 10.0,
+                            Thick = steel2.Tw / 10.0,
                             Name = steel2.Name
                         };
                         item = pipe2;
@@ -304,9 +304,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelCRoll roll11 = new StbModelSecSteelCRoll {
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick1 = ((double) steel2.Tw) / 10.0,
-                            Thick2 = ((double) steel2.Tw) / 10.0,
-                            Radius1 = ((double) steel2.R) / 10.0,
+                            Thick1 = steel2.Tw / 10.0,
+                            Thick2 = steel2.Tw / 10.0,
+                            Radius1 = steel2.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelCRoll.EnumTypeRollC.ONE_C,
                             side = false,
@@ -320,9 +320,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelLRoll roll12 = new StbModelSecSteelLRoll {
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick1 = ((double) steel2.Tw) / 10.0,
-                            Thick2 = ((double) steel2.Tw) / 10.0,
-                            Radius1 = ((double) steel2.R) / 10.0,
+                            Thick1 = steel2.Tw / 10.0,
+                            Thick2 = steel2.Tw / 10.0,
+                            Radius1 = steel2.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelLRoll.EnumTypeRollL.ONE_L,
                             side = false,
@@ -336,9 +336,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelCRoll roll13 = new StbModelSecSteelCRoll {
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick1 = ((double) steel2.Tw) / 10.0,
-                            Thick2 = ((double) steel2.Tw) / 10.0,
-                            Radius1 = ((double) steel2.R) / 10.0,
+                            Thick1 = steel2.Tw / 10.0,
+                            Thick2 = steel2.Tw / 10.0,
+                            Radius1 = steel2.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelCRoll.EnumTypeRollC.TWO_C,
                             side = true,
@@ -352,9 +352,9 @@ namespace AspSeq.Seq
                         StbModelSecSteelLRoll roll14 = new StbModelSecSteelLRoll {
                             Height = steel2.H,
                             Width = steel2.B,
-                            Thick1 = ((double) steel2.Tw) / 10.0,
-                            Thick2 = ((double) steel2.Tw) / 10.0,
-                            Radius1 = ((double) steel2.R) / 10.0,
+                            Thick1 = steel2.Tw / 10.0,
+                            Thick2 = steel2.Tw / 10.0,
+                            Radius1 = steel2.R / 10.0,
                             Radius2 = 0.0,
                             Type = StbModelSecSteelLRoll.EnumTypeRollL.TWO_L,
                             side = true,
@@ -382,9 +382,9 @@ namespace AspSeq.Seq
                             Type = StbModelSecSteelTRoll.EnumTypeRollT.T,
                             Height = steel2.H,
                             Width = steel2.B,
-                            FrangeThick = ((double) steel2.Tf) / 10.0,
-                            WebThick = ((double) steel2.Tw) / 10.0,
-                            Radius = ((double) steel2.R) / 10.0,
+                            FrangeThick = steel2.Tf / 10.0,
+                            WebThick = steel2.Tw / 10.0,
+                            Radius = steel2.R / 10.0,
                             Name = steel2.Name
                         };
                         item = roll16;
