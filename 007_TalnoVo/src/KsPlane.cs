@@ -36,7 +36,7 @@ namespace TalnoVo
 				// gl succeeds, the block belongs to m_pplane.
 				if (!flag)
 				{
-					Module1.delete((void*)ptr);
+					Module1.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -64,7 +64,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete((void*)ptr);
+					Module1.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -92,7 +92,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete((void*)ptr);
+					Module1.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -120,7 +120,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete((void*)ptr);
+					Module1.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -132,7 +132,7 @@ namespace TalnoVo
 			if (pPlane != null)
 			{
 				Module1.gg(pPlane);
-				Module1.delete((void*)pPlane);
+				Module1.delete(pPlane);
 			}
 		}
 
@@ -142,7 +142,7 @@ namespace TalnoVo
 			if (pPlane != null)
 			{
 				Module1.gg(pPlane);
-				Module1.delete((void*)pPlane);
+				Module1.delete(pPlane);
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace TalnoVo
 				if (pPlane != null)
 				{
 					Module1.gg(pPlane);
-					Module1.delete((void*)pPlane);
+					Module1.delete(pPlane);
 					// Clearing the pointer makes a second Dispose do nothing.
 					this.m_pplane = null;
 				}
