@@ -69,7 +69,7 @@ namespace StbModel.Model
                 EnumBaseTypeClmCFT e = EnumBaseTypeClmCFT.NULL;
                 // The parse is case-sensitive, so "embedded" does not match EMBEDDED and gives
                 // NULL.
-                Enum.TryParse((string)value, out e);
+                Enum.TryParse(value, out e);
                 this.BaseType = e;
             }
         }

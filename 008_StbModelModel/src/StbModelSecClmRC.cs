@@ -95,7 +95,7 @@ namespace StbModel.Model
                 // not NONE; unknown text therefore reads as NULL, and on the next write NULL is
                 // output as NONE.
                 EnumKindBarCorner e = EnumKindBarCorner.NONE;
-                Enum.TryParse((string)value, out e);
+                Enum.TryParse(value, out e);
                 this.CornerBarKind = e;
             }
         }

@@ -99,7 +99,7 @@ namespace StbModel.Model
             {
                 // Text that does not parse, or does not match in case, leaves BaseType as NULL.
                 EnumBaseTypeClmS e = EnumBaseTypeClmS.NULL;
-                Enum.TryParse((string)value, out e);
+                Enum.TryParse(value, out e);
                 this.BaseType = e;
             }
         }

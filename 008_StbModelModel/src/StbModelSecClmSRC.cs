@@ -112,7 +112,7 @@ namespace StbModel.Model
                 // A failed parse sets e to default, which is NULL, not NONE; NULL is then written
                 // back as NONE.
                 EnumKindBarCornerClmSRC e = EnumKindBarCornerClmSRC.NONE;
-                Enum.TryParse((string)value, out e);
+                Enum.TryParse(value, out e);
                 this.CornerBarKind = e;
             }
         }
@@ -191,7 +191,7 @@ namespace StbModel.Model
                 // Unknown or differently cased text reads back as NULL. The member UMEMBEDDED is
                 // matched by exactly that spelling.
                 EnumTypeBaseClmSRC e = EnumTypeBaseClmSRC.NULL;
-                Enum.TryParse((string)value, out e);
+                Enum.TryParse(value, out e);
                 this.BaseType = e;
             }
         }
