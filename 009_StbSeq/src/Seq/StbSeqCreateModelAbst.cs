@@ -90,7 +90,7 @@ namespace StbSeq.Seq
     protected int addModel(AspDataBase.Model.AspModelAbst modelAsp)
     {
       // The manager's return value is narrowed to int; 0 means no record number was assigned.
-      return (int)ModelMng.AddModel(modelAsp);
+      return ModelMng.AddModel(modelAsp);
     }
 
     /// <summary>

@@ -94,9 +94,9 @@ namespace StbSeq.Seq
       modelAsp.IntDataArray[5] = 0;
 
       //座標は、STB節点リストから取得
-      StbNode nodeModelForTop = getNodeModel((int)modelStb.TopNodeId);
+      StbNode nodeModelForTop = getNodeModel(modelStb.TopNodeId);
       // Both nodes must exist; a null from getNodeModel throws a NullReferenceException.
-      StbNode nodeModelForFoot = getNodeModel((int)modelStb.BottomNodeId);
+      StbNode nodeModelForFoot = getNodeModel(modelStb.BottomNodeId);
 
       modelAsp.DoubleDataArray[0] = nodeModelForFoot.X;
       modelAsp.DoubleDataArray[1] = nodeModelForFoot.Y;

@@ -51,7 +51,7 @@ namespace StbSeq.Seq
         : 10000 * SectionInf.AspCommonSectionNo;
 
       //座標は、STB節点リストから取得
-      StbNode nodeModel = getNodeModel((int)modelStb.NodeId);
+      StbNode nodeModel = getNodeModel(modelStb.NodeId);
 
       //座標XYZ
       modelAsp.DoubleDataArray[0] = nodeModel.X;

@@ -230,7 +230,7 @@ namespace StbSeq.Seq
             double dAreaMax = double.MinValue;
             foreach (var rIdNode in lstIdNode)
             {
-                if ((object)rIdNode == (object)rFirstId && (object)rIdNode == (object)rLastId)
+                if (rIdNode == rFirstId && rIdNode == rLastId)
                     continue;
                 var rNodeStb = getNodeModel(rIdNode.NodeId);
                 double[] rAryVectorAnotherNode = new double[3];

@@ -74,7 +74,7 @@ namespace StbSeq.Seq
             // still takes the lowest normal-weight band.
             if (int.TryParse(strGradeMark, out n))
             {
-                ConcreteMaterialModel.F = (double)n; //コンクリート設計基準強度 
+                ConcreteMaterialModel.F = n; //コンクリート設計基準強度 
             }
 
             double fWeightKind = 0d; // 単位容積重量

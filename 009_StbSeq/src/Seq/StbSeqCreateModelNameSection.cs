@@ -41,7 +41,7 @@ namespace StbSeq.Seq {
                 model.Name = inf.AspCommonSectionName;
                 // The offset of 1000 keeps the name-list member types apart from the plain member
                 // types.
-                model.MemberType = (AspModelAbst.TypeMember)(inf.MemberType + 1000);
+                model.MemberType = inf.MemberType + 1000;
                 ModelMng.AddModel(model);
             }
 
@@ -54,7 +54,7 @@ namespace StbSeq.Seq {
                         model = new Db010_AspModelNameSection();
                         model.No = inf.AspEachSectionNo;
                         model.Name = inf.AspEachSectionName;
-                        model.MemberType = (AspModelAbst.TypeMember)(inf.MemberType + 1000);
+                        model.MemberType = inf.MemberType + 1000;
                         ModelMng.AddModel(model);
                     }
                 }
