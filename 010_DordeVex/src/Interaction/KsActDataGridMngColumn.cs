@@ -31,7 +31,7 @@ namespace DordeVex.Interaction
             }
 
             //Notification
-            var notification = confirmation.Context as Notification;
+            var notification = confirmation.Context;
             if (notification == null)
             {
                 ObviVo.SystemLog.Log("KsActDataGridGetColumnList.Invoke\t" + "Notification is null.",

@@ -71,7 +71,7 @@ namespace DordeVex.Interaction
         {
             // Every failure below is logged and the window stays open rather than an exception
             // being thrown.
-            DependencyObject depend = this.AssociatedObject as DependencyObject;
+            DependencyObject depend = this.AssociatedObject;
             if (null == depend)
             {
                 ObviVo.SystemLog.Log( "KsActWindowClose.Invoke" + "\t" + "連携オブジェクトが未設定です。", Microsoft.Practices.Prism.Logging.Category.Exception, Microsoft.Practices.Prism.Logging.Priority.High);

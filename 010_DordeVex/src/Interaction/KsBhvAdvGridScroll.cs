@@ -50,7 +50,7 @@ namespace DordeVex.Interaction
                 m_cv.CurrentChanged -= m_cv_CurrentChanged;
             }
 
-            m_cv = m_grid.Items as ItemsCollection;
+            m_cv = m_grid.Items;
             if (m_cv != null)
             {
                 // Subscribes before moving to the first item, so the move raises CurrentChanged
