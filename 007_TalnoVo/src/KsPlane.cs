@@ -12,14 +12,14 @@ namespace TalnoVo
 	{
 		public unsafe KsPlane(KsnPoint3d* ptBase, KsnPoint3d* vtNormal)
 		{
-			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
 			bool flag = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
-					pPlane = Module1.gl(ptr, ptBase, vtNormal);
+					pPlane = KsPI.PlaneCreate(ptr, ptBase, vtNormal);
 					flag = true;
 				}
 				else
@@ -32,11 +32,11 @@ namespace TalnoVo
 			}
 			finally
 			{
-				// If gl throws, flag is still false, so the raw 48-byte block is freed here. Once
-				// gl succeeds, the block belongs to m_pplane.
+				// If PlaneCreate throws, flag is still false, so the raw 48-byte block is freed here.
+				// Once PlaneCreate succeeds, the block belongs to m_pplane.
 				if (!flag)
 				{
-					Module1.delete(ptr);
+					KsPI.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -44,14 +44,14 @@ namespace TalnoVo
 
 		public unsafe KsPlane(double rXBase, double rYBase, double rZBase, double rXNormal, double rYNormal, double rZNormal)
 		{
-			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
 			bool flag = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
-					pPlane = Module1.gl(ptr, rXBase, rYBase, rZBase, rXNormal, rYNormal, rZNormal);
+					pPlane = KsPI.PlaneCreate(ptr, rXBase, rYBase, rZBase, rXNormal, rYNormal, rZNormal);
 					flag = true;
 				}
 				else
@@ -64,7 +64,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete(ptr);
+					KsPI.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -72,14 +72,14 @@ namespace TalnoVo
 
 		public unsafe KsPlane(KsPoint3d rptBase, KsPoint3d rvtNormal)
 		{
-			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
 			bool flag = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
-					pPlane = Module1.gl(ptr, rptBase.GetPoint(), rvtNormal.GetPoint());
+					pPlane = KsPI.PlaneCreate(ptr, rptBase.GetPoint(), rvtNormal.GetPoint());
 					flag = true;
 				}
 				else
@@ -92,7 +92,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete(ptr);
+					KsPI.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -100,14 +100,14 @@ namespace TalnoVo
 
 		public unsafe KsPlane()
 		{
-			KsnPlane* ptr = (KsnPlane*)Module1.@new(48U);
+			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
 			bool flag = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
-					pPlane = Module1.gl(ptr);
+					pPlane = KsPI.PlaneCreate(ptr);
 					flag = true;
 				}
 				else
@@ -120,7 +120,7 @@ namespace TalnoVo
 			{
 				if (!flag)
 				{
-					Module1.delete(ptr);
+					KsPI.delete(ptr);
 				}
 			}
 			this.m_pplane = pPlane;
@@ -131,8 +131,8 @@ namespace TalnoVo
 			KsnPlane* pPlane = this.m_pplane;
 			if (pPlane != null)
 			{
-				Module1.gg(pPlane);
-				Module1.delete(pPlane);
+				KsPI.PlaneDestroy(pPlane);
+				KsPI.delete(pPlane);
 			}
 		}
 
@@ -141,8 +141,8 @@ namespace TalnoVo
 			KsnPlane* pPlane = this.m_pplane;
 			if (pPlane != null)
 			{
-				Module1.gg(pPlane);
-				Module1.delete(pPlane);
+				KsPI.PlaneDestroy(pPlane);
+				KsPI.delete(pPlane);
 			}
 		}
 
@@ -198,13 +198,13 @@ namespace TalnoVo
 
 		public unsafe double GetDistance(KsPoint3d rpt)
 		{
-			return Module1.gk(this.m_pplane, rpt.GetPoint());
+			return KsPI.PlaneDistance(this.m_pplane, rpt.GetPoint());
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool IsOnline(KsPoint3d rpt)
 		{
-			return Module1.gj(this.m_pplane, rpt.GetPoint());
+			return KsPI.PlaneIsOnline(this.m_pplane, rpt.GetPoint());
 		}
 
 		/// <summary>
@@ -215,7 +215,7 @@ namespace TalnoVo
 		{
 			KsnPoint3d ptInt;
 			KsPoint3d result = null;
-			if (Module1.IntersectPoint(this.m_pplane, rline.GetLine(), &ptInt))
+			if (KsPI.PlaneIntersectPoint(this.m_pplane, rline.GetLine(), &ptInt))
 			{
 				result = new KsPoint3d(&ptInt);
 			}
@@ -238,8 +238,8 @@ namespace TalnoVo
 				KsnPlane* pPlane = this.m_pplane;
 				if (pPlane != null)
 				{
-					Module1.gg(pPlane);
-					Module1.delete(pPlane);
+					KsPI.PlaneDestroy(pPlane);
+					KsPI.delete(pPlane);
 					// Clearing the pointer makes a second Dispose do nothing.
 					this.m_pplane = null;
 				}
