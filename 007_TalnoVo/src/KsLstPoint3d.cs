@@ -60,7 +60,7 @@ namespace TalnoVo
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Contains(KsPoint3d rptTest)
         {
-            bool flag = false;
+            bool bFound = false;
             using (List<KsPoint3d>.Enumerator enumerator = this.GetEnumerator())
             {
                 while (true)
@@ -76,7 +76,7 @@ namespace TalnoVo
                     {
                         if (rptTest == null)
                         {
-                            flag = true;
+                            bFound = true;
                             break;
                         }
                         continue;
@@ -87,30 +87,30 @@ namespace TalnoVo
                         {
                             continue;
                         }
-                        flag = true;
+                        bFound = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return bFound;
         }
 
         private int comparePoint(KsPoint3d rptX, KsPoint3d rptY)
         {
-            int num = 0;
+            int nRet = 0;
             // With distances 2.0 and 5.0 this returns -1. If either distance is NaN, both tests
             // fail and the result is 0.
-            double num2 = this.m_rptBase.GetLength(rptX);
-            double num3 = this.m_rptBase.GetLength(rptY);
-            if (num2 > num3)
+            double rLengthX = this.m_rptBase.GetLength(rptX);
+            double rLengthY = this.m_rptBase.GetLength(rptY);
+            if (rLengthX > rLengthY)
             {
-                num = 1;
+                nRet = 1;
             }
-            if (num2 < num3)
+            if (rLengthX < rLengthY)
             {
-                num = -1;
+                nRet = -1;
             }
-            return num;
+            return nRet;
         }
     }
 }

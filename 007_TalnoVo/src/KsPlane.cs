@@ -13,28 +13,28 @@ namespace TalnoVo
 		public unsafe KsPlane(KsnPoint3d* ptBase, KsnPoint3d* vtNormal)
 		{
 			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
-			bool flag = false;
+			bool bCreated = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
 					pPlane = KsPI.PlaneCreate(ptr, ptBase, vtNormal);
-					flag = true;
+					bCreated = true;
 				}
 				else
 				{
 					// When allocation returns null, the object keeps a null plane, and GetPlane
 					// returns that null.
-					pPlane = (KsnPlane*)((void*)0);
-					flag = true;
+					pPlane = null;
+					bCreated = true;
 				}
 			}
 			finally
 			{
-				// If PlaneCreate throws, flag is still false, so the raw 48-byte block is freed here.
+				// If PlaneCreate throws, bCreated is still false, so the raw 48-byte block is freed here.
 				// Once PlaneCreate succeeds, the block belongs to m_pplane.
-				if (!flag)
+				if (!bCreated)
 				{
 					KsPI.delete(ptr);
 				}
@@ -45,24 +45,24 @@ namespace TalnoVo
 		public unsafe KsPlane(double rXBase, double rYBase, double rZBase, double rXNormal, double rYNormal, double rZNormal)
 		{
 			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
-			bool flag = false;
+			bool bCreated = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
 					pPlane = KsPI.PlaneCreate(ptr, rXBase, rYBase, rZBase, rXNormal, rYNormal, rZNormal);
-					flag = true;
+					bCreated = true;
 				}
 				else
 				{
-					pPlane = (KsnPlane*)((void*)0);
-					flag = true;
+					pPlane = null;
+					bCreated = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!bCreated)
 				{
 					KsPI.delete(ptr);
 				}
@@ -73,24 +73,24 @@ namespace TalnoVo
 		public unsafe KsPlane(KsPoint3d rptBase, KsPoint3d rvtNormal)
 		{
 			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
-			bool flag = false;
+			bool bCreated = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
 					pPlane = KsPI.PlaneCreate(ptr, rptBase.GetPoint(), rvtNormal.GetPoint());
-					flag = true;
+					bCreated = true;
 				}
 				else
 				{
-					pPlane = (KsnPlane*)((void*)0);
-					flag = true;
+					pPlane = null;
+					bCreated = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!bCreated)
 				{
 					KsPI.delete(ptr);
 				}
@@ -101,24 +101,24 @@ namespace TalnoVo
 		public unsafe KsPlane()
 		{
 			KsnPlane* ptr = (KsnPlane*)KsPI.@new(48);
-			bool flag = false;
+			bool bCreated = false;
 			KsnPlane* pPlane;
 			try
 			{
 				if (ptr != null)
 				{
 					pPlane = KsPI.PlaneCreate(ptr);
-					flag = true;
+					bCreated = true;
 				}
 				else
 				{
-					pPlane = (KsnPlane*)((void*)0);
-					flag = true;
+					pPlane = null;
+					bCreated = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!bCreated)
 				{
 					KsPI.delete(ptr);
 				}
