@@ -153,9 +153,8 @@ namespace AspDataBase.Model
 
             if (m == null) return bRet;
 
-            // SectionNo is not compared, so two braces that differ only in SectionNo are treated
-            // as equal.
             if (this.LayerNo != m.LayerNo) return bRet;
+            if (this.SectionNo != m.SectionNo) return bRet;
             if (this.WeightArray.SequenceEqual(m.WeightArray) == false) return bRet;
             if (this.ThickArray.SequenceEqual(m.ThickArray) == false) return bRet;
             if (this.JointNoArray.SequenceEqual(m.JointNoArray) == false) return bRet;
