@@ -205,9 +205,8 @@ namespace AspSeq.Seq
             }
             else
             {
-                // This branch reads modelSectionBrace.LayerNo, which is null when the section came
-                // from the tanzai path.
-                Db079_AspModelSectionBrace modelBraceJoint = ModelMng.GetDb79BraceSectionModel(modelMember.SectionNo, modelSectionBrace.LayerNo);
+                // A section from the tanzai path has no brace section, so the member's first layer is used.
+                Db079_AspModelSectionBrace modelBraceJoint = ModelMng.GetDb79BraceSectionModel(modelMember.SectionNo, modelSectionBrace != null ? modelSectionBrace.LayerNo : modelMember.LayerNoArray[0]);
                 modelBrace.StartJoint = modelBraceJoint.JointPosArray[0];
             }
             // Only the start joint carries a position; both joint kinds stay NO.

@@ -20,19 +20,16 @@ namespace AspSeq.Seq
             AspDataBase.Model.Db076_AspModelSectionGirderSteel girderSteel = base.AspModel as AspDataBase.Model.Db076_AspModelSectionGirderSteel;
             AbstStbSecSteel item = null;
             // Column branch. Unlike the girder branch, it has no empty-name check, so an empty
-            // name is matched and copied as it stands.
+            // name is matched like any other.
             if ((columnSteel != null) && (girderSteel == null))
             {
                 string strName = columnSteel.Name;
-                // The first list entry with the same name becomes the item. Every case in the
-                // switch below replaces it with a new shape, so the matched entry is what gets
-                // added only when Type falls to the default.
+                // A name already in the list adds nothing.
                 foreach (AbstStbSecSteel listedSteel in StBridgeMngModel.Root_StbModel.SectionMngModel.SteelSecModelList)
                 {
                     if (listedSteel.Name == strName)
                     {
-                        item = listedSteel;
-                        break;
+                        return ret;
                     }
                 }
                 // Type selects the shape. Thickness and radius fields are divided by ten, so Tw =
@@ -211,14 +208,12 @@ namespace AspSeq.Seq
                 {
                     return false;
                 }
-                // Same name lookup as in the column branch. Any case in the switch below replaces
-                // the matched entry.
+                // Same name lookup as in the column branch.
                 foreach (AbstStbSecSteel listedSteel in StBridgeMngModel.Root_StbModel.SectionMngModel.SteelSecModelList)
                 {
                     if (listedSteel.Name == strName)
                     {
-                        item = listedSteel;
-                        break;
+                        return ret;
                     }
                 }
                 // Girder type codes follow the column ones except as noted. Type 11 and type 0x11
@@ -380,8 +375,7 @@ namespace AspSeq.Seq
                 // added and the method reports failure.
                 ret = false;
             }
-            // Adds a newly built shape, or adds again the entry matched by name, to the same list
-            // it was found in. When neither exists, the list is left unchanged.
+            // Adds a newly built shape. When none was built, the list is left unchanged.
             if (ret && (item != null))
             {
                 StBridgeMngModel.Root_StbModel.SectionMngModel.SteelSecModelList.Add(item);
