@@ -4,8 +4,7 @@ using System.Xml.Serialization;
 namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 {
     /// <summary>
-    /// The column default is TOP, unlike the ALL default used by beams, braces and composite
-    /// columns.
+    /// The column default is ALL, as for beams, braces and composite columns.
     /// </summary>
     public class StbSecSteelClm : StbSecSteelBase
     {
@@ -18,7 +17,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 	    }
 	    public StbSecSteelClm()
 	    {
-			Position = EnumPosClmSteel.TOP;
+			Position = EnumPosClmSteel.ALL;
 	    }
 
 	    [XmlAttribute("pos")]

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 namespace StbModel.Model
 {
     /// <summary>
-    /// Steel column section. Position defaults to TOP here, while beams and braces default to ALL.
+    /// Steel column section. Position defaults to ALL, as for beams and braces.
     /// </summary>
     public class StbSecSteelClm : StbSecSteelBase
     {
@@ -17,7 +17,7 @@ namespace StbModel.Model
 
         public StbSecSteelClm()
         {
-            Position = EnumPosClmSteel.TOP;
+            Position = EnumPosClmSteel.ALL;
         }
 
         #region XMLPropertyObject
