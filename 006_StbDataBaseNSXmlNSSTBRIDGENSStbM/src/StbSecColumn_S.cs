@@ -15,7 +15,7 @@ namespace StbDataBase.NSXml.NSST_BRIDGE.NSStbModel
 
 		#region enum EnumBaseTypeClmS
 		/// <summary>
-		/// NULL is the value 0 and is written as an empty string.
+		/// NULL is the value 0 and is not written.
 		/// </summary>
 		public enum EnumBaseTypeClmS
 		{

@@ -194,12 +194,8 @@ namespace StbModel.Model
             set;
         }
 
-        /// <summary>
-        /// Protected, not public: XmlSerializer only handles public members, so these properties
-        /// are not read or written.
-        /// </summary>
         [XmlAttribute("condition_start")]
-        protected string _StartCondition
+        public string _StartCondition
         {
             get
             {
@@ -209,9 +205,7 @@ namespace StbModel.Model
                 }
                 else
                 {
-                    // An empty string is returned for NULL here, whereas the public string
-                    // properties return null.
-                    return "";
+                    return null;
                 }
             }
             set
@@ -230,7 +224,7 @@ namespace StbModel.Model
         }
 
         [XmlAttribute("condition_end")]
-        protected string _EndCondition
+        public string _EndCondition
         {
             get
             {
@@ -240,7 +234,7 @@ namespace StbModel.Model
                 }
                 else
                 {
-                    return "";
+                    return null;
                 }
             }
             set
@@ -314,11 +308,8 @@ namespace StbModel.Model
             set;
         }
 
-        /// <summary>
-        /// Protected as well, so type_haunch_H and type_haunch_V also sit outside serialization.
-        /// </summary>
         [XmlAttribute("type_haunch_H")]
-        protected string _HaunchTypeH
+        public string _HaunchTypeH
         {
             get
             {
@@ -328,7 +319,7 @@ namespace StbModel.Model
                 }
                 else
                 {
-                    return "";
+                    return null;
                 }
             }
             set
@@ -346,7 +337,7 @@ namespace StbModel.Model
         }
 
         [XmlAttribute("type_haunch_V")]
-        protected string _HaunchTypeV
+        public string _HaunchTypeV
         {
             get
             {
@@ -356,7 +347,7 @@ namespace StbModel.Model
                 }
                 else
                 {
-                    return "";
+                    return null;
                 }
             }
             set

@@ -82,7 +82,7 @@ namespace StbModel.Model
         public bool IsDirection { get { return m_bDirection; } set { m_bDirection = value; } }
         /// ベース仕様
         [System.Xml.Serialization.XmlAttribute("base_type")]
-        protected string _BaseType
+        public string _BaseType
         {
             get
             {
