@@ -355,8 +355,8 @@ namespace StbSeq.Seq
                     ModelMng.AddModel(aspAbstModelval);
                 }
 
-                // The footing records are produced only for the Continuous concrete shape.
-                if (ModelFndStripSection.Concrete.Continuous != null)
+                // The footing records are produced only for a found section of the Continuous concrete shape.
+                if (ModelFndStripSection != null && ModelFndStripSection.Concrete.Continuous != null)
                 {
                     //----------
                     // 杭基礎断面鉄筋情報
