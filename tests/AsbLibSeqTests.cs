@@ -81,6 +81,38 @@ namespace Tests
 			Assert.Contains("帯状基礎配置失敗", File.ReadAllText(path("out.log"), sjis));
 		}
 
+		/// <summary>An X brace on Y1 from X1 to X2 between 1FL and 2FL, of steel section 41 (a pipe).</summary>
+		private const string s_strBrace = "db_33\r\n 1 2 3 1 2 0 41\r\ndb_34\r\n 1 2 3 1 2 0 0 600\r\ndb_78\r\n 41 1 0 0 0 0 0 0 0 3 0\r\ndb_59\r\n 3 5 0 318 69 0 0 1 1 0 0\r\n";
+
+		[Fact]
+		public void AspToStb_GirderOrBraceWithNoSectionName_IsLoggedOrPlacedAndTheRestIsWritten()
+		{
+			// Neither G1's section 2 nor the brace's section 41 has a name record.
+			Encoding sjis = Encoding.GetEncoding("shift_jis");
+			File.WriteAllText(path("in.asp"), File.ReadAllText(AppContext.BaseDirectory + "data/sample.asp", sjis).Replace(" \"G1\" 20 2\r\n", "") + s_strBrace, sjis);
+			Assert.True(aspToStb(path("in.asp"), path("out.stb"), path("out.log")));
+
+			ST_BRIDGE stb = new KsXmlSerialize<ST_BRIDGE>().Load(path("out.stb"));
+			StbMembers members = stb.Root_StbModel.MemberMngModel;
+			Assert.Equal(8, members.ColumnMemberModelList.Count);
+			Assert.Empty(members.GirderMemberModelList);
+			Assert.Contains("DB_10の/参照部材番号2が存在しません", File.ReadAllText(path("out.log"), sjis));
+			Assert.Equal(2, members.BraceMemberModelList.Count);
+			Assert.All(members.BraceMemberModelList, b => Assert.Contains(stb.Root_StbModel.SectionMngModel.SBraceSecModelList, s => s.Id == b.SectionId));
+		}
+
+		[Fact]
+		public void AspToStb_XBraceWithOneCornerMissing_IsLogged()
+		{
+			// X2 ends at 1FL, so the brace has no node at X2 on 1FL.
+			Encoding sjis = Encoding.GetEncoding("shift_jis");
+			File.WriteAllText(path("in.asp"), File.ReadAllText(AppContext.BaseDirectory + "data/sample.asp", sjis)
+				.Replace(" 4 1 4 0 1 0 5000\r\n", " 4 1 4 0 1 0 5000\r\n 5 1 2 1 0 0 0\r\n") + "db_10\r\n \"V1\" 30 41\r\n" + s_strBrace, sjis);
+			aspToStb(path("in.asp"), path("out.stb"), path("out.log"));
+
+			Assert.Contains("ブレース配置失敗：LayerNo.1 LayerNo.2 AxisNo.1 AxisNo.2 AxisNoWall.3", File.ReadAllText(path("out.log"), sjis));
+		}
+
 		[Fact]
 		public void StbToAsp_WritesAnAspFileThatReadsBackIntoTheModel()
 		{

@@ -211,6 +211,8 @@ namespace Tests
 			barsFooting.Add(new StbInfBarFndRect { Position = StbInfBarFndRect.EnumPosBarFndRect.Y_TOP, BarD = "D16", BarStrength = "SD295A", Count = 6 });
 
 			sections.StbSecColumn_RCs[0].CornerBarKind = StbSecColumn_RC.EnumKindBarCorner.DIR_X;
+			sections.StbSecColumn_RCs[0].DiameterBarMain = "D25D38";
+			sections.StbSecColumn_RCs[0].StrengthBarMain = "SD390";
 
 			List<AspModelAbst> models = convert(stb);
 
@@ -242,6 +244,9 @@ namespace Tests
 			// Column: corner bars along X set the X slots (0 and 2, where the X cover goes).
 			Db052_AspModelSectionColumn mainBar = all<Db052_AspModelSectionColumn>(models).First();
 			Assert.Equal(new[] { 1, 0, 1, 0 }, mainBar.ExistRebarNearArray);
+
+			// Main bars of two kinds: each kind's axial strength is capped by its own diameter.
+			Assert.Equal(new[] { ("D25", 215.0), ("D38", 195.0) }, all<Db002_AspModelMaterialBar>(models).Where(m => m.MaterialName == "SD390").Select(m => (m.DiameterName, m.StrengthArray[0])));
 		}
 
 		/// <summary>

@@ -1074,9 +1074,8 @@ namespace AspSeq.Model
             if (IsBnoWithZn(nNo))
             {
                 int bno = ConvertBnoWithZnToBno(nNo);
-                // This is passed the original nNo, not bno. So the floor-name match runs against
-                // the section name stored under nNo.
-                int zn = ConvertBnoWithZnToZn(nNo);
+                // The floor digits are read from the name of the section that the entry refers to.
+                int zn = ConvertBnoWithZnToZn(bno);
                 if (bno > 0 && zn > 0)
                 {
                     nNo = bno;
@@ -1233,7 +1232,7 @@ namespace AspSeq.Model
             if (IsBnoWithZn(nNo))
             {
                 int bno = ConvertBnoWithZnToBno(nNo);
-                int zn = ConvertBnoWithZnToZn(nNo);
+                int zn = ConvertBnoWithZnToZn(bno);
                 if (bno > 0 && zn > 0)
                 {
                     nNo = bno;
@@ -1414,7 +1413,7 @@ namespace AspSeq.Model
             if (IsBnoWithZn(nNo))
             {
                 int bno = ConvertBnoWithZnToBno(nNo);
-                int zn = ConvertBnoWithZnToZn(nNo);
+                int zn = ConvertBnoWithZnToZn(bno);
                 if (bno > 0 && zn > 0)
                 {
                     nNo = bno;

@@ -53,12 +53,11 @@ namespace AspSeq.Seq
 				if( modelAbst.GetType() == typeof( Db026_AspModelMemberGirder ) )
 				{
 					Db026_AspModelMemberGirder model = modelAbst as Db026_AspModelMemberGirder;
-					// Assumes every girder's SectionNo resolves to a section name; a missing one
-					// throws on MemberType.
+					// A girder whose SectionNo has no section name is no steel girder to split.
 					Db010_AspModelNameSection nameSeciton = ModelMng.GetDb10SectionNameModel( model.SectionNo );
-					if( nameSeciton.MemberType == AspModelAbst.TypeMember.H形鋼
+					if( nameSeciton != null && ( nameSeciton.MemberType == AspModelAbst.TypeMember.H形鋼
 						|| nameSeciton.MemberType == AspModelAbst.TypeMember.C形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.Ｌ形鋼
-						|| nameSeciton.MemberType == AspModelAbst.TypeMember.T形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.鋼箱 )
+						|| nameSeciton.MemberType == AspModelAbst.TypeMember.T形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.鋼箱 ) )
 					{
 						upperSteelList.Add( model );
 					}
@@ -323,8 +322,8 @@ namespace AspSeq.Seq
 				// point to a different Db62 row than the one copied: of the split steel kinds only
 				// H keeps its layer; other girders keep theirs, as the member step looks them up.
 				int subNo = Math.Abs( model.LayerNo ) % AspMngModel.ConstForSubLayer;
-				if( nameSeciton.MemberType == AspModelAbst.TypeMember.C形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.Ｌ形鋼
-					|| nameSeciton.MemberType == AspModelAbst.TypeMember.T形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.鋼箱 )
+				if( nameSeciton != null && ( nameSeciton.MemberType == AspModelAbst.TypeMember.C形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.Ｌ形鋼
+					|| nameSeciton.MemberType == AspModelAbst.TypeMember.T形鋼 || nameSeciton.MemberType == AspModelAbst.TypeMember.鋼箱 ) )
 				{
 					subNo = 0;
 				}

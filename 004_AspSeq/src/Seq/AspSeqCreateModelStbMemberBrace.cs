@@ -90,9 +90,9 @@ namespace AspSeq.Seq
 
 
 
-            // Fewer than two nodes means no brace can be placed; the member is logged and reported
-            // as failed.
-            if (modelNodeList.Count < 2)
+            // Fewer than two nodes, or three of an X layout, means no brace can be placed; the
+            // member is logged and reported as failed.
+            if (modelNodeList.Count < 2 || modelNodeList.Count == 3)
             {
                 bRes = false;
                 this.logError(string.Format("ブレース配置失敗：LayerNo.{0} LayerNo.{1} AxisNo.{2} AxisNo.{3} AxisNoWall.{4}"
@@ -142,8 +142,7 @@ namespace AspSeq.Seq
                 modelBrace.Name = modelSectionName.Name;
             }
 
-            // This reads modelSectionName without the null guard used just above.
-            if (modelSectionName.MemberType == AspModelAbst.TypeMember.RC_BRACE)
+            if (modelSectionName != null && modelSectionName.MemberType == AspModelAbst.TypeMember.RC_BRACE)
             {
                 bRes = true;
                 return bRes;//RCの場合はここで設定終了   

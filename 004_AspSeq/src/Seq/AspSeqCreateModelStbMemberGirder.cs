@@ -62,8 +62,15 @@ namespace AspSeq.Seq
             bool bRes = true;
 
             StbGirder stbGirder = null;
-            // The name record is read without a null check.
             Db010_AspModelNameSection modelSectionName = ModelMng.GetDb10SectionNameModel(modelGirderAsp.SectionNo);
+            // Without a name record the member kind is unknown; the member is logged and reported
+            // as failed.
+            if (modelSectionName == null)
+            {
+                bRes = false;
+                this.logError(string.Format("DB_10の/参照部材番号{0}が存在しません。", modelGirderAsp.SectionNo));
+                return bRes;
+            }
             if (modelSectionName.MemberType == AspModelAbst.TypeMember.Girder ||
                 modelSectionName.MemberType == AspModelAbst.TypeMember.GirderFnd ||
                 modelSectionName.MemberType == AspModelAbst.TypeMember.SRC)

@@ -78,9 +78,10 @@ namespace AspSeq.Seq
             modelSecBrace.Id = this.getSectionId(sectionModel, false, false);
 
             Db010_AspModelNameSection modelDb10 = ModelMng.GetDb10SectionNameModel(sectionModel.SectionNo);
-            // The name is read without a null check, so a section number missing from the name
-            // table throws here.
-            modelSecBrace.Name = modelDb10.Name;
+            if (modelDb10 != null)
+            {
+                modelSecBrace.Name = modelDb10.Name;
+            }
             modelSecBrace.Floor = ModelMng.GetDb6FloorNameModel(sectionModel.LayerNo).Name;
 
             // These searches decide the brace kind by which member type uses this section number.

@@ -195,9 +195,10 @@ namespace AspSeq.Seq
                     int nFloorNo = getFloorNo(sectionModel.LayerNo);
                     Db010_AspModelNameSection aspModelSectionName = ModelMng.GetDb10SectionNameModel(memberGirderModel.SectionNo);
                     // For girder-type sections only members on the same floor as the section are
-                    // converted; for every other member type the floor is not compared.
-                    if(aspModelSectionName.MemberType != AspModelAbst.TypeMember.Girder
-                        || nMemberFloorNo == nFloorNo)
+                    // converted; for every other member type the floor is not compared. A member
+                    // with no section name is skipped, as the member step skips it.
+                    if(aspModelSectionName != null && (aspModelSectionName.MemberType != AspModelAbst.TypeMember.Girder
+                        || nMemberFloorNo == nFloorNo))
                     {
                         // These three values are read by createSection and its helpers, so they
                         // must be set before each call. They carry the current member's floor and
@@ -622,8 +623,8 @@ namespace AspSeq.Seq
                     this.steelModelArray[i] = ModelMng.GetDb76SteelGirderModel(this.sectionModelArray[i].SteelNo);
                     if (this.steelModelArray[i] != null)
                     {
-                        this.steelMaterialModelArray[i, 0] = ModelMng.GetDb3SteelMaterialModel(this.steelModelArray[0].MaterialNoArray[0],0, 0);
-                        this.steelMaterialModelArray[i, 1] = ModelMng.GetDb3SteelMaterialModel(this.steelModelArray[0].MaterialNoArray[1],0, 0);
+                        this.steelMaterialModelArray[i, 0] = ModelMng.GetDb3SteelMaterialModel(this.steelModelArray[i].MaterialNoArray[0],0, 0);
+                        this.steelMaterialModelArray[i, 1] = ModelMng.GetDb3SteelMaterialModel(this.steelModelArray[i].MaterialNoArray[1],0, 0);
                     }
                 }
             }
@@ -632,16 +633,17 @@ namespace AspSeq.Seq
             // at the end, so the output keeps this order.
             StbSecSteelBeam[] beamSteelArray = new StbSecSteelBeam[5];
             // The center profile comes from the center steel number. It is marked ALL unless an
-            // end branch below finds a different end profile.
+            // end branch below finds a different end profile. A center number with no steel record
+            // leaves the slot empty.
             beamSteelArray[2] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-            beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.ALL;
+            if (beamSteelArray[2] != null) beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.ALL;
 
             // Both ends inside: start, end and both joints all use the row 1 steel number.
             if ((bOutsideStart == false) && (bOutsideEnd == false))
             {
                 if (this.sectionModelArray[1].SteelNo != 0)
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
+                    if (beamSteelArray[2] != null) beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[1].SteelNo);
                     beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
@@ -664,15 +666,15 @@ namespace AspSeq.Seq
                 if ((this.sectionModelArray[1].SteelNo != 0)
                     || (this.sectionModelArray[2].SteelNo != 0))
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
+                    if (beamSteelArray[2] != null) beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     // Start and end first take the center profile, then each is replaced by its
                     // own end profile when that end has a steel number.
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
+                    if (beamSteelArray[0] != null) beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
+                    if (beamSteelArray[4] != null) beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
                     if(this.sectionModelArray[1].SteelNo != 0)
                     {
@@ -686,12 +688,12 @@ namespace AspSeq.Seq
                         beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
                     }
 
-                    if (this.steelTerminalSectionModelArray[0] != null)
+                    if (this.steelTerminalSectionModelArray[0] != null && this.sectionModelArray[1].SteelNo != 0)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[1].SteelNo);
                         beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                     }
-                    if (this.steelTerminalSectionModelArray[1] != null)
+                    if (this.steelTerminalSectionModelArray[1] != null && this.sectionModelArray[2].SteelNo != 0)
                     {
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[2].SteelNo);
                         beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
@@ -702,35 +704,35 @@ namespace AspSeq.Seq
             {
                 // Mirror of the previous branch: the start takes row 2 and the end takes row 1.
                 // The terminal record for key 3 guards the start joint, and the one for key 2
-                // guards the end joint.
+                // guards the end joint; in both branches a joint also needs steel in its row.
                 if ((this.sectionModelArray[1].SteelNo != 0)
                     || (this.sectionModelArray[2].SteelNo != 0))
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
+                    if (beamSteelArray[2] != null) beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
+                    if (beamSteelArray[0] != null) beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
 
                     beamSteelArray[4] = createPartStbModel(this.sectionModelArray[0].SteelNo);
-                    beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
+                    if (beamSteelArray[4] != null) beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
 
-                    if(this.sectionModelArray[1].SteelNo != 0)
+                    if(this.sectionModelArray[2].SteelNo != 0)
                     {
                         beamSteelArray[0] = createPartStbModel(this.sectionModelArray[2].SteelNo);
                         beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;
                     }
-                    if(this.sectionModelArray[2].SteelNo != 0)
+                    if(this.sectionModelArray[1].SteelNo != 0)
                     {
                         beamSteelArray[4] = createPartStbModel(this.sectionModelArray[1].SteelNo);
                         beamSteelArray[4].Position = StbSecSteelBeam.EnumPosBeamSteel.END;
                     }
 
-                    if (this.steelTerminalSectionModelArray[1] != null)
+                    if (this.steelTerminalSectionModelArray[1] != null && this.sectionModelArray[2].SteelNo != 0)
                     {
                         beamSteelArray[1] = createPartStbModel(this.sectionModelArray[2].SteelNo);
                         beamSteelArray[1].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_S;
                     }
-                    if (this.steelTerminalSectionModelArray[0] != null)
+                    if (this.steelTerminalSectionModelArray[0] != null && this.sectionModelArray[1].SteelNo != 0)
                     {
                         beamSteelArray[3] = createPartStbModel(this.sectionModelArray[1].SteelNo);
                         beamSteelArray[3].Position = StbSecSteelBeam.EnumPosBeamSteel.HAUNCH_E;
@@ -743,7 +745,7 @@ namespace AspSeq.Seq
                 // record for key 3 alone decides whether the joints are written.
                 if (this.sectionModelArray[2].SteelNo != 0)
                 {
-                    beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
+                    if (beamSteelArray[2] != null) beamSteelArray[2].Position = StbSecSteelBeam.EnumPosBeamSteel.CENTER;
 
                     beamSteelArray[0] = createPartStbModel(this.sectionModelArray[2].SteelNo);
                     beamSteelArray[0].Position = StbSecSteelBeam.EnumPosBeamSteel.START;

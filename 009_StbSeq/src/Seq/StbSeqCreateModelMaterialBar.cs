@@ -180,9 +180,10 @@ namespace StbSeq.Seq
                     SecondBarMaterialModel.MaterialName = MaterialName;
                     SecondBarMaterialModel.MName = MName;
                     SecondBarMaterialModel.Mark = MarkNo;
-                    // The second bar takes the strengths derived from the first bar's type and
-                    // diameter.
-                    SecondBarMaterialModel.StrengthArray[0] = fShortAxialTension;
+                    // The second bar's axial strength is capped by its own type and diameter, as
+                    // the first bar's is above; the other strengths do not depend on them.
+                    SecondBarMaterialModel.StrengthArray[0] = (nBarType2 == 0) ? Math.Min(fExt / 1.5, (fDiameter2 <= 28d) ? 215d : 195d)
+                                                            : (nBarType2 == 1) ? Math.Min(fExt / 1.5, 155d) : 0d;
                     SecondBarMaterialModel.StrengthArray[1] = fWithinShortShearTensionAxial;
                     SecondBarMaterialModel.StrengthArray[2] = fShortExamineTension;
                     SecondBarMaterialModel.StrengthArray[3] = fWithinShortShearTensionExamine;

@@ -210,7 +210,7 @@ namespace StbSeq.Seq
                 }
                 else if(barSecStartEnd != null)
                 {
-                    this.createBarStartEnd(modelStbSection, barSecStartEnd, 0,
+                    this.createBarStartEnd(modelStbSection, barSecStartEnd, 1,
                                             ref nIdBarMainTopEnd1, ref nIdBarMainTopEnd2, ref nIdBarMainTopEnd3,
                                             ref nIdBarStripEnd, ref nIdBarWebEnd, ref nIdBarSpaceEnd);
                 }
