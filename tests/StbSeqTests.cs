@@ -328,7 +328,8 @@ namespace Tests
 			sections.RcPileSecModelList.Add(new StbSecPile_RC { Id = 22, Name = "P1", ConcreteStrength = "FC24", CoverDepth = 100,
 				Concrete = new StbMngSecConcretePile { Straight = new StbSecConcretePileStrait { Diameter = 1000 } } });
 			members.GirderMemberModelList.Add(new StbGirder { Id = 31, Name = "FG1", SectionId = 20, StartNodeId = 3, EndNodeId = 4, isFoundation = true, StructureKind = StbGirder.EnumKindStructureGirder.RC });
-			members.StripFndMemberModelList.Add(new StbStrip_Footing { Id = 32, Name = "FS1", SectionId = 21, StartNodeId = 3, EndNodeId = 4, Level = -1200 });
+			// The strip footing is drawn the other way from its girder.
+			members.StripFndMemberModelList.Add(new StbStrip_Footing { Id = 32, Name = "FS1", SectionId = 21, StartNodeId = 4, EndNodeId = 3, Level = -1200 });
 			members.PileMemberModelList.Add(new StbPile { Id = 33, Name = "P1", SectionId = 22, NodeId = 1, TopLevel = -1500, AllLength = 12000, HeadLength = 1000, FootLength = 1000 });
 
 			List<AspModelAbst> models = convert(stb);

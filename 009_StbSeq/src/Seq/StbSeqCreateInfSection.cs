@@ -528,10 +528,11 @@ namespace StbSeq.Seq
         bool bEqual = false;
         StbStrip_Footing strip = model as StbStrip_Footing;
         if (strip == null) { return bEqual; }
-        // A strip footing is matched to a girder by identical start and end nodes. Reversed node
-        // order does not match.
-        if (strip.StartNodeId != modelMemberGirder.StartNodeId) { return bEqual; }
-        if (strip.EndNodeId != modelMemberGirder.EndNodeId) { return bEqual; }
+        // A strip footing is matched to a girder by the same two end nodes, in either order, as
+        // the girder's API record matches it.
+        bool bSameWay = strip.StartNodeId == modelMemberGirder.StartNodeId && strip.EndNodeId == modelMemberGirder.EndNodeId;
+        bool bOtherWay = strip.StartNodeId == modelMemberGirder.EndNodeId && strip.EndNodeId == modelMemberGirder.StartNodeId;
+        if (!bSameWay && !bOtherWay) { return bEqual; }
 
         bEqual = true;
         return bEqual;
